@@ -1,0 +1,21 @@
+using System;
+using System.Globalization;
+
+namespace CommsLibrary
+{
+    public class MyInt64
+    {
+        /// <summary>
+        /// Uses the current culture. Use the NumberStyles overload for fixed-format input.
+        /// </summary>
+        public static bool TryParse(string text, out long result)
+        {
+            return Int64.TryParse(text, out result);
+        }
+
+        public static bool TryParse(string text, NumberStyles numberStyle, CultureInfo cultureInfo, out long result)
+        {
+            return Int64.TryParse(text, numberStyle, cultureInfo, out result);
+        }
+    }
+}
