@@ -22,9 +22,10 @@ namespace SytaZo.Tests
 				Assert.Equal(-0.00125f, f, 6);
 				Assert.False(MyFloat.TryParse("Error, invalid command", out f));
 
-				Assert.True(MyFloat.FromHex("x3FC00000", out f));
+				// The hex text holds the float's bytes in the order the laser stores them (low byte first).
+				Assert.True(MyFloat.FromHex("x0000C03F", out f));
 				Assert.Equal(1.5f, f);
-				Assert.False(MyFloat.FromHex("3FC00000", out f));
+				Assert.False(MyFloat.FromHex("0000C03F", out f));
 				Assert.True(float.IsNaN(f));
 
 				Assert.True(MyDouble.TryParse("1.86", out double d));

@@ -1,0 +1,418 @@
+// Stand-in for the laser (a device that can't be had here), a small TCP command console speaking
+// the protocol CommsLibrary.IpPort expects. Run it as its own program (LaserStandIn [product]
+// [port], port 23 by default) or start it in-process from a test on a free port.
+//
+// On the wire (unframed, the default):
+//   connect        → "Laser stand-in: <model>\r\n<PROMPT>"  (the banner ends in the prompt; PROMPT starts at 1)
+//   each line in   → [echo of the line][" " reply]"\r\n"[prompt while PROMPT=1, no line end]
+//                    IpPort's Open (PROMPT=1, two empty lines) thus reads "PROMPT=1", "<PROMPT>", "<PROMPT>".
+//   ?X             → the stored value of X; never set → "Error, invalid command" (LNAME:n → "Bad parameter",
+//                    FNAME:n → "Fault n")
+//   X=v            → stores v and the readback names the GUIs query (table below); empty reply = success
+//   WORD [args]    → accepted, empty reply (CHSTON, UPDATE,CLG5182, …)
+//   ACCESS pw      → echoed "ACCESS ***" (one '*' per character after the 7th); sets ?ACCESS to 1
+//   E=0/1, PROMPT=0/1, EP=0..3 → per connection; EXIT → the connection is closed
+// Checksum modes (EP=1, 2, 3): each line in is "cmd:<seq><CRC8 hex>", each answer
+// "[echo ]<reply>!K:<seq><CRC8 hex>"; "!R:…" repeats the last answer, "!K:…" is ignored, an
+// unframed line is carried out without an answer, "EXIT…" closes. In EP=3 a set value "x<hex>"
+// (IpPort's binary float) is stored as its decimal text. No notifications are ever sent.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using CommsLibrary;
+
+namespace LaserStandIn
+{
+  public class Laser
+  {
+    public const string InvalidCommand = "Error, invalid command";
+    public const string BadParameter = "Bad parameter";
+
+    /// <summary>Readback names stored beside a set (logger.md §5), besides the rules in Readbacks().</summary>
+    static readonly Dictionary<string, string[]> ReadbackTable = new Dictionary<string, string[]>(StringComparer.OrdinalIgnoreCase)
+    {
+      { "SHGT", new[] { "SHGST" } }, { "THGT", new[] { "THGST" } }, { "FHGT", new[] { "FHGST" } },
+      { "C", new[] { "SC", "CPT" } }, { "CHT", new[] { "CHST" } }, { "PW", new[] { "PWS" } },
+      { "STRT", new[] { "STRST" } },
+    };
+
+    static readonly CRC8 crc = new CRC8();
+
+    readonly object sync = new object();
+    readonly Dictionary<string, string> state = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+    readonly Dictionary<string, string> refused = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+    readonly HashSet<string> silenced = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+    readonly List<string> commands = new List<string>();
+    readonly List<TcpClient> clients = new List<TcpClient>();
+    readonly int requestedPort;
+    TcpListener listener;
+    Thread acceptThread;
+
+    /// <summary>Raised (on the client's thread) for each command received, before it is carried out.</summary>
+    public event Action<string> CommandReceived;
+
+    public Preset Preset { get; }
+    public string Product => Preset.Product;
+    public string Prompt => Preset.Prompt;
+    /// <summary>The port listened on; with port 0 the one the system chose, known after Start.</summary>
+    public int Port { get; private set; }
+    /// <summary>The password ACCESS accepts; null accepts any.</summary>
+    public string AccessPassword { get; set; }
+
+    /// <param name="product">A preset name (Presets.All): Avia, AviaNext, AviaMx, Verdi, Daytona,
+    /// Monaco, HyperNx, Highlight, PowerMeter.</param>
+    /// <param name="port">TCP port; 0 picks a free one.</param>
+    public Laser(string product, int port = 0)
+    {
+      Preset = Presets.Find(product) ?? throw new ArgumentException(
+        "Unknown product '" + product + "'; known: " + string.Join(", ", Array.ConvertAll(Presets.All, p => p.Product)));
+      requestedPort = port;
+      Port = port;
+      Reset();
+    }
+
+    /// <summary>Back to the preset's starting values; refusals and silences are dropped.</summary>
+    public void Reset()
+    {
+      lock (sync)
+      {
+        state.Clear();
+        refused.Clear();
+        silenced.Clear();
+        foreach (var pair in Preset.StartingValues())
+          state[pair.Key] = pair.Value;
+      }
+    }
+
+    /// <summary>Stores a value as a set would (without readbacks); null forgets the name.</summary>
+    public void Set(string name, string value)
+    {
+      lock (sync)
+      {
+        if (value == null) state.Remove(name);
+        else state[name] = value;
+      }
+    }
+
+    /// <summary>The stored value, or null if never set.</summary>
+    public string Get(string name)
+    {
+      lock (sync) return state.TryGetValue(name, out string value) ? value : null;
+    }
+
+    /// <summary>
+    /// Makes a command be answered with replyText (nothing is stored); null lifts the refusal.
+    /// "RR" matches ?RR, RR=v and a bare RR; "?RR" only the query; "RR=" only the set.
+    /// </summary>
+    public void Refuse(string name, string replyText = InvalidCommand)
+    {
+      lock (sync)
+      {
+        if (replyText == null) refused.Remove(name);
+        else refused[name] = replyText;
+      }
+    }
+
+    /// <summary>Makes a command never answered (not even echoed); names as in Refuse.</summary>
+    public void Silence(string name, bool silent = true)
+    {
+      lock (sync)
+      {
+        if (silent) silenced.Add(name);
+        else silenced.Remove(name);
+      }
+    }
+
+    /// <summary>A copy of the commands received, oldest first (handshake lines included, empty lines not).</summary>
+    public List<string> Commands
+    {
+      get { lock (sync) return new List<string>(commands); }
+    }
+
+    public void ClearCommands()
+    {
+      lock (sync) commands.Clear();
+    }
+
+    public int ConnectionCount
+    {
+      get { lock (sync) return clients.Count; }
+    }
+
+    public void Start()
+    {
+      listener = new TcpListener(IPAddress.Any, requestedPort);
+      listener.Start();
+      Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+      acceptThread = new Thread(AcceptLoop) { IsBackground = true, Name = "LaserStandIn accept" };
+      acceptThread.Start();
+    }
+
+    public void Stop()
+    {
+      listener?.Stop();
+      lock (sync)
+      {
+        foreach (TcpClient client in clients)
+          client.Close();
+        clients.Clear();
+      }
+      acceptThread?.Join(2000);
+    }
+
+    void AcceptLoop()
+    {
+      while (true)
+      {
+        TcpClient client;
+        try { client = listener.AcceptTcpClient(); }
+        catch (Exception) { return; }   // Stop() closed the listener
+        lock (sync) clients.Add(client);
+        new Thread(() => Serve(client)) { IsBackground = true, Name = "LaserStandIn client" }.Start();
+      }
+    }
+
+    /// <summary>Per-connection settings: echo, prompt and checksum mode are not shared.</summary>
+    sealed class Connection
+    {
+      public NetworkStream Stream;
+      public bool Echo = true, Prompt = true;
+      public int Checksums;
+      public string LastFrame;
+
+      public void Write(string text)
+      {
+        byte[] bytes = Encoding.UTF8.GetBytes(text);
+        lock (this)
+        {
+          try { Stream.Write(bytes, 0, bytes.Length); }
+          catch (Exception) { }   // the client went away; the read loop ends too
+        }
+      }
+    }
+
+    void Serve(TcpClient client)
+    {
+      var conn = new Connection { Stream = client.GetStream() };
+      try
+      {
+        conn.Write("Laser stand-in: " + Preset.Model + "\r\n" + Preset.Prompt);
+        var line = new List<byte>();
+        int b, previous = -1;
+        while ((b = conn.Stream.ReadByte()) >= 0)
+        {
+          bool crlf = b == '\n' && previous == '\r';
+          previous = b;
+          if (crlf) continue;
+          if (b == '\r' || b == '\n')
+          {
+            string text = Encoding.UTF8.GetString(line.ToArray());
+            line.Clear();
+            if (!(conn.Checksums == 0 ? HandleLine(conn, text) : HandleFramed(conn, text)))
+              break;
+          }
+          else
+            line.Add((byte)b);
+        }
+      }
+      catch (Exception) { }   // closed by Stop() or by the client
+      finally
+      {
+        lock (sync) clients.Remove(client);
+        client.Close();
+      }
+    }
+
+    /// <summary>Unframed mode. Returns false to close the connection.</summary>
+    bool HandleLine(Connection conn, string line)
+    {
+      if (line.Trim().Equals("EXIT", StringComparison.OrdinalIgnoreCase))
+      {
+        Log("EXIT");
+        return false;
+      }
+      string reply = Execute(conn, line.Trim());
+      if (reply == null)
+        return true;   // silenced
+      var answer = new StringBuilder();
+      if (conn.Echo)
+        answer.Append(EchoOf(line));
+      if (reply != "")
+        answer.Append(conn.Echo ? " " : "").Append(reply);
+      answer.Append("\r\n");
+      if (conn.Prompt && conn.Checksums == 0)
+        answer.Append(Preset.Prompt);
+      conn.Write(answer.ToString());
+      return true;
+    }
+
+    /// <summary>Checksum modes EP=1..3: "cmd:&lt;seq&gt;&lt;CRC&gt;" in, "reply!K:&lt;seq&gt;&lt;CRC&gt;" out.</summary>
+    bool HandleFramed(Connection conn, string line)
+    {
+      string text = line.Trim();
+      if (text.Equals("EXIT", StringComparison.OrdinalIgnoreCase) || text.StartsWith("EXIT:", StringComparison.OrdinalIgnoreCase))
+      {
+        Log("EXIT");
+        return false;
+      }
+      if (text.StartsWith("!K:"))
+        return true;   // acknowledges a notification; none are sent
+      if (text.StartsWith("!R:"))
+      {
+        if (conn.LastFrame != null) conn.Write(conn.LastFrame);
+        return true;
+      }
+      if (text.Length < 5 || text[text.Length - 4] != ':' || !crc.VerifyChecksum(text))
+      {
+        Execute(conn, text);   // unframed (IpPort's recovery lines E=0, PROMPT=0, EP=n): carried out, not answered
+        return true;
+      }
+      char sequence = text[text.Length - 3];
+      string reply = Execute(conn, text.Substring(0, text.Length - 4));
+      if (reply == null)
+        return true;   // silenced
+      conn.LastFrame = (conn.Echo ? text + " " : "") + crc.AddChecksum(reply + "!K:" + sequence) + "\r\n";
+      conn.Write(conn.LastFrame);
+      return true;
+    }
+
+    /// <summary>ACCESS passwords are masked: everything after the 7th character becomes '*'.</summary>
+    static string EchoOf(string line)
+    {
+      if (line.Length > 7 && line.StartsWith("ACCESS", StringComparison.OrdinalIgnoreCase))
+        return line.Substring(0, 7) + new string('*', line.Length - 7);
+      return line;
+    }
+
+    void Log(string command)
+    {
+      lock (sync) commands.Add(command);
+      CommandReceived?.Invoke(command);
+    }
+
+    /// <summary>Carries out one command. Returns the reply text, or null when it is silenced.</summary>
+    string Execute(Connection conn, string cmd)
+    {
+      if (cmd.Length == 0)
+        return "";
+      Log(cmd);
+
+      bool query = cmd.StartsWith("?");
+      bool access = !query && cmd.StartsWith("ACCESS ", StringComparison.OrdinalIgnoreCase);
+      int eq = query || access ? -1 : cmd.IndexOf('=');
+      string name = query ? cmd.Substring(1).Trim()
+                  : access ? "ACCESS"
+                  : eq >= 0 ? cmd.Substring(0, eq).Trim()
+                  : cmd.Split(' ', ',')[0];
+      string key = query ? "?" + name : eq >= 0 ? name + "=" : name;
+
+      lock (sync)
+      {
+        if (silenced.Contains(key) || silenced.Contains(name))
+          return null;
+        if (refused.TryGetValue(key, out string refusal) || refused.TryGetValue(name, out refusal))
+          return refusal;
+
+        if (query)
+        {
+          if (state.TryGetValue(name, out string value)) return value;
+          if (name.StartsWith("LNAME:", StringComparison.OrdinalIgnoreCase)) return BadParameter;
+          if (name.StartsWith("FNAME:", StringComparison.OrdinalIgnoreCase)) return "Fault " + name.Substring(6);
+          return InvalidCommand;
+        }
+        if (access)
+        {
+          string password = cmd.Substring(7).Trim();
+          if (AccessPassword != null && password != AccessPassword) return "Error, invalid password";
+          state["ACCESS"] = "1";
+          return "";
+        }
+        if (eq < 0)
+          return "";   // a bare command (CHSTON, WVCLR, UPDATE,CLG5182 …) is accepted
+        return Assign(conn, name, cmd.Substring(eq + 1).Trim());
+      }
+    }
+
+    /// <summary>X=v, called under the lock.</summary>
+    string Assign(Connection conn, string name, string value)
+    {
+      switch (name.ToUpperInvariant())
+      {
+        case "E": conn.Echo = value != "0"; return "";
+        case "PROMPT": conn.Prompt = value != "0"; return "";
+        case "EP":
+          if (value != "0" && value != "1" && value != "2" && value != "3") return InvalidCommand;
+          conn.Checksums = value[0] - '0';
+          return "";
+        case "FACK": state["F"] = "SYSTEM OK"; break;
+      }
+      if (value.EndsWith(",NOCFG", StringComparison.OrdinalIgnoreCase))
+        value = value.Substring(0, value.Length - 6);
+      if (conn.Checksums == 3 && value.StartsWith("x") && MyFloat.FromHex(value, out float binary))
+        value = binary.ToString("R", CultureInfo.InvariantCulture);
+      if ((value == "+" || value == "-") && state.TryGetValue(name, out string old) && int.TryParse(old, out int step))
+        value = (step + (value == "+" ? 1 : -1)).ToString(CultureInfo.InvariantCulture);   // SP=+, SSP=-
+
+      state[name] = value;
+      foreach (string readback in Readbacks(name))
+        state[readback] = value;
+      return "";
+    }
+
+    /// <summary>The names a GUI reads a set back from: the table, D1C→D1SC, SDxxV→SDxxVS, EELOC:n→EE:n.</summary>
+    static IEnumerable<string> Readbacks(string name)
+    {
+      if (ReadbackTable.TryGetValue(name, out string[] names))
+        return names;
+      Match m;
+      if ((m = Regex.Match(name, @"^D(\d)C$", RegexOptions.IgnoreCase)).Success)
+        return new[] { "D" + m.Groups[1].Value + "SC" };
+      if (Regex.IsMatch(name, @"^SD\w+V$", RegexOptions.IgnoreCase))
+        return new[] { name + "S" };
+      if (name.StartsWith("EELOC:", StringComparison.OrdinalIgnoreCase))
+        return new[] { "EE:" + name.Substring(6) };
+      return new string[0];
+    }
+
+    /// <summary>LaserStandIn [product] [port]: Daytona on port 23 by default. Runs until killed, or
+    /// until "quit" is typed (or stdin ends, when stdin is a terminal); a background job whose
+    /// stdin is /dev/null keeps running.</summary>
+    public static int Main(string[] args)
+    {
+      string product = args.Length > 0 ? args[0] : "Daytona";
+      int port = 23;
+      if (args.Length > 2 || (args.Length > 1 && !int.TryParse(args[1], out port)))
+      {
+        Console.Error.WriteLine("usage: LaserStandIn [product] [port]   products: "
+          + string.Join(", ", Array.ConvertAll(Presets.All, p => p.Product)));
+        return 2;
+      }
+      Laser laser;
+      try
+      {
+        laser = new Laser(product, port);
+        laser.Start();
+      }
+      catch (Exception e) when (e is ArgumentException || e is SocketException)
+      {
+        Console.Error.WriteLine("LaserStandIn: " + e.Message);
+        return 1;
+      }
+      laser.CommandReceived += command => Console.WriteLine("< " + command);
+      Console.WriteLine("Laser stand-in " + laser.Product + " (" + laser.Preset.Model + ") listening on port " + laser.Port);
+
+      string input;
+      while ((input = Console.ReadLine()) != null && !input.Trim().Equals("quit", StringComparison.OrdinalIgnoreCase)) { }
+      if (input == null && Console.IsInputRedirected)
+        Thread.Sleep(Timeout.Infinite);
+      laser.Stop();
+      return 0;
+    }
+  }
+}

@@ -1,0 +1,108 @@
+// Stand-in for the laser (a device that can't be had here), a small TCP command console. This file
+// holds the product presets: the identity answers and starting values the laser is given when it
+// starts, chosen by product name.
+using System;
+using System.Collections.Generic;
+
+namespace LaserStandIn
+{
+  /// <summary>One product family: what the laser answers about itself, and its starting values.</summary>
+  public sealed class Preset
+  {
+    /// <summary>The name given on the command line or to <c>new Laser(product)</c>.</summary>
+    public string Product { get; }
+    /// <summary>The ?LM answer (model text).</summary>
+    public string Model { get; }
+    /// <summary>The ?HSN answer (serial number).</summary>
+    public string Serial { get; }
+    /// <summary>The ?SV answer (software versions).</summary>
+    public string Software { get; }
+    /// <summary>The ?HV answer (hardware versions).</summary>
+    public string Hardware { get; }
+    /// <summary>The prompt that ends the banner and, while PROMPT=1, follows each reply line.</summary>
+    public string Prompt { get; }
+    /// <summary>Further starting values, "NAME=value" separated by '|'.</summary>
+    public string Extra { get; }
+
+    public Preset(string product, string model, string serial, string software, string hardware,
+                  string prompt, string extra = "")
+    {
+      Product = product; Model = model; Serial = serial; Software = software; Hardware = hardware;
+      Prompt = prompt; Extra = extra;
+    }
+
+    /// <summary>The names and values the laser holds when it starts (or after Reset).</summary>
+    public IEnumerable<KeyValuePair<string, string>> StartingValues()
+    {
+      yield return Pair("LM", Model);
+      yield return Pair("HSN", Serial);
+      yield return Pair("SV", Software);
+      yield return Pair("HV", Hardware);
+      yield return Pair("ACCESS", "0");
+      yield return Pair("MINI", "0");
+      yield return Pair("F", "SYSTEM OK");
+      yield return Pair("FNAME:0", "SYSTEM OK");
+      yield return Pair("STF", "No error");
+      yield return Pair("ST", "Idle");
+      yield return Pair("L", "0");
+      yield return Pair("LMAX", Presets.StateNames.Length.ToString());
+      for (int i = 0; i < Presets.StateNames.Length; i++)
+        yield return Pair("LNAME:" + i, Presets.StateNames[i]);
+      foreach (string item in Extra.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+      {
+        int eq = item.IndexOf('=');
+        yield return Pair(item.Substring(0, eq), item.Substring(eq + 1));
+      }
+    }
+
+    static KeyValuePair<string, string> Pair(string name, string value)
+    {
+      return new KeyValuePair<string, string>(name, value);
+    }
+  }
+
+  /// <summary>
+  /// The preset table, plain data in one place. The model strings (?LM) are guesses: the
+  /// program identifies the laser by its product catalogue (SqlCeWrapper's ?LM → Products lookup),
+  /// which must map each of them to the product shown in the comment, the one Program.GuiType
+  /// sends to that family's window. Adjust the strings here and the catalogue together.
+  /// </summary>
+  public static class Presets
+  {
+    /// <summary>?LNAME:0 … ?LNAME:(LMAX-1); ?LMAX is their count.</summary>
+    public static readonly string[] StateNames = { "Laser Off", "Warming Up", "Standby", "Laser On", "Fault" };
+
+    public static readonly Preset[] All =
+    {
+      //         product       ?LM (→ Products)                   ?HSN        ?SV
+      //         ?HV              prompt          extra starting values
+      new Preset("Avia",       "Avia 355-7",     /* Avia */      "A0712345", "7.610",
+                 "HD:AE.3",       "AVIA>"),
+      new Preset("AviaNext",   "AtlasNx 355-20", /* AtlasNx */   "N1412345", "PS:1.180.2,HD:1.180.2,FP:2.14",
+                 "HD:AE.3",       "AVIANX>"),
+      new Preset("AviaMx",     "AtlasMx 532-50", /* AtlasMx */   "M1612345", "PS:1.20.4,HD:1.20.4,FP:2.10",
+                 "HD:AE.3",       "AVIAMX>",      "K=0"),
+      new Preset("Verdi",      "Verdi V5",       /* VerdiV5 */   "V0512345", "PS:5.02.1,HD:5.02.1",
+                 "HD:AB.2",       "VERDI>"),
+      new Preset("Daytona",    "Daytona",        /* Daytona */   "D1912345", "PS:3.01.12,HD:3.01.12,FP:4.39,DL:1.86",
+                 "HD:AE.3",       "DAYTONA>"),
+      new Preset("Monaco",     "Monaco 1035-40", /* Verve */     "C1812345", "PS:1.510.3,HD:1.510.3,FP:3.12",
+                 "HD:AE.3",       "MONACO>",      "LMWAVE=1035|STR2TEN=0"),
+      new Preset("HyperNx",    "HyperNx G4455",  /* G4455 */     "H2012345", "PS:2.05.1,HD:2.05.1,FP:1.22",
+                 "HD:AE.3",       "HYPERNX>"),
+      new Preset("Highlight",  "Cosmos",         /* Cosmos */    "L2112345", "HD:1.4.2,A1:1.0.3,A2:1.0.3,BL:1.1,IM:2.3,OS:4.1",
+                 "HD:B.1",        "HIGHLIGHT>"),
+      new Preset("PowerMeter", "PowerMeter",     /* PowerMeter */"P0912345", "PS:1.00.1",
+                 "HD:A.1",        "POWERMETER>"),
+    };
+
+    /// <summary>The preset named product (case-insensitive), or null.</summary>
+    public static Preset Find(string product)
+    {
+      foreach (Preset preset in All)
+        if (string.Equals(preset.Product, product, StringComparison.OrdinalIgnoreCase))
+          return preset;
+      return null;
+    }
+  }
+}
