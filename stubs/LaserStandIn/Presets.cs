@@ -86,7 +86,7 @@ namespace LaserStandIn
                  "HD:AB.2",       "VERDI>"),
       new Preset("Daytona",    "Daytona",        /* Daytona */   "D1912345", "PS:3.01.12,HD:3.01.12,FP:4.39,DL:1.86",
                  "HD:AE.3",       "DAYTONA>"),
-      new Preset("Monaco",     "Monaco 1035-40", /* Verve */     "C1812345", "PS:1.510.3,HD:1.510.3,FP:3.12",
+      new Preset("Monaco",     "Verve 1035-40",  /* Verve */     "C1812345", "PS:1.510.3,HD:1.510.3,FP:3.12",
                  "HD:AE.3",       "MONACO>",      "LMWAVE=1035|STR2TEN=0"),
       new Preset("HyperNx",    "HyperNx G4455",  /* G4455 */     "H2012345", "PS:2.05.1,HD:2.05.1,FP:1.22",
                  "HD:AE.3",       "HYPERNX>"),
