@@ -3,7 +3,9 @@
 // [port], port 23 by default) or start it in-process from a test on a free port.
 //
 // On the wire (unframed, the default):
-//   connect        → "Laser stand-in: <model>\r\n<PROMPT>"  (the banner ends in the prompt; PROMPT starts at 1)
+//   connect        → "Laser stand-in: <model> <PROMPT>"  (one banner line ending in the prompt, no line
+//                    end; PROMPT starts at 1). IpPort reads it up to '>'; XmlPort, which sends PROMPT=1
+//                    without waiting for a banner, reads "<banner>PROMPT=1", then "<PROMPT>" as it needs.
 //   each line in   → [echo of the line][" " reply]"\r\n"[prompt while PROMPT=1, no line end]
 //                    IpPort's Open (PROMPT=1, two empty lines) thus reads "PROMPT=1", "<PROMPT>", "<PROMPT>".
 //   ?X             → the stored value of X; never set → "Error, invalid command" (LNAME:n → "Bad parameter",
@@ -12,10 +14,30 @@
 //   WORD [args]    → accepted, empty reply (CHSTON, UPDATE,CLG5182, …)
 //   ACCESS pw      → echoed "ACCESS ***" (one '*' per character after the 7th); sets ?ACCESS to 1
 //   E=0/1, PROMPT=0/1, EP=0..3 → per connection; EXIT → the connection is closed
+// XmlPort (a line starting "<?xml", whatever E and PROMPT are): the request
+//   <?xml version="1.0"?><T><ID>n</ID><P><Q>q1</Q></P>…</T>
+// has each q carried out as a plain line would be (same state, refusals, readbacks) and is answered by
+// one line, never echoed, no prompt after it:
+//   <?xml version="1.0"?><TR><ID>n</ID><P><Q>q1</Q><R>reply1</R></P>…</TR>\r\n
+// An empty reply is <R></R>; a silenced query leaves the whole request unanswered. XmlPort.ReadLine
+// ends a line at every ';' and drops it, so no entity can be used in a reply: one holding '<' or '&'
+// goes in CDATA, and line breaks in a reply go out raw (the answer then spans lines, which ReadXml
+// joins; the reader hands back LF for CRLF). A ';' in a reply is lost on XmlPort's side.
+// Modem (Hayes commands, for CommsLibrary.Modem over a pty): a line "AT…" (any leading "+++" dropped)
+// is answered as a modem in verbose mode: [echo "AT…\r" while ATE1]"\r\nOK\r\n"; ATI0 adds an
+// identity line before OK, ATE0/ATE1 switch that echo (per connection, on at first), ATD…/ATA
+// answer "\r\nCONNECT 9600\r\n". No carrier or ring signals exist on a TCP or pty link.
 // Checksum modes (EP=1, 2, 3): each line in is "cmd:<seq><CRC8 hex>", each answer
 // "[echo ]<reply>!K:<seq><CRC8 hex>"; "!R:…" repeats the last answer, "!K:…" is ignored, an
 // unframed line is carried out without an answer, "EXIT…" closes. In EP=3 a set value "x<hex>"
 // (IpPort's binary float) is stored as its decimal text. No notifications are ever sent.
+// A serial line (LaserSerialPort, Modem) reaches it through socat joining a pty to the TCP port:
+//   socat pty,raw,echo=0,link=/tmp/ttyLaser tcp:127.0.0.1:<port>
+// The one TCP connection then outlives each open of the pty, so echo, prompt and checksum mode
+// carry over from one serial session to the next, as on a real laser; the baud rate is not seen.
+// LaserSerialPort takes its CRLF path (no answer holds ';', so not the ?KTALL dialect) and ends on ?SV.
+// BaseGui's EthernetDiscoveryForm finds it by TCP alone (IpPort to port 23: prompt, ?HOSTNAME, ?HSN);
+// its UDP ?DATALOGGER broadcast goes to non-loopback interfaces only, so no UDP is answered here.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -25,6 +47,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Xml;
 using CommsLibrary;
 
 namespace LaserStandIn
@@ -183,6 +206,8 @@ namespace LaserStandIn
     {
       public NetworkStream Stream;
       public bool Echo = true, Prompt = true;
+      /// <summary>The modem's own command echo (ATE0/ATE1), apart from the laser's E.</summary>
+      public bool ModemEcho = true;
       public int Checksums;
       public string LastFrame;
 
@@ -202,7 +227,7 @@ namespace LaserStandIn
       var conn = new Connection { Stream = client.GetStream() };
       try
       {
-        conn.Write("Laser stand-in: " + Preset.Model + "\r\n" + Preset.Prompt);
+        conn.Write("Laser stand-in: " + Preset.Model + " " + Preset.Prompt);
         var line = new List<byte>();
         int b, previous = -1;
         while ((b = conn.Stream.ReadByte()) >= 0)
@@ -237,6 +262,17 @@ namespace LaserStandIn
         Log("EXIT");
         return false;
       }
+      if (line.TrimStart().StartsWith("<?xml"))
+      {
+        HandleXml(conn, line.Trim());
+        return true;
+      }
+      Match at = ModemCommand.Match(line.Trim());
+      if (at.Success)
+      {
+        HandleModem(conn, at.Groups[1].Value);
+        return true;
+      }
       string reply = Execute(conn, line.Trim());
       if (reply == null)
         return true;   // silenced
@@ -250,6 +286,69 @@ namespace LaserStandIn
         answer.Append(Preset.Prompt);
       conn.Write(answer.ToString());
       return true;
+    }
+
+    /// <summary>One XmlPort transaction: every query carried out in order, all answered in one line.</summary>
+    void HandleXml(Connection conn, string line)
+    {
+      var request = new XmlDocument { PreserveWhitespace = true };
+      try { request.LoadXml(line); }
+      catch (XmlException)
+      {
+        conn.Write(InvalidCommand + "\r\n");
+        return;
+      }
+      var answer = new StringBuilder("<?xml version=\"1.0\"?><TR><ID>");
+      answer.Append(XmlQuery(request.SelectSingleNode("/T/ID")?.InnerText ?? "")).Append("</ID>");
+      foreach (XmlNode query in request.SelectNodes("/T/P/Q"))
+      {
+        string reply = Execute(conn, query.InnerText.Trim());
+        if (reply == null)
+          return;   // silenced: no answer at all
+        answer.Append("<P><Q>").Append(XmlQuery(query.InnerText)).Append("</Q><R>").Append(XmlReply(reply)).Append("</R></P>");
+      }
+      conn.Write(answer.Append("</TR>\r\n").ToString());
+    }
+
+    /// <summary>Query text for &lt;Q&gt;. XmlPort compares it as a text node, so only '&amp;' and '&lt;' are escaped.</summary>
+    static string XmlQuery(string text)
+    {
+      return text.Replace("&", "&amp;").Replace("<", "&lt;");
+    }
+
+    /// <summary>
+    /// Reply text for &lt;R&gt;. XmlPort.ReadLine ends a line at each ';' and drops it, so entities
+    /// and character references (all ending in ';') cannot reach it: text holding '&lt;' or '&amp;'
+    /// goes into CDATA, and line breaks go out as they are (ReadXml joins the lines; the XML reader
+    /// turns each CRLF into LF).
+    /// </summary>
+    static string XmlReply(string text)
+    {
+      if (text.IndexOf('<') < 0 && text.IndexOf('&') < 0 && !text.Contains("]]>"))
+        return text;
+      return "<![CDATA[" + text.Replace("]]>", "]]]]><![CDATA[>") + "]]>";
+    }
+
+    /// <summary>A Hayes command as CommsLibrary.Modem sends it ("+++" and "ATH\r" arrive as one line).</summary>
+    static readonly Regex ModemCommand = new Regex(@"^(?:\+\+\+)*(AT[^= ]*)$");
+
+    /// <summary>Answers a modem command; names in Silence apply ("ATI0").</summary>
+    void HandleModem(Connection conn, string command)
+    {
+      Log(command);
+      lock (sync)
+        if (silenced.Contains(command))
+          return;
+      string echo = conn.ModemEcho ? command + "\r" : "";
+      string upper = command.ToUpperInvariant();
+      if (upper.StartsWith("ATE"))
+        conn.ModemEcho = upper == "ATE1";
+      if (upper.StartsWith("ATD") || upper == "ATA")
+        conn.Write(echo + "\r\nCONNECT 9600\r\n");
+      else if (upper == "ATI0" || upper == "ATI")
+        conn.Write(echo + "\r\nLaser stand-in modem\r\n\r\nOK\r\n");
+      else
+        conn.Write(echo + "\r\nOK\r\n");
     }
 
     /// <summary>Checksum modes EP=1..3: "cmd:&lt;seq&gt;&lt;CRC&gt;" in, "reply!K:&lt;seq&gt;&lt;CRC&gt;" out.</summary>

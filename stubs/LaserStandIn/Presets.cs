@@ -3,6 +3,7 @@
 // starts, chosen by product name.
 using System;
 using System.Collections.Generic;
+using System.Text;
 
 namespace LaserStandIn
 {
@@ -48,10 +49,36 @@ namespace LaserStandIn
       yield return Pair("LMAX", Presets.StateNames.Length.ToString());
       for (int i = 0; i < Presets.StateNames.Length; i++)
         yield return Pair("LNAME:" + i, Presets.StateNames[i]);
+      // The current: Modem's only sign of a live laser, LaserSerialPort's fallback after ?SV.
+      yield return Pair("C", "0.0");
+      // Network settings as the DHCP dialog reads them (BaseGui.DhcpControl): static, on loopback.
+      // HOSTNAME resolves, so the discovery form's choice of the name (when something answers on
+      // localhost:23) still reaches the laser.
+      yield return Pair("DHCP", "0");
+      yield return Pair("IP", "127.0.0.1");
+      yield return Pair("SUBNET", "255.0.0.0");
+      yield return Pair("GATEWAY", "0.0.0.0");
+      yield return Pair("DNS", "0.0.0.0");
+      yield return Pair("HOSTNAME", "localhost");
+      yield return Pair("MAC", Mac);
+      yield return Pair("AUTOIP", "0");
+      yield return Pair("IPMIN", "127.0.0.100");
+      yield return Pair("IPMAX", "127.0.0.200");
       foreach (string item in Extra.Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
       {
         int eq = item.IndexOf('=');
         yield return Pair(item.Substring(0, eq), item.Substring(eq + 1));
+      }
+    }
+
+    /// <summary>The ?MAC answer: locally administered, "02:00:" and the serial number's first four
+    /// characters in hex, so each preset has its own.</summary>
+    public string Mac
+    {
+      get
+      {
+        byte[] bytes = Encoding.ASCII.GetBytes(Serial.PadRight(4).Substring(0, 4));
+        return "02:00:" + string.Join(":", Array.ConvertAll(bytes, b => b.ToString("X2")));
       }
     }
 
