@@ -110,7 +110,7 @@ namespace LaserStandIn
       new Preset("AviaMx",     "AtlasMx 532-50", /* AtlasMx */   "M1612345", "PS:1.20.4,HD:1.20.4,FP:2.10",
                  "HD:AE.3",       "AVIAMX>",      "K=0"),
       new Preset("Verdi",      "Verdi V5",       /* VerdiV5 */   "V0512345", "PS:5.02.1,HD:5.02.1",
-                 "HD:AB.2",       "VERDI>"),
+                 "HD:AB.2",       "VERDI>",       "K=1|S=0|SSI=1"),
       new Preset("Daytona",    "Daytona",        /* Daytona */   "D1912345", "PS:3.01.12,HD:3.01.12,FP:4.39,DL:1.86",
                  "HD:AE.3",       "DAYTONA>"),
       new Preset("Monaco",     "Verve 1035-40",  /* Verve */     "C1812345", "PS:1.510.3,HD:1.510.3,FP:3.12",

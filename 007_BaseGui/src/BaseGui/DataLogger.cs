@@ -92,7 +92,10 @@ namespace BaseGui
         public LogDataList paramsList = new LogDataList();
 
         const int roundInterval = 1000;
-        Thread logThread;
+        /// <summary>
+        /// Counts the polling threads started; a thread stops when a newer one has started.
+        /// </summary>
+        int logGeneration;
 
         /// <summary>
         /// Opens the link, identifies the laser and starts polling. Raises connectionEvent with
@@ -112,7 +115,8 @@ namespace BaseGui
             ConnectPowerMeter();
             LoadParams();
             runLogThread = true;
-            logThread = new Thread(LogThread);
+            int generation = ++logGeneration;
+            Thread logThread = new Thread(() => LogThread(generation));
             logThread.IsBackground = true;
             logThread.Start();
             RaiseConnection(true);
@@ -124,10 +128,9 @@ namespace BaseGui
         /// </summary>
         public void Disconnect()
         {
+            // The polling thread is not waited for: it may be waiting for the window's thread,
+            // which may be the one calling here. It stops at its next check.
             runLogThread = false;
-            if (logThread != null && logThread != Thread.CurrentThread)
-                logThread.Join(10000);
-            logThread = null;
             if (powerMeter != null)
                 powerMeter.Close();
             ClosePort();
@@ -332,9 +335,9 @@ namespace BaseGui
             return true;
         }
 
-        void LogThread()
+        void LogThread(int generation)
         {
-            while (runLogThread)
+            while (runLogThread && generation == logGeneration)
             {
                 DateTime roundStart = DateTime.Now;
                 if (reconnect)
@@ -347,7 +350,7 @@ namespace BaseGui
                 lock (paramsList)
                 {
                     paramsList.timeStamp = roundStart;
-                    for (LinkedListNodeWalker walker = new LinkedListNodeWalker(paramsList); runLogThread && walker.Next(); )
+                    for (LinkedListNodeWalker walker = new LinkedListNodeWalker(paramsList); runLogThread && generation == logGeneration && walker.Next(); )
                     {
                         LogData data = walker.Current;
                         if (data.param.StartsWith("EXT"))
@@ -356,7 +359,7 @@ namespace BaseGui
                             Read(data);
                     }
                 }
-                if (!runLogThread)
+                if (!runLogThread || generation != logGeneration)
                     break;
                 if (!iSerial.connected)
                 {
