@@ -146,6 +146,7 @@ namespace BaseGui
             this.excelExportButton.UseVisualStyleBackColor = true;
             this.lockoutButton.Image = ((System.Drawing.Image)(resources.GetObject("lockoutButton.Image")));
             this.lockoutButton.Name = "lockoutButton";
+            this.lockoutButton.Text = "Lock";
             this.lockoutButton.Size = new System.Drawing.Size(46, 36);
             this.lockoutButton.UseVisualStyleBackColor = true;
             this.lockoutButton.Click += new System.EventHandler(this.lockoutButton_Click);

@@ -151,7 +151,6 @@ namespace BaseGui
             GroupBox group = new GroupBox();
             group.Text = text;
             group.SetBounds(6, y, 354, 56);
-            group.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             group.Controls.AddRange(controls);
             return group;
         }
@@ -166,7 +165,6 @@ namespace BaseGui
             faultsText.Location = new Point(45, 19);
             connectionButton.Location = new Point(272, 23);
             shutterButton.Location = new Point(272, 23);
-            connectionButton.Anchor = shutterButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             externalPowerText.Location = new Point(6, 250);
 
             TabPage statusPage = new TabPage("Status");
