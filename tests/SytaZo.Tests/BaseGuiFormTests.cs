@@ -215,6 +215,23 @@ namespace SytaZo.Tests
 			Assert.False(new LdapAccess().Authorized(LdapAccess.Level.Service));
 		}
 
+		[Fact]
+		public void ToolButtonsOpenTheirWindows()
+		{
+			Open(new VerdiGuiForm());
+			Find<Button>(form, "excelExportButton").PerformClick();
+			Find<Button>(form, "scriptButton").PerformClick();
+			Form[] tools = Application.OpenForms.Cast<Form>().Where(f => f is ExportForm || f is ScriptForm).ToArray();
+			Assert.Equal(2, tools.Length);
+			using (DialogCloser closer = new DialogCloser(DialogResult.Cancel))
+			{
+				Find<Button>(form, "settingsButton").PerformClick();
+				Assert.Single(closer.Seen);
+			}
+			foreach (Form tool in tools)
+				tool.Close();
+		}
+
 		class AboutWindow : VerdiGuiForm
 		{
 			public string Target(string button) { return LinkTarget(Find<Button>(this, button)); }

@@ -144,6 +144,7 @@ namespace BaseGui
             this.excelExportButton.Size = new System.Drawing.Size(46, 36);
             this.excelExportButton.Text = "Excel";
             this.excelExportButton.UseVisualStyleBackColor = true;
+            this.excelExportButton.Click += new System.EventHandler(this.excelExportButton_Click);
             this.lockoutButton.Image = ((System.Drawing.Image)(resources.GetObject("lockoutButton.Image")));
             this.lockoutButton.Name = "lockoutButton";
             this.lockoutButton.Text = "Lock";
@@ -154,10 +155,12 @@ namespace BaseGui
             this.scriptButton.Size = new System.Drawing.Size(46, 36);
             this.scriptButton.Text = "Script";
             this.scriptButton.UseVisualStyleBackColor = true;
+            this.scriptButton.Click += new System.EventHandler(this.scriptButton_Click);
             this.settingsButton.Name = "settingsButton";
             this.settingsButton.Size = new System.Drawing.Size(46, 36);
             this.settingsButton.Text = "Set";
             this.settingsButton.UseVisualStyleBackColor = true;
+            this.settingsButton.Click += new System.EventHandler(this.settingsButton_Click);
             this.tileFormsButton.Name = "tileFormsButton";
             this.tileFormsButton.Size = new System.Drawing.Size(46, 36);
             this.tileFormsButton.Text = "Tile";

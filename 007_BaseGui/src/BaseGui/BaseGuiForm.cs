@@ -521,6 +521,27 @@ namespace BaseGui
             }
         }
 
+        void excelExportButton_Click(object sender, EventArgs e)
+        {
+            ExportForm form = new ExportForm(this);
+            form.MdiParent = MdiParent;
+            form.Show();
+            AddForm(form, FormLocation.Center);
+        }
+
+        void scriptButton_Click(object sender, EventArgs e)
+        {
+            ScriptForm form = new ScriptForm(this);
+            form.MdiParent = MdiParent;
+            form.Show();
+            AddForm(form, FormLocation.Right);
+        }
+
+        void settingsButton_Click(object sender, EventArgs e)
+        {
+            new SettingsForm(this).ShowDialog(this);
+        }
+
         protected virtual void commandPromptButton_Click(object sender, EventArgs e)
         {
             if (dataLogger.iSerial == null || !dataLogger.iSerial.connected)

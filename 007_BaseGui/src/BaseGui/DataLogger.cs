@@ -370,8 +370,16 @@ namespace BaseGui
                     break;
                 }
                 sqlCe.AddData(systemID, paramsList);
-                if (newDataEvent != null)
-                    newDataEvent(paramsList);
+                try
+                {
+                    if (newDataEvent != null)
+                        newDataEvent(paramsList);
+                }
+                catch (Exception e)
+                {
+                    // A window that closes during the round can no longer take the data.
+                    DebugText(NotificationDetails.Level.ERROR, "DataLogger: newDataEvent: " + e.Message);
+                }
 
                 int wait = roundInterval - (int)(DateTime.Now - roundStart).TotalMilliseconds;
                 for (; runLogThread && wait > 0 && !reconnect; wait -= 50)
