@@ -22,8 +22,9 @@ namespace BaseGui
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// Creates the shared controls. They get no parent here: a derived form's designer places
-        /// them, and a form without a designer of its own gets the plain layout on Load.
+        /// Creates the shared controls. The bottom row of tool buttons sits on the form; the others
+        /// get no parent here: a derived form's designer places them, and a form without a designer
+        /// of its own gets the plain layout on Load.
         /// </summary>
         private void InitializeComponent()
         {
@@ -166,6 +167,14 @@ namespace BaseGui
             this.tileFormsButton.Text = "Tile";
             this.tileFormsButton.UseVisualStyleBackColor = true;
             this.tileFormsButton.Click += new System.EventHandler(this.tileFormsButton_Click);
+            System.Windows.Forms.Button[] toolButtons = { this.graphButton, this.commandPromptButton, this.excelExportButton,
+                this.lockoutButton, this.scriptButton, this.settingsButton, this.tileFormsButton };
+            for (int i = 0; i < toolButtons.Length; i++)
+            {
+                toolButtons[i].Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+                toolButtons[i].Location = new System.Drawing.Point(20 + 52 * i, 485);
+                toolButtons[i].TabIndex = i + 1;
+            }
             this.toolTip.SetToolTip(this.graphButton, "Draw graph");
             this.toolTip.SetToolTip(this.commandPromptButton, "Open command window");
             this.toolTip.SetToolTip(this.excelExportButton, "Export data to a file");
@@ -241,6 +250,13 @@ namespace BaseGui
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(384, 531);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Controls.Add(this.tileFormsButton);
+            this.Controls.Add(this.settingsButton);
+            this.Controls.Add(this.scriptButton);
+            this.Controls.Add(this.lockoutButton);
+            this.Controls.Add(this.excelExportButton);
+            this.Controls.Add(this.commandPromptButton);
+            this.Controls.Add(this.graphButton);
             this.Name = "BaseGuiForm";
             this.Text = "SytaZo";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SytaZoForm_FormClosing);

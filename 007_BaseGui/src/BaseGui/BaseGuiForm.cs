@@ -206,13 +206,6 @@ namespace BaseGui
             tabs.TabPages.AddRange(new TabPage[] { statusPage, detailsPage, promptPage, aboutPage });
             Controls.Add(tabs);
 
-            Button[] row = { graphButton, commandPromptButton, excelExportButton, lockoutButton, scriptButton, settingsButton, tileFormsButton };
-            for (int i = 0; i < row.Length; i++)
-            {
-                row[i].Location = new Point(20 + 52 * i, 485);
-                row[i].Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-                Controls.Add(row[i]);
-            }
             ResumeLayout();
         }
 

@@ -524,6 +524,11 @@ namespace BaseGui
             return SetParam(command, null, value, format, out reply);
         }
 
+        public bool SetParam(string command, string query, decimal value, out string reply)
+        {
+            return Send(command, query, value.ToString(CultureInfo.InvariantCulture), out reply);
+        }
+
         public bool SetParam(string command, string query, float value, string format)
         {
             string reply;
