@@ -121,7 +121,7 @@ namespace DaytonaGui
             this.diode2TempLed.Location = new System.Drawing.Point(6, 19);
             this.diode2TempLed.Name = "diode2TempLed";
             this.diode2TempLed.Size = new System.Drawing.Size(30, 30);
-            this.diode2TempLed.State = DraveLia.Led.LedState.OFF;
+            this.diode2TempLed.State = DraveLia.Led.LedState.Off;
             this.diode2TempLed.TabIndex = 0;
             this.diode2TempLed.TabStop = false;
             this.toolTip.SetToolTip(this.diode2TempLed, "Click to open or close servo");
@@ -236,7 +236,7 @@ namespace DaytonaGui
             this.diode3TempLed.Location = new System.Drawing.Point(6, 19);
             this.diode3TempLed.Name = "diode3TempLed";
             this.diode3TempLed.Size = new System.Drawing.Size(30, 30);
-            this.diode3TempLed.State = DraveLia.Led.LedState.OFF;
+            this.diode3TempLed.State = DraveLia.Led.LedState.Off;
             this.diode3TempLed.TabIndex = 0;
             this.diode3TempLed.TabStop = false;
             this.toolTip.SetToolTip(this.diode3TempLed, "Click to open or close servo");
@@ -341,7 +341,7 @@ namespace DaytonaGui
             this.chillerTempLed.Location = new System.Drawing.Point(6, 19);
             this.chillerTempLed.Name = "chillerTempLed";
             this.chillerTempLed.Size = new System.Drawing.Size(30, 30);
-            this.chillerTempLed.State = DraveLia.Led.LedState.OFF;
+            this.chillerTempLed.State = DraveLia.Led.LedState.Off;
             this.chillerTempLed.TabIndex = 0;
             this.chillerTempLed.TabStop = false;
             // 
@@ -429,7 +429,7 @@ namespace DaytonaGui
             this.pulsingLed.Location = new System.Drawing.Point(6, 19);
             this.pulsingLed.Name = "pulsingLed";
             this.pulsingLed.Size = new System.Drawing.Size(30, 30);
-            this.pulsingLed.State = DraveLia.Led.LedState.OFF;
+            this.pulsingLed.State = DraveLia.Led.LedState.Off;
             this.pulsingLed.TabIndex = 0;
             this.pulsingLed.TabStop = false;
             // 
@@ -690,7 +690,7 @@ namespace DaytonaGui
             this.statusLed.Location = new System.Drawing.Point(6, 19);
             this.statusLed.Name = "statusLed";
             this.statusLed.Size = new System.Drawing.Size(30, 30);
-            this.statusLed.State = DraveLia.Led.LedState.OFF;
+            this.statusLed.State = DraveLia.Led.LedState.Off;
             this.statusLed.TabIndex = 0;
             this.statusLed.TabStop = false;
             // 
@@ -835,7 +835,7 @@ namespace DaytonaGui
             this.fbgTempLed.Location = new System.Drawing.Point(6, 19);
             this.fbgTempLed.Name = "fbgTempLed";
             this.fbgTempLed.Size = new System.Drawing.Size(30, 30);
-            this.fbgTempLed.State = DraveLia.Led.LedState.OFF;
+            this.fbgTempLed.State = DraveLia.Led.LedState.Off;
             this.fbgTempLed.TabIndex = 0;
             this.fbgTempLed.TabStop = false;
             this.toolTip.SetToolTip(this.fbgTempLed, "Click to open or close servo");
@@ -949,7 +949,7 @@ namespace DaytonaGui
             this.seedDiodeTempLed.Location = new System.Drawing.Point(6, 19);
             this.seedDiodeTempLed.Name = "seedDiodeTempLed";
             this.seedDiodeTempLed.Size = new System.Drawing.Size(30, 30);
-            this.seedDiodeTempLed.State = DraveLia.Led.LedState.OFF;
+            this.seedDiodeTempLed.State = DraveLia.Led.LedState.Off;
             this.seedDiodeTempLed.TabIndex = 0;
             this.seedDiodeTempLed.TabStop = false;
             this.toolTip.SetToolTip(this.seedDiodeTempLed, "Click to open or close servo");
@@ -1002,7 +1002,7 @@ namespace DaytonaGui
             this.humidityLed.Location = new System.Drawing.Point(6, 19);
             this.humidityLed.Name = "humidityLed";
             this.humidityLed.Size = new System.Drawing.Size(30, 30);
-            this.humidityLed.State = DraveLia.Led.LedState.OFF;
+            this.humidityLed.State = DraveLia.Led.LedState.Off;
             this.humidityLed.TabIndex = 0;
             this.humidityLed.TabStop = false;
             // 
@@ -1053,7 +1053,7 @@ namespace DaytonaGui
             this.baseplateTempLed.Location = new System.Drawing.Point(6, 19);
             this.baseplateTempLed.Name = "baseplateTempLed";
             this.baseplateTempLed.Size = new System.Drawing.Size(30, 30);
-            this.baseplateTempLed.State = DraveLia.Led.LedState.OFF;
+            this.baseplateTempLed.State = DraveLia.Led.LedState.Off;
             this.baseplateTempLed.TabIndex = 0;
             this.baseplateTempLed.TabStop = false;
             // 
@@ -1183,7 +1183,7 @@ namespace DaytonaGui
             this.diode3CurrentLed.Location = new System.Drawing.Point(6, 27);
             this.diode3CurrentLed.Name = "diode3CurrentLed";
             this.diode3CurrentLed.Size = new System.Drawing.Size(30, 30);
-            this.diode3CurrentLed.State = DraveLia.Led.LedState.OFF;
+            this.diode3CurrentLed.State = DraveLia.Led.LedState.Off;
             this.diode3CurrentLed.TabIndex = 0;
             this.diode3CurrentLed.TabStop = false;
             // 
@@ -1298,7 +1298,7 @@ namespace DaytonaGui
             this.diode2CurrentLed.Location = new System.Drawing.Point(6, 27);
             this.diode2CurrentLed.Name = "diode2CurrentLed";
             this.diode2CurrentLed.Size = new System.Drawing.Size(30, 30);
-            this.diode2CurrentLed.State = DraveLia.Led.LedState.OFF;
+            this.diode2CurrentLed.State = DraveLia.Led.LedState.Off;
             this.diode2CurrentLed.TabIndex = 0;
             this.diode2CurrentLed.TabStop = false;
             // 

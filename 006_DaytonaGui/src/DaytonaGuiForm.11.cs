@@ -24,7 +24,7 @@ namespace DaytonaGui
             this.diode1CurrentLed.Location = new System.Drawing.Point(6, 27);
             this.diode1CurrentLed.Name = "diode1CurrentLed";
             this.diode1CurrentLed.Size = new System.Drawing.Size(30, 30);
-            this.diode1CurrentLed.State = DraveLia.Led.LedState.Inactive;
+            this.diode1CurrentLed.State = DraveLia.Led.LedState.Off;
             this.diode1CurrentLed.TabIndex = 0;
             this.diode1CurrentLed.TabStop = false;
             this.groupBox26.Controls.Add(this.powerAmpCurrentSetUpDown);
@@ -196,7 +196,7 @@ namespace DaytonaGui
             this.diode4CurrentLed.Location = new System.Drawing.Point(6, 27);
             this.diode4CurrentLed.Name = "diode4CurrentLed";
             this.diode4CurrentLed.Size = new System.Drawing.Size(30, 30);
-            this.diode4CurrentLed.State = DraveLia.Led.LedState.Inactive;
+            this.diode4CurrentLed.State = DraveLia.Led.LedState.Off;
             this.diode4CurrentLed.TabIndex = 0;
             this.diode4CurrentLed.TabStop = false;
             // 
@@ -285,7 +285,7 @@ namespace DaytonaGui
             this.led1.Location = new System.Drawing.Point(6, 19);
             this.led1.Name = "led1";
             this.led1.Size = new System.Drawing.Size(30, 30);
-            this.led1.State = DraveLia.Led.LedState.Inactive;
+            this.led1.State = DraveLia.Led.LedState.Off;
             this.led1.TabIndex = 0;
             this.led1.TabStop = false;
             // 
@@ -410,7 +410,7 @@ namespace DaytonaGui
             this.photodiode5Led.Location = new System.Drawing.Point(6, 19);
             this.photodiode5Led.Name = "photodiode5Led";
             this.photodiode5Led.Size = new System.Drawing.Size(30, 30);
-            this.photodiode5Led.State = DraveLia.Led.LedState.Inactive;
+            this.photodiode5Led.State = DraveLia.Led.LedState.Off;
             this.photodiode5Led.TabIndex = 0;
             this.photodiode5Led.TabStop = false;
             // 
@@ -493,7 +493,7 @@ namespace DaytonaGui
             this.photodiode4Led.Location = new System.Drawing.Point(6, 19);
             this.photodiode4Led.Name = "photodiode4Led";
             this.photodiode4Led.Size = new System.Drawing.Size(30, 30);
-            this.photodiode4Led.State = DraveLia.Led.LedState.Inactive;
+            this.photodiode4Led.State = DraveLia.Led.LedState.Off;
             this.photodiode4Led.TabIndex = 0;
             this.photodiode4Led.TabStop = false;
             // 
@@ -618,7 +618,7 @@ namespace DaytonaGui
             this.photodiode3Led.Location = new System.Drawing.Point(6, 19);
             this.photodiode3Led.Name = "photodiode3Led";
             this.photodiode3Led.Size = new System.Drawing.Size(30, 30);
-            this.photodiode3Led.State = DraveLia.Led.LedState.Inactive;
+            this.photodiode3Led.State = DraveLia.Led.LedState.Off;
             this.photodiode3Led.TabIndex = 0;
             this.photodiode3Led.TabStop = false;
             // 
@@ -743,7 +743,7 @@ namespace DaytonaGui
             this.photodiode2Led.Location = new System.Drawing.Point(6, 19);
             this.photodiode2Led.Name = "photodiode2Led";
             this.photodiode2Led.Size = new System.Drawing.Size(30, 30);
-            this.photodiode2Led.State = DraveLia.Led.LedState.Inactive;
+            this.photodiode2Led.State = DraveLia.Led.LedState.Off;
             this.photodiode2Led.TabIndex = 0;
             this.photodiode2Led.TabStop = false;
             // 
@@ -868,7 +868,7 @@ namespace DaytonaGui
             this.photodiode1Led.Location = new System.Drawing.Point(6, 19);
             this.photodiode1Led.Name = "photodiode1Led";
             this.photodiode1Led.Size = new System.Drawing.Size(30, 30);
-            this.photodiode1Led.State = DraveLia.Led.LedState.Inactive;
+            this.photodiode1Led.State = DraveLia.Led.LedState.Off;
             this.photodiode1Led.TabIndex = 0;
             this.photodiode1Led.TabStop = false;
             // 
@@ -956,7 +956,7 @@ namespace DaytonaGui
             this.pd5LatchLed.Location = new System.Drawing.Point(15, 166);
             this.pd5LatchLed.Name = "pd5LatchLed";
             this.pd5LatchLed.Size = new System.Drawing.Size(30, 30);
-            this.pd5LatchLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd5LatchLed.State = DraveLia.Led.LedState.Off;
             this.pd5LatchLed.TabIndex = 2;
             this.pd5LatchLed.TabStop = false;
             // 
@@ -966,7 +966,7 @@ namespace DaytonaGui
             this.pd4LatchLed.Location = new System.Drawing.Point(15, 130);
             this.pd4LatchLed.Name = "pd4LatchLed";
             this.pd4LatchLed.Size = new System.Drawing.Size(30, 30);
-            this.pd4LatchLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd4LatchLed.State = DraveLia.Led.LedState.Off;
             this.pd4LatchLed.TabIndex = 2;
             this.pd4LatchLed.TabStop = false;
             // 
@@ -976,7 +976,7 @@ namespace DaytonaGui
             this.pd3LatchLed.Location = new System.Drawing.Point(15, 94);
             this.pd3LatchLed.Name = "pd3LatchLed";
             this.pd3LatchLed.Size = new System.Drawing.Size(30, 30);
-            this.pd3LatchLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd3LatchLed.State = DraveLia.Led.LedState.Off;
             this.pd3LatchLed.TabIndex = 2;
             this.pd3LatchLed.TabStop = false;
             // 
@@ -986,7 +986,7 @@ namespace DaytonaGui
             this.pd2LatchLed.Location = new System.Drawing.Point(15, 58);
             this.pd2LatchLed.Name = "pd2LatchLed";
             this.pd2LatchLed.Size = new System.Drawing.Size(30, 30);
-            this.pd2LatchLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd2LatchLed.State = DraveLia.Led.LedState.Off;
             this.pd2LatchLed.TabIndex = 2;
             this.pd2LatchLed.TabStop = false;
             // 
@@ -996,7 +996,7 @@ namespace DaytonaGui
             this.pd1LatchLed.Location = new System.Drawing.Point(15, 22);
             this.pd1LatchLed.Name = "pd1LatchLed";
             this.pd1LatchLed.Size = new System.Drawing.Size(30, 30);
-            this.pd1LatchLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd1LatchLed.State = DraveLia.Led.LedState.Off;
             this.pd1LatchLed.TabIndex = 2;
             this.pd1LatchLed.TabStop = false;
             // 
@@ -1020,7 +1020,7 @@ namespace DaytonaGui
             this.pd5ConditionLed.Location = new System.Drawing.Point(15, 166);
             this.pd5ConditionLed.Name = "pd5ConditionLed";
             this.pd5ConditionLed.Size = new System.Drawing.Size(30, 30);
-            this.pd5ConditionLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd5ConditionLed.State = DraveLia.Led.LedState.Off;
             this.pd5ConditionLed.TabIndex = 2;
             this.pd5ConditionLed.TabStop = false;
             // 
@@ -1030,7 +1030,7 @@ namespace DaytonaGui
             this.pd4ConditionLed.Location = new System.Drawing.Point(15, 130);
             this.pd4ConditionLed.Name = "pd4ConditionLed";
             this.pd4ConditionLed.Size = new System.Drawing.Size(30, 30);
-            this.pd4ConditionLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd4ConditionLed.State = DraveLia.Led.LedState.Off;
             this.pd4ConditionLed.TabIndex = 2;
             this.pd4ConditionLed.TabStop = false;
             // 
@@ -1040,7 +1040,7 @@ namespace DaytonaGui
             this.pd3ConditionLed.Location = new System.Drawing.Point(15, 94);
             this.pd3ConditionLed.Name = "pd3ConditionLed";
             this.pd3ConditionLed.Size = new System.Drawing.Size(30, 30);
-            this.pd3ConditionLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd3ConditionLed.State = DraveLia.Led.LedState.Off;
             this.pd3ConditionLed.TabIndex = 2;
             this.pd3ConditionLed.TabStop = false;
             // 
@@ -1050,7 +1050,7 @@ namespace DaytonaGui
             this.pd2ConditionLed.Location = new System.Drawing.Point(15, 58);
             this.pd2ConditionLed.Name = "pd2ConditionLed";
             this.pd2ConditionLed.Size = new System.Drawing.Size(30, 30);
-            this.pd2ConditionLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd2ConditionLed.State = DraveLia.Led.LedState.Off;
             this.pd2ConditionLed.TabIndex = 2;
             this.pd2ConditionLed.TabStop = false;
             // 
@@ -1060,7 +1060,7 @@ namespace DaytonaGui
             this.pd1ConditionLed.Location = new System.Drawing.Point(15, 22);
             this.pd1ConditionLed.Name = "pd1ConditionLed";
             this.pd1ConditionLed.Size = new System.Drawing.Size(30, 30);
-            this.pd1ConditionLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd1ConditionLed.State = DraveLia.Led.LedState.Off;
             this.pd1ConditionLed.TabIndex = 2;
             this.pd1ConditionLed.TabStop = false;
             // 
@@ -1084,7 +1084,7 @@ namespace DaytonaGui
             this.pd5EnableLed.Location = new System.Drawing.Point(15, 166);
             this.pd5EnableLed.Name = "pd5EnableLed";
             this.pd5EnableLed.Size = new System.Drawing.Size(30, 30);
-            this.pd5EnableLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd5EnableLed.State = DraveLia.Led.LedState.Off;
             this.pd5EnableLed.TabIndex = 2;
             this.pd5EnableLed.TabStop = false;
             this.toolTip.SetToolTip(this.pd5EnableLed, "Click here to enable or disable the safety circuit for PD5");
@@ -1096,7 +1096,7 @@ namespace DaytonaGui
             this.pd4EnableLed.Location = new System.Drawing.Point(15, 130);
             this.pd4EnableLed.Name = "pd4EnableLed";
             this.pd4EnableLed.Size = new System.Drawing.Size(30, 30);
-            this.pd4EnableLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd4EnableLed.State = DraveLia.Led.LedState.Off;
             this.pd4EnableLed.TabIndex = 2;
             this.pd4EnableLed.TabStop = false;
             this.toolTip.SetToolTip(this.pd4EnableLed, "Click here to enable or disable the safety circuit for PD4");
@@ -1108,7 +1108,7 @@ namespace DaytonaGui
             this.pd3EnableLed.Location = new System.Drawing.Point(15, 94);
             this.pd3EnableLed.Name = "pd3EnableLed";
             this.pd3EnableLed.Size = new System.Drawing.Size(30, 30);
-            this.pd3EnableLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd3EnableLed.State = DraveLia.Led.LedState.Off;
             this.pd3EnableLed.TabIndex = 2;
             this.pd3EnableLed.TabStop = false;
             this.toolTip.SetToolTip(this.pd3EnableLed, "Click here to enable or disable the safety circuit for PD3");
@@ -1120,7 +1120,7 @@ namespace DaytonaGui
             this.pd2EnableLed.Location = new System.Drawing.Point(15, 58);
             this.pd2EnableLed.Name = "pd2EnableLed";
             this.pd2EnableLed.Size = new System.Drawing.Size(30, 30);
-            this.pd2EnableLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd2EnableLed.State = DraveLia.Led.LedState.Off;
             this.pd2EnableLed.TabIndex = 2;
             this.pd2EnableLed.TabStop = false;
             this.toolTip.SetToolTip(this.pd2EnableLed, "Click here to enable or disable the safety circuit for PD2");
@@ -1132,7 +1132,7 @@ namespace DaytonaGui
             this.pd1EnableLed.Location = new System.Drawing.Point(15, 22);
             this.pd1EnableLed.Name = "pd1EnableLed";
             this.pd1EnableLed.Size = new System.Drawing.Size(30, 30);
-            this.pd1EnableLed.State = DraveLia.Led.LedState.BlackInactive;
+            this.pd1EnableLed.State = DraveLia.Led.LedState.Off;
             this.pd1EnableLed.TabIndex = 2;
             this.pd1EnableLed.TabStop = false;
             this.toolTip.SetToolTip(this.pd1EnableLed, "Click here to enable or disable the safety circuit for PD1");
@@ -1175,7 +1175,7 @@ namespace DaytonaGui
             this.fpgaLed.Location = new System.Drawing.Point(97, 19);
             this.fpgaLed.Name = "fpgaLed";
             this.fpgaLed.Size = new System.Drawing.Size(30, 30);
-            this.fpgaLed.State = DraveLia.Led.LedState.Inactive;
+            this.fpgaLed.State = DraveLia.Led.LedState.Off;
             this.fpgaLed.TabIndex = 0;
             this.fpgaLed.TabStop = false;
             // 
@@ -1185,7 +1185,7 @@ namespace DaytonaGui
             this.led6.Location = new System.Drawing.Point(6, 19);
             this.led6.Name = "led6";
             this.led6.Size = new System.Drawing.Size(30, 30);
-            this.led6.State = DraveLia.Led.LedState.Inactive;
+            this.led6.State = DraveLia.Led.LedState.Off;
             this.led6.TabIndex = 0;
             this.led6.TabStop = false;
             // 
@@ -1248,7 +1248,7 @@ namespace DaytonaGui
             this.led7.Location = new System.Drawing.Point(279, 19);
             this.led7.Name = "led7";
             this.led7.Size = new System.Drawing.Size(30, 30);
-            this.led7.State = DraveLia.Led.LedState.Inactive;
+            this.led7.State = DraveLia.Led.LedState.Off;
             this.led7.TabIndex = 0;
             this.led7.TabStop = false;
             // 
@@ -1258,7 +1258,7 @@ namespace DaytonaGui
             this.led8.Location = new System.Drawing.Point(188, 19);
             this.led8.Name = "led8";
             this.led8.Size = new System.Drawing.Size(30, 30);
-            this.led8.State = DraveLia.Led.LedState.Inactive;
+            this.led8.State = DraveLia.Led.LedState.Off;
             this.led8.TabIndex = 0;
             this.led8.TabStop = false;
             // 
@@ -1268,7 +1268,7 @@ namespace DaytonaGui
             this.led9.Location = new System.Drawing.Point(97, 19);
             this.led9.Name = "led9";
             this.led9.Size = new System.Drawing.Size(30, 30);
-            this.led9.State = DraveLia.Led.LedState.Inactive;
+            this.led9.State = DraveLia.Led.LedState.Off;
             this.led9.TabIndex = 0;
             this.led9.TabStop = false;
             // 
@@ -1278,7 +1278,7 @@ namespace DaytonaGui
             this.led10.Location = new System.Drawing.Point(6, 19);
             this.led10.Name = "led10";
             this.led10.Size = new System.Drawing.Size(30, 30);
-            this.led10.State = DraveLia.Led.LedState.Inactive;
+            this.led10.State = DraveLia.Led.LedState.Off;
             this.led10.TabIndex = 0;
             this.led10.TabStop = false;
             // 

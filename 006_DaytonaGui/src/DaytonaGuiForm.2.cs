@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using DraveLia;
 using BaseGui;
-using Ionic.Zip;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace DaytonaGui
@@ -200,7 +199,7 @@ namespace DaytonaGui
 		private void OnAccessLevelChange(AccessLevel newAccessLevel)
 		{
 			// The target-state selector is shown only at LabReadAndWrite or above.
-			targetStateComboBox.Visible = newAccessLevel >= AccessLevel.LabReadAndWrite;
+			targetStateComboBox.Visible = newAccessLevel >= AccessLevel.Service;
 			if (newAccessLevel > AccessLevel.Customer)
 			{
 				toolTip.SetToolTip(internalPowerText, "Double-click to view a graph");
@@ -261,30 +260,30 @@ namespace DaytonaGui
 
 			// These setpoints need lab write access and a non-remote link. Either condition alone
 			// makes them read-only.
-			seedDiodeTempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			seedDiodeTempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			fbgTempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			fbgTempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			diode1TempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			diode1TempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			diode2TempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			diode2TempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			diode3TempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			diode3TempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			chillerTempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			chillerTempSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
 
-			diode1CurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			diode1CurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			diode2CurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			diode2CurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			diode3CurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			diode3CurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			diode1RatedCurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			diode1RatedCurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			diode2RatedCurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			diode2RatedCurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			diode3RatedCurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			diode3RatedCurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
 			// The first control stands in for the whole group: all twelve setpoints share the same
 			// read-only condition, so they are kept together here.
@@ -332,7 +331,7 @@ namespace DaytonaGui
 				toolTip.SetToolTip(diode3TempLed, "Click to open or close servo");
 			}
 
-			powerAmpCurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			powerAmpCurrentSetUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
 			// The percent control depends only on the connection mode, not on access level, so
 			// Customer users can change it on a non-remote link.
@@ -355,7 +354,7 @@ namespace DaytonaGui
 			}
 			// The pulse editor is shown for firmware 1.60 and later, or any major version above 1.
 			pulseEditorButton.Visible = (dataLoggerMajor > 1) || (dataLoggerMinor >= 60);
-			if (newAccessLevel >= AccessLevel.LabReadAndWrite)
+			if (newAccessLevel >= AccessLevel.Service)
 			{
 				// Contains guards against adding a duplicate entry on repeated calls, since this
 				// method runs on every connect and disconnect.
@@ -374,21 +373,21 @@ namespace DaytonaGui
 
 			pulseTimingGroupBox.Visible = newAccessLevel > AccessLevel.Customer;
 			quadcellTimingGroupBox.Visible = newAccessLevel > AccessLevel.Customer;
-			internalTriggerUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			internalTriggerUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			delay1UpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			delay1UpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			delay2UpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			delay2UpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			delay3UpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			delay3UpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			quadcellDt1UpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			quadcellDt1UpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			quadcellDt2UpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			quadcellDt2UpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			quadcellW1UpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			quadcellW1UpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			quadcellW2UpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			quadcellW2UpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
 			if (delay1UpDown.ReadOnly)
 			{
@@ -428,23 +427,23 @@ namespace DaytonaGui
 				}
 			}
 
-			photodiode1ThresholdUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			photodiode1ThresholdUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			photodiode2ThresholdUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			photodiode2ThresholdUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			photodiode3ThresholdUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			photodiode3ThresholdUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			photodiode4ThresholdUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			photodiode4ThresholdUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			photodiode5ThresholdUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			photodiode5ThresholdUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			photodiode1GainUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			photodiode1GainUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			photodiode2GainUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			photodiode2GainUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			photodiode3GainUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			photodiode3GainUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
-			photodiode5GainUpDown.ReadOnly = newAccessLevel < AccessLevel.LabReadAndWrite ||
+			photodiode5GainUpDown.ReadOnly = newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote;
 			if (photodiode1ThresholdUpDown.ReadOnly)
 			{
@@ -486,7 +485,7 @@ namespace DaytonaGui
 			
 			// The enable-LED tooltips are offered only where a click can act: lab write access on
 			// a non-remote link.
-			if (newAccessLevel >= AccessLevel.LabReadAndWrite && 
+			if (newAccessLevel >= AccessLevel.Service && 
 				dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
 			{
 				toolTip.SetToolTip(pd1EnableLed, "Click here to enable or disable the safety circuit for PD1");
@@ -518,7 +517,7 @@ namespace DaytonaGui
 
 			// This block only forces these controls read-only. There is no branch here that makes
 			// them editable again.
-			if (newAccessLevel < AccessLevel.LabReadAndWrite ||
+			if (newAccessLevel < AccessLevel.Service ||
 				dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote)
 			{
 				sdspvUpDown.ReadOnly = true;
@@ -539,7 +538,7 @@ namespace DaytonaGui
 				sdpwrvUpDown.Increment = 0;
 			}
 
-			if (newAccessLevel < AccessLevel.LabReadAndWrite)
+			if (newAccessLevel < AccessLevel.Service)
 			{
 				tabControl.TabPages.Remove(toolsTabPage);
 			}
@@ -706,7 +705,7 @@ namespace DaytonaGui
 						(access > 0) &&
 						DataLogger.connectedToIntranet)
 					{
-						accessLevel = AccessLevel.LabReadAndWrite;
+						accessLevel = AccessLevel.Service;
 					}
 					Text = "Daytona GUI for SN:" + dataLogger.serialNumber;
 					// Only the FHG product gets the FHG title. Every other product ID is labelled

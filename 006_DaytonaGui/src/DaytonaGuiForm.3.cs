@@ -4,10 +4,8 @@ using System.Runtime;
 using System.IO.Ports;
 using System.Xml.Serialization;
 
-using Ionic.Zip;
 using Microsoft.Office.Interop.Excel;
 
-using DraveLia.ErrorLogger;
 using BaseGui;
 using DraveLia;
 

@@ -2,7 +2,6 @@ using System; using System.Drawing; using System.Collections.Generic; using Syst
 
 namespace DaytonaGui
 {
-    [ClassInterface(ClassInterfaceType.None)]
     public partial class DaytonaGuiForm : BaseGuiForm
     {
         #region OnNewData
@@ -54,7 +53,7 @@ namespace DaytonaGui
                         // A sample older than the last batch shown is skipped so a late or
                         // replayed reading cannot overwrite a newer one. In network mode every
                         // sample is applied regardless of its timestamp.
-                        if (node.Value.timeStamp >= lastDataDisplayed || dataLogger.connectionMode == DataLogger.ConnectionModes.Network)
+                        if (node.Value.timeStamp >= lastDataDisplayed || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote)
                         {
                             // Only valid numeric samples reach the first switch. The text-carrying
                             // parameters in the second switch (HSN, F, SV, HV) are handled whether
@@ -112,7 +111,7 @@ namespace DaytonaGui
                                         // Start and target-state controls are left alone in
                                         // network mode. This keeps a remote viewer from being
                                         // given control through a state update.
-                                        if (dataLogger.connectionMode != DataLogger.ConnectionModes.Network)
+                                        if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                         {
                                             systemStartButton.Enabled = true;
                                             targetStateComboBox.Enabled = true;
@@ -132,7 +131,7 @@ namespace DaytonaGui
                                         // the Laser Off or Seed On states, and never in network
                                         // mode. If neither name has been learned in stateCodes,
                                         // both controls stay locked.
-                                        if (((stateCodes.ContainsKey("Laser Off") && code == stateCodes["Laser Off"]) || (stateCodes.ContainsKey("Seed On") && code == stateCodes["Seed On"])) && dataLogger.connectionMode != DataLogger.ConnectionModes.Network)
+                                        if (((stateCodes.ContainsKey("Laser Off") && code == stateCodes["Laser Off"]) || (stateCodes.ContainsKey("Seed On") && code == stateCodes["Seed On"])) && dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                         {
                                             repRateComboBox.Enabled = true;
                                             pulseWidthComboBox.Enabled = true;
@@ -158,7 +157,7 @@ namespace DaytonaGui
                                         // On or the user is below Engineering level. If "Seed On"
                                         // is not a known state name, this test is skipped entirely
                                         // and only the PSU version decides.
-                                        if (stateCodes.ContainsKey("Seed On") && (code > stateCodes["Seed On"] || accessLevel < AccessLevels.Engineering))
+                                        if (stateCodes.ContainsKey("Seed On") && (code > stateCodes["Seed On"] || accessLevel < AccessLevel.Engineering))
                                         {
                                             sdspvUpDown.ReadOnly = true;
                                             sdpbvUpDown.ReadOnly = true;
@@ -202,7 +201,7 @@ namespace DaytonaGui
 
                                         // In network mode the stop button and the current-percent
                                         // control keep their previous enabled state.
-                                        if (dataLogger.connectionMode != DataLogger.ConnectionModes.Network)
+                                        if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                         {
                                             // Stop is available from just above Laser Off up to
                                             // and including Laser On. Example: off = 0 and on = 5
@@ -224,7 +223,7 @@ namespace DaytonaGui
                                         // Once the diode is on or later, its rating is locked. If
                                         // the diode's state name is unknown, only access level and
                                         // connection mode decide.
-                                        if (accessLevel < AccessLevels.Engineering || dataLogger.connectionMode == DataLogger.ConnectionModes.Network || (stateCodes.ContainsKey("Diode 1 On") && code >= stateCodes["Diode 1 On"]))
+                                        if (accessLevel < AccessLevel.Engineering || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote || (stateCodes.ContainsKey("Diode 1 On") && code >= stateCodes["Diode 1 On"]))
                                         {
                                             diode1RatedCurrentSetUpDown.ReadOnly = true;
                                             diode1RatedCurrentSetUpDown.Increment = 0m;
@@ -235,7 +234,7 @@ namespace DaytonaGui
                                             diode1RatedCurrentSetUpDown.Increment = 0.01m;
                                         }
 
-                                        if (accessLevel < AccessLevels.Engineering || dataLogger.connectionMode == DataLogger.ConnectionModes.Network || (stateCodes.ContainsKey("Diode 2 On") && code >= stateCodes["Diode 2 On"]))
+                                        if (accessLevel < AccessLevel.Engineering || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote || (stateCodes.ContainsKey("Diode 2 On") && code >= stateCodes["Diode 2 On"]))
                                         {
                                             diode2RatedCurrentSetUpDown.ReadOnly = true;
                                             diode2RatedCurrentSetUpDown.Increment = 0m;
@@ -246,7 +245,7 @@ namespace DaytonaGui
                                             diode2RatedCurrentSetUpDown.Increment = 0.01m;
                                         }
 
-                                        if (accessLevel < AccessLevels.Engineering || dataLogger.connectionMode == DataLogger.ConnectionModes.Network || (stateCodes.ContainsKey("Diode 3 On") && code >= stateCodes["Diode 3 On"]))
+                                        if (accessLevel < AccessLevel.Engineering || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote || (stateCodes.ContainsKey("Diode 3 On") && code >= stateCodes["Diode 3 On"]))
                                         {
                                             diode3RatedCurrentSetUpDown.ReadOnly = true;
                                             diode3RatedCurrentSetUpDown.Increment = 0m;
@@ -402,7 +401,7 @@ namespace DaytonaGui
                                             }
                                             // The mode combo and pulse editor become usable after
                                             // the first PM reading, except in network mode.
-                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.Network)
+                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                             {
                                                 pulseModeComboBox.Enabled = true;
                                                 pulseEditorButton.Enabled = true;
@@ -547,7 +546,7 @@ namespace DaytonaGui
                                         // The optimize button needs logger minor version 39 or
                                         // later and a non-network connection. Its caption flips to
                                         // "Cancel" while optimizing reports 1.
-                                        shgOptimizeButton.Enabled = (dataLoggerMajor >= 0 && dataLoggerMinor >= 39) && (dataLogger.connectionMode != DataLogger.ConnectionModes.Network);
+                                        shgOptimizeButton.Enabled = (dataLoggerMajor >= 0 && dataLoggerMinor >= 39) && (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote);
                                         break;
 
                                     // THG and FHG share one set of fields and controls. A batch
@@ -578,7 +577,7 @@ namespace DaytonaGui
                                     case "FHGO":
                                         thgFhgOptimizing = (int)node.Value.data;
                                         thgFhgOptimizeButton.Text = thgFhgOptimizing == 1 ? "Cancel" : "Optimize";
-                                        thgFhgOptimizeButton.Enabled = (dataLoggerMajor >= 0 && dataLoggerMinor >= 39) && (dataLogger.connectionMode != DataLogger.ConnectionModes.Network);
+                                        thgFhgOptimizeButton.Enabled = (dataLoggerMajor >= 0 && dataLoggerMinor >= 39) && (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote);
                                         break;
 
                                     case "DST":
@@ -1089,7 +1088,7 @@ namespace DaytonaGui
                                     // Acknowledge is available for any fault text other than
                                     // exactly "SYSTEM OK", including null text, except in network
                                     // mode.
-                                    faultAcknowledgeButton.Enabled = (node.Value.text != "SYSTEM OK" && dataLogger.connectionMode != DataLogger.ConnectionModes.Network);
+                                    faultAcknowledgeButton.Enabled = (node.Value.text != "SYSTEM OK" && dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote);
                                     break;
 
                                 case "SV":
@@ -1506,7 +1505,7 @@ namespace DaytonaGui
                     // Any exception while applying the batch is logged and not rethrown. The
                     // thread that called Invoke therefore receives no error, and the remaining
                     // samples and redraw steps of this batch are skipped.
-                    dataLogger.DebugText(CommsLibrary.NotificationDetails.Level.Error, "DaytonaGuiForm.OnNewData: " + ex.ToString());
+                    dataLogger.DebugText(CommsLibrary.NotificationDetails.Level.ERROR, "DaytonaGuiForm.OnNewData: " + ex.ToString());
                 }
             }
         }

@@ -25,7 +25,7 @@ namespace DaytonaGui
 
       if (pulsingEnabled == true)
       {
-        pulsingLed.State = Led.LedState.On;
+        pulsingLed.State = Led.LedState.Green;
         pulseString = "Pulsing On";
         pulsingButton.Text = "Switch Off";
       }
@@ -78,23 +78,23 @@ namespace DaytonaGui
       // Each LED shows one bit of the latch register. The masks are tested independently, so any
       // number of LEDs can be lit at once.
       if ((interlockLatch & pd1Interlock) != 0)
-        pd1LatchLed.State = Led.LedState.On;
+        pd1LatchLed.State = Led.LedState.Green;
       else
         pd1LatchLed.State = Led.LedState.Off;
       if ((interlockLatch & pd2Interlock) != 0)
-        pd2LatchLed.State = Led.LedState.On;
+        pd2LatchLed.State = Led.LedState.Green;
       else
         pd2LatchLed.State = Led.LedState.Off;
       if ((interlockLatch & pd3Interlock) != 0)
-        pd3LatchLed.State = Led.LedState.On;
+        pd3LatchLed.State = Led.LedState.Green;
       else
         pd3LatchLed.State = Led.LedState.Off;
       if ((interlockLatch & pd4Interlock) != 0)
-        pd4LatchLed.State = Led.LedState.On;
+        pd4LatchLed.State = Led.LedState.Green;
       else
         pd4LatchLed.State = Led.LedState.Off;
       if ((interlockLatch & pd5Interlock) != 0)
-        pd5LatchLed.State = Led.LedState.On;
+        pd5LatchLed.State = Led.LedState.Green;
       else
         pd5LatchLed.State = Led.LedState.Off;
     }
@@ -429,8 +429,8 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("DST", Color.Red);
-      graph.AddParam("DSST", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("DSTD", Color.Blue, TimeGraphControl.Axis.Right);
+      graph.AddParam("DSST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("DSTD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -444,8 +444,8 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("FBG1T", Color.Red);
-      graph.AddParam("FBG1ST", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("FBG1TD", Color.Blue, TimeGraphControl.Axis.Right);
+      graph.AddParam("FBG1ST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("FBG1TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -459,8 +459,8 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("DSC", Color.Red);
-      graph.AddParam("DSSC", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("DSRC", Color.Blue, TimeGraphControl.Axis.Left);
+      graph.AddParam("DSSC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("DSRC", Color.Blue, TimeGraphControl.Axis.Primary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -474,8 +474,8 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("D1T", Color.Red);
-      graph.AddParam("D1ST", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("D1TD", Color.Blue, TimeGraphControl.Axis.Right);
+      graph.AddParam("D1ST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D1TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -489,8 +489,8 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("D1C", Color.Red);
-      graph.AddParam("D1SC", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("D1RC", Color.Blue, TimeGraphControl.Axis.Left);
+      graph.AddParam("D1SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D1RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -504,8 +504,8 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("D2T", Color.Red);
-      graph.AddParam("D2ST", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("D2TD", Color.Blue, TimeGraphControl.Axis.Right);
+      graph.AddParam("D2ST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D2TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -519,8 +519,8 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("D2C", Color.Red);
-      graph.AddParam("D2SC", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("D2RC", Color.Blue, TimeGraphControl.Axis.Left);
+      graph.AddParam("D2SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D2RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -534,8 +534,8 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("D3T", Color.Red);
-      graph.AddParam("D3ST", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("D3TD", Color.Blue, TimeGraphControl.Axis.Right);
+      graph.AddParam("D3ST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D3TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -549,8 +549,8 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("D3C", Color.Red);
-      graph.AddParam("D3SC", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("D3RC", Color.Blue, TimeGraphControl.Axis.Left);
+      graph.AddParam("D3SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D3RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -569,15 +569,15 @@ namespace DaytonaGui
       graph.Height += graph.timeGraphControl[0].Height * 2;
       graph.AddGraph();
       graph.AddGraph();
-      graph.AddParam(0, "D1C", Color.Red, TimeGraphControl.Axis.Left);
-      graph.AddParam(0, "D1SC", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam(0, "D1RC", Color.Blue, TimeGraphControl.Axis.Left);
-      graph.AddParam(1, "D2C", Color.Red, TimeGraphControl.Axis.Left);
-      graph.AddParam(1, "D2SC", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam(1, "D2RC", Color.Blue, TimeGraphControl.Axis.Left);
-      graph.AddParam(2, "D3C", Color.Red, TimeGraphControl.Axis.Left);
-      graph.AddParam(2, "D3SC", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam(2, "D3RC", Color.Blue, TimeGraphControl.Axis.Left);
+      graph.AddParam(0, "D1C", Color.Red, TimeGraphControl.Axis.Primary);
+      graph.AddParam(0, "D1SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam(0, "D1RC", Color.Blue, TimeGraphControl.Axis.Primary);
+      graph.AddParam(1, "D2C", Color.Red, TimeGraphControl.Axis.Primary);
+      graph.AddParam(1, "D2SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam(1, "D2RC", Color.Blue, TimeGraphControl.Axis.Primary);
+      graph.AddParam(2, "D3C", Color.Red, TimeGraphControl.Axis.Primary);
+      graph.AddParam(2, "D3SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam(2, "D3RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
       // This window loads its history from the database before it is shown.
       graph.ReadFromDatabase();
@@ -593,7 +593,7 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("CHT", Color.Red);
-      graph.AddParam("CHST", Color.Green, TimeGraphControl.Axis.Left);
+      graph.AddParam("CHST", Color.Green, TimeGraphControl.Axis.Primary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -607,7 +607,7 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("C", Color.Red);
-      graph.AddParam("SC", Color.Blue, TimeGraphControl.Axis.Left);
+      graph.AddParam("SC", Color.Blue, TimeGraphControl.Axis.Primary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -621,9 +621,9 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("D4C", Color.Red);
-      graph.AddParam("D4SC", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("D4RC", Color.Blue, TimeGraphControl.Axis.Left);
-      graph.AddParam("D4V", Color.Blue, TimeGraphControl.Axis.Right);
+      graph.AddParam("D4SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D4RC", Color.Blue, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D4V", Color.Blue, TimeGraphControl.Axis.Secondary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -663,8 +663,8 @@ namespace DaytonaGui
       graph.Icon = this.Icon;
 
       graph.SelectParam("SHGT", Color.Red);
-      graph.AddParam("SHGST", Color.Green, TimeGraphControl.Axis.Left);
-      graph.AddParam("SHGD", Color.Blue, TimeGraphControl.Axis.Right);
+      graph.AddParam("SHGST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("SHGD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
       graph.Show();
       AddForm(graph, BaseGuiForm.FormLocation.Right);
@@ -681,14 +681,14 @@ namespace DaytonaGui
       if (dataLogger.productID == SqlCeWrapper.Products.MonacoFhg)
       {
         graph.SelectParam("FHGT", Color.Red);
-        graph.AddParam("FHGST", Color.Green, TimeGraphControl.Axis.Left);
-        graph.AddParam("FHGD", Color.Blue, TimeGraphControl.Axis.Right);
+        graph.AddParam("FHGST", Color.Green, TimeGraphControl.Axis.Primary);
+        graph.AddParam("FHGD", Color.Blue, TimeGraphControl.Axis.Secondary);
       }
       else
       {
         graph.SelectParam("THGT", Color.Red);
-        graph.AddParam("THGST", Color.Green, TimeGraphControl.Axis.Left);
-        graph.AddParam("THGD", Color.Blue, TimeGraphControl.Axis.Right);
+        graph.AddParam("THGST", Color.Green, TimeGraphControl.Axis.Primary);
+        graph.AddParam("THGD", Color.Blue, TimeGraphControl.Axis.Secondary);
       }
 
       graph.Show();

@@ -39,7 +39,7 @@ namespace DaytonaGui
 							dataLogger.iSerial.ReadTimeout = 10000;
 
 					// pulse mode introduced in laser 1.45 and firmware 1.49
-					if ((dataLoggerMajor > 1) || (dataLoggerMinor >= 45) || (dataLogger.connectionMode == DataLogger.ConnectionModes.NON_GRAPHICAL))
+					if ((dataLoggerMajor > 1) || (dataLoggerMinor >= 45) || (dataLogger.connectionMode == DataLogger.ConnectionModes.Database))
 					{
 						int oldPulseMode;
 
@@ -163,7 +163,7 @@ namespace DaytonaGui
 
 						if (dataLogger.iSerial.GetParam("?PC", out pc) && pc == 1)
 						{
-							pulsingLed.State = Led.LedState.GreenOn;
+							pulsingLed.State = Led.LedState.Green;
 							pulsingText.Text = "Pulsing On";
 							pulsingButton.Text = "Switch Off";
 						}
@@ -192,7 +192,7 @@ namespace DaytonaGui
 
 						if (dataLogger.iSerial.GetParam("?PC", out pc) && pc == 0)
 						{
-							pulsingLed.State = Led.LedState.RedOn;
+							pulsingLed.State = Led.LedState.Red;
 							pulsingText.Text = "Pulsing Off";
 							pulsingButton.Text = "Switch On";
 						}

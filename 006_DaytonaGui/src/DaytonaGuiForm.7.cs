@@ -12,6 +12,8 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using DraveLia;
+using BaseGui;
+using AviaNextGui;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -908,7 +910,7 @@ namespace DaytonaGui
         /// </summary>
         private void pdEnableLed_Click(int diodeMask)
         {
-            if ((accessLevel >= AccessLevels.ServicePlus) && (dataLogger.connectionMode != DataLogger.ConnectionModes.Onsite))
+            if ((accessLevel >= AccessLevel.Engineering) && (dataLogger.connectionMode != DataLogger.ConnectionModes.Demo))
             {
                 int iStatus = -1;
                 int iEnables = -1;

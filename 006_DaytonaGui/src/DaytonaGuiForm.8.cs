@@ -34,7 +34,7 @@ namespace DaytonaGui
 		private void seedDiodeTempLed_Click(object sender, System.EventArgs e)
 		{
 			// Customers can see the servo LEDs but clicks below service level are ignored.
-			if(accessLevel >= AccessLevels.SERVICE)
+			if(accessLevel >= AccessLevel.Service)
 			{
 				// Writes the opposite of the last known status, so any nonzero status counts as on
 				// and gets switched off.
@@ -47,7 +47,7 @@ namespace DaytonaGui
 
         private void fbgTempLed_Click(object sender, System.EventArgs e)
         {
-            if (accessLevel >= AccessLevels.SERVICE)
+            if (accessLevel >= AccessLevel.Service)
             {
                 if (seedDiodeTempServoStatus == 0)
                     dataLogger.SetParam("FBG1SS", 1);
@@ -58,7 +58,7 @@ namespace DaytonaGui
 
 		private void diode1TempLed_Click(object sender, System.EventArgs e)
 		{
-			if(accessLevel >= AccessLevels.SERVICE)
+			if(accessLevel >= AccessLevel.Service)
 			{
 				if(diode1TempServoStatus == 0)
 					dataLogger.SetParam("D1SS", 1);
@@ -69,7 +69,7 @@ namespace DaytonaGui
 
 		private void diode2TempLed_Click(object sender, System.EventArgs e)
 		{
-			if(accessLevel >= AccessLevels.SERVICE)
+			if(accessLevel >= AccessLevel.Service)
 			{
 				if(diode2TempServoStatus == 0)
 					dataLogger.SetParam("D2SS", 1);
@@ -80,7 +80,7 @@ namespace DaytonaGui
 
 		private void diode3TempLed_Click(object sender, System.EventArgs e)
 		{
-			if(accessLevel >= AccessLevels.SERVICE)
+			if(accessLevel >= AccessLevel.Service)
 			{
 				if(diode3TempServoStatus == 0)
 					dataLogger.SetParam("D3SS", 1);
@@ -91,7 +91,7 @@ namespace DaytonaGui
 
 		private void shgLed_Click(object sender, System.EventArgs e)
 		{
-			if(accessLevel >= AccessLevels.SERVICE)
+			if(accessLevel >= AccessLevel.Service)
 			{
 				if(shgServoStatus == 0)
 					dataLogger.SetParam("SHGSS", 1);
@@ -102,7 +102,7 @@ namespace DaytonaGui
 
 		private void thgFhgLed_Click(object sender, System.EventArgs e)
 		{
-			if(accessLevel >= AccessLevels.SERVICE)
+			if(accessLevel >= AccessLevel.Service)
 			{
                 // FHG products use the "FHGSS" servo parameter; every other product uses "THGSS".
                 string paramName = "THGSS";
@@ -124,10 +124,10 @@ namespace DaytonaGui
 			newform.Icon = this.Icon;
 			newform.SelectParam("PD1V", Color.Red);
 			// Level shares the left axis with the voltage; gain goes on the right axis.
-			newform.AddParam("PD1LVL", Color.Blue, TimeGraphControl.Axis.LEFT);
-			newform.AddParam("PD1GAIN", Color.Green, TimeGraphControl.Axis.RIGHT);
+			newform.AddParam("PD1LVL", Color.Blue, TimeGraphControl.Axis.Primary);
+			newform.AddParam("PD1GAIN", Color.Green, TimeGraphControl.Axis.Secondary);
 			newform.Show();
-			AddForm(newform, FormLocation.MID_RIGHT);
+			AddForm(newform, FormLocation.Right);
 		}
 
 		private void photodiode2Button_Click(object sender, System.EventArgs e)
@@ -136,10 +136,10 @@ namespace DaytonaGui
 			newform.MdiParent = MdiParent;
 			newform.Icon = this.Icon;
 			newform.SelectParam("PD2V", Color.Red);
-			newform.AddParam("PD2LVL", Color.Blue, TimeGraphControl.Axis.LEFT);
-			newform.AddParam("PD2GAIN", Color.Green, TimeGraphControl.Axis.RIGHT);
+			newform.AddParam("PD2LVL", Color.Blue, TimeGraphControl.Axis.Primary);
+			newform.AddParam("PD2GAIN", Color.Green, TimeGraphControl.Axis.Secondary);
 			newform.Show();
-			AddForm(newform, FormLocation.MID_RIGHT);
+			AddForm(newform, FormLocation.Right);
 		}
 
 		private void photodiode3Button_Click(object sender, System.EventArgs e)
@@ -149,9 +149,9 @@ namespace DaytonaGui
 			newform.Icon = this.Icon;
 			newform.SelectParam("PD3V", Color.Red);
 			newform.Show();
-			newform.AddParam("PD3LVL", Color.Blue, TimeGraphControl.Axis.LEFT);
-			newform.AddParam("PD3GAIN", Color.Green, TimeGraphControl.Axis.RIGHT);
-			AddForm(newform, FormLocation.MID_RIGHT);
+			newform.AddParam("PD3LVL", Color.Blue, TimeGraphControl.Axis.Primary);
+			newform.AddParam("PD3GAIN", Color.Green, TimeGraphControl.Axis.Secondary);
+			AddForm(newform, FormLocation.Right);
 		}
 
 		private void photodiode4Button_Click(object sender, System.EventArgs e)
@@ -161,8 +161,8 @@ namespace DaytonaGui
 			newform.Icon = this.Icon;
 			newform.SelectParam("PD4V", Color.Red);
 			newform.Show();
-			newform.AddParam("PD4LVL", Color.Blue, TimeGraphControl.Axis.LEFT);
-			AddForm(newform, FormLocation.MID_RIGHT);
+			newform.AddParam("PD4LVL", Color.Blue, TimeGraphControl.Axis.Primary);
+			AddForm(newform, FormLocation.Right);
 		}
 
 		private void photodiode5Button_Click(object sender, System.EventArgs e)
@@ -172,9 +172,9 @@ namespace DaytonaGui
 			newform.Icon = this.Icon;
 			newform.SelectParam("PD5V", Color.Red);
 			newform.Show();
-			newform.AddParam("PD5LVL", Color.Blue, TimeGraphControl.Axis.LEFT);
-			newform.AddParam("PD5GAIN", Color.Green, TimeGraphControl.Axis.RIGHT);
-			AddForm(newform, FormLocation.MID_RIGHT);
+			newform.AddParam("PD5LVL", Color.Blue, TimeGraphControl.Axis.Primary);
+			newform.AddParam("PD5GAIN", Color.Green, TimeGraphControl.Axis.Secondary);
+			AddForm(newform, FormLocation.Right);
 		}
 
 		private void photodiode6Button_Click(object sender, System.EventArgs e)
@@ -185,7 +185,7 @@ namespace DaytonaGui
 			// This graph shows "PCIRP" rather than a PD6 voltage.
 			newform.SelectParam("PCIRP", Color.Red);
 			newform.Show();
-			AddForm(newform, FormLocation.MID_RIGHT);
+			AddForm(newform, FormLocation.Right);
 		}
 
 		private void photodiode1235Button_Click(object sender, System.EventArgs e)
@@ -203,22 +203,22 @@ namespace DaytonaGui
 			newform.AddGraph();
 			// Graph indices 0 to 3 follow photodiodes 1, 2, 3 and 5; photodiode 4 is not in this
 			// view.
-			newform.AddParam(0, "PD1V", Color.Red, TimeGraphControl.Axis.LEFT);
-			newform.AddParam(0, "PD1LVL", Color.Green, TimeGraphControl.Axis.LEFT);
-			newform.AddParam(0, "PD1GAIN", Color.Blue, TimeGraphControl.Axis.RIGHT);
-			newform.AddParam(1, "PD2V", Color.Red, TimeGraphControl.Axis.LEFT);
-			newform.AddParam(1, "PD2LVL", Color.Green, TimeGraphControl.Axis.LEFT);
-			newform.AddParam(1, "PD2GAIN", Color.Blue, TimeGraphControl.Axis.RIGHT);
-			newform.AddParam(2, "PD3V", Color.Red, TimeGraphControl.Axis.LEFT);
-			newform.AddParam(2, "PD3LVL", Color.Green, TimeGraphControl.Axis.LEFT);
-			newform.AddParam(2, "PD3GAIN", Color.Blue, TimeGraphControl.Axis.RIGHT);
-			newform.AddParam(3, "PD5V", Color.Red, TimeGraphControl.Axis.LEFT);
-			newform.AddParam(3, "PD5LVL", Color.Green, TimeGraphControl.Axis.LEFT);
-			newform.AddParam(3, "PD5GAIN", Color.Blue, TimeGraphControl.Axis.RIGHT);
+			newform.AddParam(0, "PD1V", Color.Red, TimeGraphControl.Axis.Primary);
+			newform.AddParam(0, "PD1LVL", Color.Green, TimeGraphControl.Axis.Primary);
+			newform.AddParam(0, "PD1GAIN", Color.Blue, TimeGraphControl.Axis.Secondary);
+			newform.AddParam(1, "PD2V", Color.Red, TimeGraphControl.Axis.Primary);
+			newform.AddParam(1, "PD2LVL", Color.Green, TimeGraphControl.Axis.Primary);
+			newform.AddParam(1, "PD2GAIN", Color.Blue, TimeGraphControl.Axis.Secondary);
+			newform.AddParam(2, "PD3V", Color.Red, TimeGraphControl.Axis.Primary);
+			newform.AddParam(2, "PD3LVL", Color.Green, TimeGraphControl.Axis.Primary);
+			newform.AddParam(2, "PD3GAIN", Color.Blue, TimeGraphControl.Axis.Secondary);
+			newform.AddParam(3, "PD5V", Color.Red, TimeGraphControl.Axis.Primary);
+			newform.AddParam(3, "PD5LVL", Color.Green, TimeGraphControl.Axis.Primary);
+			newform.AddParam(3, "PD5GAIN", Color.Blue, TimeGraphControl.Axis.Secondary);
 			// Called after all parameters are added so every graph gets its data in one pass.
 			newform.ReadFromDatabase();
 			newform.Show();
-			AddForm(newform, FormLocation.MID_RIGHT);
+			AddForm(newform, FormLocation.Right);
 		}
 
 		private void systemStartButton_Click(object sender, System.EventArgs e)
@@ -230,7 +230,7 @@ namespace DaytonaGui
 			bool problem = false;
 				
 			// Only service users may start into a partial state; everyone else always sends L=1.
-			if(accessLevel >= AccessLevels.SERVICE && targetStateComboBox.Text != "CORE")
+			if(accessLevel >= AccessLevel.Service && targetStateComboBox.Text != "CORE")
 			{
 				switch(targetStateComboBox.Text)
 				{
@@ -278,7 +278,7 @@ namespace DaytonaGui
 						if(response == "")
 						{
 							statusText.Text = "Starting";
-							statusLed.State = Led.LedState.YELLOW;
+							statusLed.State = Led.LedState.Yellow;
 							// Cleared so a fault raised during this start gets shown again.
 							startupFaultShown = false;
 						}
@@ -341,7 +341,7 @@ namespace DaytonaGui
 					{
 						shgOptimizing = 1;
 						shgOptimizeButton.Text = "Cancel";
-						shgLed.State = Led.LedState.GRAY;
+						shgLed.State = Led.LedState.Off;
 						shgText3.Text = "Optimizing";
 					}
 					else
@@ -382,7 +382,7 @@ namespace DaytonaGui
 					{
 						thgFhgOptimizing = 1;
                         thgFhgOptimizeButton.Text = "Cancel";
-						thgFhgLed.State = Led.LedState.GRAY;
+						thgFhgLed.State = Led.LedState.Off;
 						thgFhgText3.Text = "Optimizing";
 					}
 					else
@@ -406,7 +406,7 @@ namespace DaytonaGui
 		{
             // In file mode, or with the serial port closed, there is no laser to write a serial
             // number to.
-            if (dataLogger.connectionMode != DataLogger.ConnectionModes.FILE && dataLogger.iSerial.connected)
+            if (dataLogger.connectionMode != DataLogger.ConnectionModes.File && dataLogger.iSerial.connected)
             {
                 int currentAccess;
 
@@ -435,27 +435,27 @@ namespace DaytonaGui
 		private void internalPowerText_DoubleClick(object sender, System.EventArgs e)
 		{
 			// Power and energy graphs are open to customer level and above.
-			if(accessLevel >= AccessLevels.CUSTOMER)
+			if(accessLevel >= AccessLevel.Customer)
 			{
 				TimeGraphForm newform = new TimeGraphForm(this);
 				newform.MdiParent = MdiParent;
 				newform.Icon = this.Icon;
 				newform.SelectParam("UP", Color.Red);
 				newform.Show();
-				AddForm(newform, FormLocation.MID_RIGHT);
+				AddForm(newform, FormLocation.Right);
 			}
 		}
 
 		private void pulseEnergyText_DoubleClick(object sender, System.EventArgs e)
 		{
-			if(accessLevel >= AccessLevels.CUSTOMER)
+			if(accessLevel >= AccessLevel.Customer)
 			{
 				TimeGraphForm newform = new TimeGraphForm(this);
 				newform.MdiParent = MdiParent;
 				newform.Icon = this.Icon;
 				newform.SelectParam("UE", Color.Red);
 				newform.Show();
-				AddForm(newform, FormLocation.MID_RIGHT);
+				AddForm(newform, FormLocation.Right);
 			}
 		}
 
@@ -465,7 +465,7 @@ namespace DaytonaGui
 			newform.MdiParent = MdiParent;
 			newform.Icon = this.Icon;
 			newform.Show();
-			AddForm(newform, FormLocation.MID_RIGHT);
+			AddForm(newform, FormLocation.Right);
 		}
 
 
@@ -479,7 +479,7 @@ namespace DaytonaGui
 				newform.MdiParent = MdiParent;
 				newform.Icon = this.Icon;
 				newform.Show();
-				AddForm(newform, FormLocation.MID_RIGHT);
+				AddForm(newform, FormLocation.Right);
 			}
 			else
 			{
@@ -487,7 +487,7 @@ namespace DaytonaGui
 				newform.MdiParent = MdiParent;
 				newform.Icon = this.Icon;
 				newform.Show();
-				AddForm(newform, FormLocation.MID_RIGHT);
+				AddForm(newform, FormLocation.Right);
 			}
 		}
 

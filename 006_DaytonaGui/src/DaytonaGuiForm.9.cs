@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 namespace DaytonaGui
 {
-    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class DaytonaGuiForm : BaseGui.BaseGuiForm
     {
         /// <summary>
@@ -865,7 +864,7 @@ namespace DaytonaGui
             this.shgLed.Location = new System.Drawing.Point(6, 19);
             this.shgLed.Name = "shgLed";
             this.shgLed.Size = new System.Drawing.Size(30, 30);
-            this.shgLed.State = DraveLia.Led.LedState.Alert;
+            this.shgLed.State = DraveLia.Led.LedState.Red;
             this.shgLed.TabIndex = 0;
             this.shgLed.TabStop = false;
             this.toolTip.SetToolTip(this.shgLed, "Click to open or close servo");
@@ -981,7 +980,7 @@ namespace DaytonaGui
             this.thgFhgLed.Location = new System.Drawing.Point(6, 19);
             this.thgFhgLed.Name = "thgFhgLed";
             this.thgFhgLed.Size = new System.Drawing.Size(30, 30);
-            this.thgFhgLed.State = DraveLia.Led.LedState.Alert;
+            this.thgFhgLed.State = DraveLia.Led.LedState.Red;
             this.thgFhgLed.TabIndex = 0;
             this.thgFhgLed.TabStop = false;
             this.toolTip.SetToolTip(this.thgFhgLed, "Click to open or close servo");
@@ -1241,7 +1240,7 @@ namespace DaytonaGui
             this.diode1TempLed.Location = new System.Drawing.Point(6, 19);
             this.diode1TempLed.Name = "diode1TempLed";
             this.diode1TempLed.Size = new System.Drawing.Size(30, 30);
-            this.diode1TempLed.State = DraveLia.Led.LedState.Alert;
+            this.diode1TempLed.State = DraveLia.Led.LedState.Red;
             this.diode1TempLed.TabIndex = 0;
             this.diode1TempLed.TabStop = false;
             this.toolTip.SetToolTip(this.diode1TempLed, "Click to open or close servo");

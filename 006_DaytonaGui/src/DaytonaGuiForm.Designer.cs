@@ -1064,7 +1064,7 @@ namespace DaytonaGui
             this.processorLed.Location = new System.Drawing.Point(6, 19);
             this.processorLed.Name = "processorLed";
             this.processorLed.Size = new System.Drawing.Size(30, 30);
-            this.processorLed.State = Led.LedState.Gray;
+            this.processorLed.State = Led.LedState.Off;
             this.processorLed.TabIndex = 0;
             this.processorLed.TabStop = false;
             // 
@@ -1074,7 +1074,7 @@ namespace DaytonaGui
             this.headInterlockLed.Location = new System.Drawing.Point(279, 19);
             this.headInterlockLed.Name = "headInterlockLed";
             this.headInterlockLed.Size = new System.Drawing.Size(30, 30);
-            this.headInterlockLed.State = Led.LedState.Gray;
+            this.headInterlockLed.State = Led.LedState.Off;
             this.headInterlockLed.TabIndex = 0;
             this.headInterlockLed.TabStop = false;
             // 
@@ -1084,7 +1084,7 @@ namespace DaytonaGui
             this.systemInterlockLed.Location = new System.Drawing.Point(188, 19);
             this.systemInterlockLed.Name = "systemInterlockLed";
             this.systemInterlockLed.Size = new System.Drawing.Size(30, 30);
-            this.systemInterlockLed.State = Led.LedState.Gray;
+            this.systemInterlockLed.State = Led.LedState.Off;
             this.systemInterlockLed.TabIndex = 0;
             this.systemInterlockLed.TabStop = false;
             // 
@@ -1094,7 +1094,7 @@ namespace DaytonaGui
             this.customerSoftInterlockLed.Location = new System.Drawing.Point(97, 19);
             this.customerSoftInterlockLed.Name = "customerSoftInterlockLed";
             this.customerSoftInterlockLed.Size = new System.Drawing.Size(30, 30);
-            this.customerSoftInterlockLed.State = Led.LedState.Gray;
+            this.customerSoftInterlockLed.State = Led.LedState.Off;
             this.customerSoftInterlockLed.TabIndex = 0;
             this.customerSoftInterlockLed.TabStop = false;
             // 
@@ -1104,7 +1104,7 @@ namespace DaytonaGui
             this.customerHardInterlockLed.Location = new System.Drawing.Point(6, 19);
             this.customerHardInterlockLed.Name = "customerHardInterlockLed";
             this.customerHardInterlockLed.Size = new System.Drawing.Size(30, 30);
-            this.customerHardInterlockLed.State = Led.LedState.Gray;
+            this.customerHardInterlockLed.State = Led.LedState.Off;
             this.customerHardInterlockLed.TabIndex = 0;
             this.customerHardInterlockLed.TabStop = false; 
             //

@@ -472,7 +472,7 @@ namespace DaytonaGui
             else if (xMax <= 10000) xMax = 10000;
 
             graphControl.ClearPoints();
-            graphControl.SetPoints(x, y, GraphControl.LineStyle.Line, Color.Red, "Waveform");
+            graphControl.SetPoints(x, y, GraphControl.LineStyle.Lines, Color.Red, "Waveform");
             graphControl.SetArea(0, xMax, 0, 1);
             graphControl.Invalidate();
 

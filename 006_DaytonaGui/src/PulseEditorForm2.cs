@@ -70,7 +70,7 @@ namespace DaytonaGui
 
             // Short-circuit evaluation means ?ACCESS is queried only at Engineering access or
             // above.
-            if (    (daytonaGuiForm.accessLevel >= BaseGui.DaytonaGuiForm.enumAccessLevel.Engineering)
+            if (    (daytonaGuiForm.accessLevel >= BaseGui.AccessLevel.Engineering)
                  && (dataLogger.iSerial.GetParam("?ACCESS", out int accessParam))
                  && (accessParam > 0))
             {
@@ -657,7 +657,7 @@ namespace DaytonaGui
             }
 
             graphControl.ClearPoints();
-            graphControl.SetPoints(x, y, GraphControl.LineStyle.Cross, Color.Red, "Waveform");
+            graphControl.SetPoints(x, y, GraphControl.LineStyle.Rectangles, Color.Red, "Waveform");
             graphControl.SetArea(0, lastPulse, 0, 1);
             graphControl.Invalidate();
         }

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BaseGui;
-using BaseGui.SqlCeWrapper;
+using static BaseGui.SqlCeWrapper;
 
 namespace DaytonaGui
 {

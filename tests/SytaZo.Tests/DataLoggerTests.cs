@@ -59,7 +59,7 @@ namespace SytaZo.Tests
 			int need;
 			lock (rounds)
 				need = rounds.Count == 0 ? 1 : rounds.Count + 2;
-			for (int i = 0; i < 100; i++)
+			for (int i = 0; i < 300; i++)
 			{
 				lock (rounds)
 					if (rounds.Count >= need)
