@@ -36,6 +36,13 @@
 // The one TCP connection then outlives each open of the pty, so echo, prompt and checksum mode
 // carry over from one serial session to the next, as on a real laser; the baud rate is not seen.
 // LaserSerialPort takes its CRLF path (no answer holds ';', so not the ?KTALL dialect) and ends on ?SV.
+// Bootloader (the upload DraveLia.FreescaleBootloader makes): BOOT=LOADER is echoed (while E=1) and
+// answered with the line " Send EX=1 to enter extended mode"; from then until RUN every line goes to
+// the bootloader, which echoes nothing: EX=1 → " Entered Extended Mode"; an S3 record → '.' and XON
+// (0x11), or 'x' and XON when its checksum is wrong; CHK → "CHK 0x" and the flash checksum in 8 hex
+// digits (the S3 records' data as 16-bit little-endian words, 0xFFFF words left out, summed in 32
+// bits, from 0 at BOOT=LOADER); RUN → back to the laser, no answer; S0, S7 and anything else → no
+// answer. These lines are logged in Commands too.
 // BaseGui's EthernetDiscoveryForm finds it by TCP alone (IpPort to port 23: prompt, ?HOSTNAME, ?HSN);
 // its UDP ?DATALOGGER broadcast goes to non-loopback interfaces only, so no UDP is answered here.
 using System;
@@ -74,6 +81,9 @@ namespace LaserStandIn
     readonly List<string> commands = new List<string>();
     readonly List<TcpClient> clients = new List<TcpClient>();
     readonly int requestedPort;
+    /// <summary>From BOOT=LOADER until RUN: lines go to the bootloader (see the top of this file).</summary>
+    bool inBootloader;
+    uint flashChecksum;
     TcpListener listener;
     Thread acceptThread;
 
@@ -108,6 +118,7 @@ namespace LaserStandIn
         state.Clear();
         refused.Clear();
         silenced.Clear();
+        inBootloader = false;
         foreach (var pair in Preset.StartingValues())
           state[pair.Key] = pair.Value;
       }
@@ -267,6 +278,13 @@ namespace LaserStandIn
         HandleXml(conn, line.Trim());
         return true;
       }
+      bool bootloader;
+      lock (sync) bootloader = inBootloader;
+      if (bootloader || line.Trim().Equals("BOOT=LOADER", StringComparison.OrdinalIgnoreCase))
+      {
+        HandleBootloader(conn, line.Trim());
+        return true;
+      }
       Match at = ModemCommand.Match(line.Trim());
       if (at.Success)
       {
@@ -327,6 +345,62 @@ namespace LaserStandIn
       if (text.IndexOf('<') < 0 && text.IndexOf('&') < 0 && !text.Contains("]]>"))
         return text;
       return "<![CDATA[" + text.Replace("]]>", "]]]]><![CDATA[>") + "]]>";
+    }
+
+    /// <summary>BOOT=LOADER and the bootloader's commands (see the top of this file).</summary>
+    void HandleBootloader(Connection conn, string line)
+    {
+      if (line.Length == 0)
+        return;
+      Log(line);
+      string answer = null;
+      string upper = line.ToUpperInvariant();
+      lock (sync)
+      {
+        if (!inBootloader)
+        {
+          inBootloader = true;
+          flashChecksum = 0;
+          answer = (conn.Echo ? line : "") + "\r\n Send EX=1 to enter extended mode\r\n";
+        }
+        else if (upper == "EX=1")
+          answer = " Entered Extended Mode\r\n";
+        else if (upper.StartsWith("S3"))
+          answer = (WriteRecord(line) ? "." : "x") + "\x11";
+        else if (upper == "CHK")
+          answer = "CHK 0x" + flashChecksum.ToString("X8") + "\r\n";
+        else if (upper == "RUN")
+          inBootloader = false;
+      }
+      if (answer != null)
+        conn.Write(answer);
+    }
+
+    /// <summary>Checks an S3 record's checksum and adds its data to the flash checksum; called under the lock.</summary>
+    bool WriteRecord(string record)
+    {
+      var bytes = new List<byte>();
+      for (int i = 2; i + 1 < record.Length; i += 2)
+      {
+        if (!byte.TryParse(record.Substring(i, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out byte b))
+          return false;
+        bytes.Add(b);
+      }
+      // count, 4 address bytes, the data, the checksum; count is the number of bytes after it
+      if (bytes.Count < 6 || bytes[0] != bytes.Count - 1)
+        return false;
+      int sum = 0;
+      for (int i = 0; i < bytes.Count - 1; i++)
+        sum += bytes[i];
+      if ((byte)(0xFF - (sum & 0xFF)) != bytes[bytes.Count - 1])
+        return false;
+      for (int i = 5; i + 1 < bytes.Count - 1; i += 2)
+      {
+        uint word = (uint)(bytes[i] | bytes[i + 1] << 8);
+        if (word != 0xFFFF)
+          flashChecksum += word;
+      }
+      return true;
     }
 
     /// <summary>A Hayes command as CommsLibrary.Modem sends it ("+++" and "ATH\r" arrive as one line).</summary>
