@@ -13,7 +13,6 @@ using BaseGui;
 
 namespace HyperNxGui
 {
-  [ClassInterface(ClassInterfaceType.None)]
   public partial class HyperNxGuiForm : BaseGuiForm
   {
     /// <summary>
@@ -196,7 +195,7 @@ namespace HyperNxGui
           graph.SelectParam(detailsListView.SelectedItems[0].SubItems[0].Text);
           graph.Show();
 
-          AddForm(graph, FormLocation.BelowActiveGraph);
+          AddForm(graph, FormLocation.Right);
         }
         else
           MessageBox.Show(this, "Please select an item and then press the graph button", "Show Graph",
@@ -210,7 +209,7 @@ namespace HyperNxGui
         graph.Icon = Icon;
         graph.Show();
 
-        AddForm(graph, FormLocation.BelowActiveGraph);
+        AddForm(graph, FormLocation.Right);
       }
     }
 
@@ -223,11 +222,11 @@ namespace HyperNxGui
       graph.SelectParam("SHGT", Color.Red);
       // The first two traces share the left axis. The third is drawn on the right axis so it keeps
       // its own scale.
-      graph.AddParam("SHGST", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam("SHGD", Color.Blue, TimeGraphControl.Axis.RIGHT);
+      graph.AddParam("SHGST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("SHGD", Color.Blue, TimeGraphControl.Axis.Secondary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void diodeSeedTempGraphButton_Click(object sender, EventArgs e)
@@ -237,11 +236,11 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("DST", Color.Red);
-      graph.AddParam("DSST", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam("DSTD", Color.Blue, TimeGraphControl.Axis.RIGHT);
+      graph.AddParam("DSST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("DSTD", Color.Blue, TimeGraphControl.Axis.Secondary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void diode1TempGraphButton_Click(object sender, EventArgs e)
@@ -251,11 +250,11 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("D1T", Color.Red);
-      graph.AddParam("D1ST", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam("D1TD", Color.Blue, TimeGraphControl.Axis.RIGHT);
+      graph.AddParam("D1ST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D1TD", Color.Blue, TimeGraphControl.Axis.Secondary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void diode2TempGraphButton_Click(object sender, EventArgs e)
@@ -265,11 +264,11 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("D2T", Color.Red);
-      graph.AddParam("D2ST", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam("D2TD", Color.Blue, TimeGraphControl.Axis.RIGHT);
+      graph.AddParam("D2ST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D2TD", Color.Blue, TimeGraphControl.Axis.Secondary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void fbgTempGraphButton_Click(object sender, EventArgs e)
@@ -279,11 +278,11 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("CFBGT", Color.Red);
-      graph.AddParam("CFBGST", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam("CFBGTD", Color.Blue, TimeGraphControl.Axis.RIGHT);
+      graph.AddParam("CFBGST", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("CFBGTD", Color.Blue, TimeGraphControl.Axis.Secondary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void diodeScurrentGraphButton_Click(object sender, EventArgs e)
@@ -293,11 +292,11 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("DSC", Color.Red);
-      graph.AddParam("DSSC", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam("DSRC", Color.Blue, TimeGraphControl.Axis.LEFT);
+      graph.AddParam("DSSC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("DSRC", Color.Blue, TimeGraphControl.Axis.Primary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void diode1CurrentGraphButton_Click(object sender, EventArgs e)
@@ -307,11 +306,11 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("D1C", Color.Red);
-      graph.AddParam("D1SC", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam("D1RC", Color.Blue, TimeGraphControl.Axis.LEFT);
+      graph.AddParam("D1SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D1RC", Color.Blue, TimeGraphControl.Axis.Primary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void diode2CurrentGraphButton_Click(object sender, EventArgs e)
@@ -321,11 +320,11 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("D2C", Color.Red);
-      graph.AddParam("D2SC", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam("D2RC", Color.Blue, TimeGraphControl.Axis.LEFT);
+      graph.AddParam("D2SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D2RC", Color.Blue, TimeGraphControl.Axis.Primary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void diode3CurrentGraphButton_Click(object sender, EventArgs e)
@@ -335,11 +334,11 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("D3C", Color.Red);
-      graph.AddParam("D3SC", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam("D3RC", Color.Blue, TimeGraphControl.Axis.LEFT);
+      graph.AddParam("D3SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam("D3RC", Color.Blue, TimeGraphControl.Axis.Primary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void diodeAllCurrentGraphButton_Click(object sender, EventArgs e)
@@ -361,27 +360,27 @@ namespace HyperNxGui
 
       // Graph 0 holds the seed diode and graphs 1 to 3 hold diodes 1 to 3. In each graph, red is
       // the measured value, green the set value and blue the third current.
-      graph.AddParam(0, "DSC", Color.Red, TimeGraphControl.Axis.LEFT);
-      graph.AddParam(0, "DSSC", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam(0, "DSRC", Color.Blue, TimeGraphControl.Axis.LEFT);
+      graph.AddParam(0, "DSC", Color.Red, TimeGraphControl.Axis.Primary);
+      graph.AddParam(0, "DSSC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam(0, "DSRC", Color.Blue, TimeGraphControl.Axis.Primary);
 
-      graph.AddParam(1, "D1C", Color.Red, TimeGraphControl.Axis.LEFT);
-      graph.AddParam(1, "D1SC", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam(1, "D1RC", Color.Blue, TimeGraphControl.Axis.LEFT);
+      graph.AddParam(1, "D1C", Color.Red, TimeGraphControl.Axis.Primary);
+      graph.AddParam(1, "D1SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam(1, "D1RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
-      graph.AddParam(2, "D2C", Color.Red, TimeGraphControl.Axis.LEFT);
-      graph.AddParam(2, "D2SC", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam(2, "D2RC", Color.Blue, TimeGraphControl.Axis.LEFT);
+      graph.AddParam(2, "D2C", Color.Red, TimeGraphControl.Axis.Primary);
+      graph.AddParam(2, "D2SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam(2, "D2RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
-      graph.AddParam(3, "D3C", Color.Red, TimeGraphControl.Axis.LEFT);
-      graph.AddParam(3, "D3SC", Color.Green, TimeGraphControl.Axis.LEFT);
-      graph.AddParam(3, "D3RC", Color.Blue, TimeGraphControl.Axis.LEFT);
+      graph.AddParam(3, "D3C", Color.Red, TimeGraphControl.Axis.Primary);
+      graph.AddParam(3, "D3SC", Color.Green, TimeGraphControl.Axis.Primary);
+      graph.AddParam(3, "D3RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
       graph.ReadFromDatabase();
 
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void chillerGraphButton_Click(object sender, EventArgs e)
@@ -391,10 +390,10 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("CHT", Color.Red);
-      graph.AddParam("CHST", Color.Green, TimeGraphControl.Axis.LEFT);
+      graph.AddParam("CHST", Color.Green, TimeGraphControl.Axis.Primary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void powerAmpCurrentGraphButton_Click(object sender, EventArgs e)
@@ -404,10 +403,10 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("C", Color.Red);
-      graph.AddParam("SC", Color.Blue, TimeGraphControl.Axis.LEFT);
+      graph.AddParam("SC", Color.Blue, TimeGraphControl.Axis.Primary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void baseplateGraphButton_Click(object sender, EventArgs e)
@@ -417,10 +416,10 @@ namespace HyperNxGui
       graph.MdiParent = MdiParent;
       graph.Icon = Icon;
       graph.SelectParam("BT", Color.Red);
-      graph.AddParam("BT2", Color.Blue, TimeGraphControl.Axis.LEFT);
+      graph.AddParam("BT2", Color.Blue, TimeGraphControl.Axis.Primary);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void humidityGraphButton_Click(object sender, EventArgs e)
@@ -432,7 +431,7 @@ namespace HyperNxGui
       graph.SelectParam("RELH", Color.Red);
       graph.Show();
 
-      AddForm(graph, FormLocation.BelowActiveGraph);
+      AddForm(graph, FormLocation.Right);
     }
 
     private void pulseModeComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -507,7 +506,7 @@ namespace HyperNxGui
             {
               if (dataLogger.iSerial.GetParam("?PC", out pc) && pc == 1)
               {
-                pulsingLed.State = Led.LedState.On;
+                pulsingLed.State = Led.LedState.Green;
                 pulsingText.Text = "On";
                 pulsingButton.Text = "Switch Off";
                 pulsingEnabledCheckBox.Checked = true;
@@ -598,7 +597,7 @@ namespace HyperNxGui
           {
             shgOptimizing = 1;
             shgOptimizeButton.Text = "Cancel";
-            shgLed.State = Led.LedState.Normal;
+            shgLed.State = Led.LedState.Yellow;
             shgText3.Text = "Optimizing";
           }
           else
@@ -680,8 +679,8 @@ namespace HyperNxGui
       if ((int)accessLevel > 0)
       {
         diode2ServoStatus = 0;
-        if (this.diode1ServoStatus == 0 ||
-            this.diode1ServoStatus == 5)
+        if (this.diode2ServoStatus == 0 ||
+            this.diode2ServoStatus == 5)
           diode2ServoStatus = 1;
         string result = "";
         bool success = dataLogger.SetParam("D2TSS", diode2ServoStatus, out result);
@@ -708,11 +707,11 @@ namespace HyperNxGui
       if ((int)accessLevel > 0)
       {
         fbgTServoStatus = 0;
-        if (this.diode1ServoStatus == 0 ||
-            this.diode1ServoStatus == 5)
+        if (this.fbgServoStatus == 0 ||
+            this.fbgServoStatus == 5)
           fbgTServoStatus = 1;
         string result = "";
-        bool success = dataLogger.SetParam("FBGTSS", fbgTServoStatus, out result);
+        bool success = dataLogger.SetParam("CFBGTSS", fbgTServoStatus, out result);
         if (result != "")
         {
           MessageBox.Show(this,
@@ -733,7 +732,7 @@ namespace HyperNxGui
     {
       // While the mouse is held on the spinner, each step is ignored. The value is sent once on
       // mouse-up, but keyboard edits are sent at once.
-      if (!shgSetUpDownMouseDown)
+      if (!shgSetUpDownMouseDown && !onNewDataRunning)
       {
         SetParam("SHG Set Point", "SHGT", "SHGST", shgSetUpDown,
           "F2");
@@ -754,7 +753,7 @@ namespace HyperNxGui
 
     private void diodeSeedTempSetUpDown_ValueChanged(object sender, EventArgs e)
     {
-      if (!diodeSeedTempUpDownMouseDown)
+      if (!diodeSeedTempUpDownMouseDown && !onNewDataRunning)
       {
         SetParam("Seed Diode Set Point", "DST", "DSST", diodeSeedTempSetUpDown,
           "F2");
@@ -774,7 +773,7 @@ namespace HyperNxGui
 
     private void diode1TempSetUpDown_ValueChanged(object sender, EventArgs e)
     {
-      if (!diode1TempUpDownMouseDown)
+      if (!diode1TempUpDownMouseDown && !onNewDataRunning)
       {
         SetParam("Diode 1 Set Point", "D1T", "D1ST", diode1TempSetUpDown,
           "F2");
@@ -794,7 +793,7 @@ namespace HyperNxGui
 
     private void diode2TempSetUpDown_ValueChanged(object sender, EventArgs e)
     {
-      if (!diode2TempUpDownMouseDown)
+      if (!diode2TempUpDownMouseDown && !onNewDataRunning)
       {
         SetParam("Diode 2 Set Point", "D2T", "D2ST", diode2TempSetUpDown,
           "F2");
@@ -814,7 +813,7 @@ namespace HyperNxGui
 
     private void fbgTempSetUpDown_ValueChanged(object sender, EventArgs e)
     {
-      if (!fbgTempUpDownMouseDown)
+      if (!fbgTempUpDownMouseDown && !onNewDataRunning)
       {
         SetParam("CFBG Set Point", "CFBGT", "CFBGST", fbgTempSetUpDown,
           "F2");
@@ -834,7 +833,7 @@ namespace HyperNxGui
 
     private void powerPercentUpDown_ValueChanged(object sender, EventArgs e)
     {
-      if (!powerPercentUpDownMouseDown)
+      if (!powerPercentUpDownMouseDown && !onNewDataRunning)
       {
         // Unlike the set points, this uses the overload with one parameter name.
         SetParam("Pulse Energy", "RL", powerPercentUpDown, "F2");

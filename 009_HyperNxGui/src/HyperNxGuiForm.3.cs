@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BaseGui;
 using CommsLibrary;
 using DraveLia;
-using AP;
 using TimeGraphControl = DraveLia.TimeGraphControl;
 using System.Threading;
 
@@ -32,7 +31,7 @@ namespace HyperNxGui
         private void burstLengthUpDown_ValueChanged(object sender, EventArgs e)
         {
             // Only the value reached when the mouse is released goes to the laser as BP.
-            if( !burstLengthUpDownMouseDown )
+            if( !burstLengthUpDownMouseDown && !onNewDataRunning )
                 SetParam("Burst Length", "BP", burstLengthUpDown);
         }
         private void burstLengthUpDown_MouseDown(object sender, MouseEventArgs e) { burstLengthUpDownMouseDown = true; }
@@ -49,7 +48,7 @@ namespace HyperNxGui
         /// </summary>
         private void repRateDividerUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (SetParam("Rep Rate Divisor", "RRD", repRateDividerUpDown))
+            if (!onNewDataRunning && SetParam("Rep Rate Divisor", "RRD", repRateDividerUpDown))
             {
                 // repRateDivider must be updated before SelectedIndex is set. The combo box
                 // handler then sees index + 1 equal to the stored divisor and sends nothing back
@@ -127,7 +126,7 @@ namespace HyperNxGui
 
         private void diodeScurrentSetUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!diodeSeedCurrentUpDownMouseDown)
+            if (!diodeSeedCurrentUpDownMouseDown && !onNewDataRunning)
                 SetParam("Seed Diode Current", "DSC", "DSSC", diodeScurrentSetUpDown, "F2");
         }
 
@@ -140,7 +139,7 @@ namespace HyperNxGui
 
         private void diodeSRatedCurrentSetUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!diodeSeedRatedCurrentUpDownMouseDown)
+            if (!diodeSeedRatedCurrentUpDownMouseDown && !onNewDataRunning)
                 SetParam("Seed Diode Rated Current", "DSRC", diodeSratedCurrentSetUpDown, "F2");
         }
 
@@ -153,7 +152,7 @@ namespace HyperNxGui
 
         private void diode1CurrentSetUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if( !diode1CurrentUpDownMouseDown )
+            if( !diode1CurrentUpDownMouseDown && !onNewDataRunning )
                 SetParam("Diode 1 Current", "D1C", "D1SC", diode1CurrentSetUpDown, "F2");
         }
 
@@ -166,7 +165,7 @@ namespace HyperNxGui
 
         private void diode1RatedCurrentSetUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!diode1RatedCurrentUpDownMouseDown)
+            if (!diode1RatedCurrentUpDownMouseDown && !onNewDataRunning)
                 SetParam("Diode 1 Rated Current", "D1RC", diode1RatedCurrentSetUpDown, "F2");
         }
 
@@ -179,7 +178,7 @@ namespace HyperNxGui
 
         private void diode2CurrentSetUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!diode2CurrentUpDownMouseDown)
+            if (!diode2CurrentUpDownMouseDown && !onNewDataRunning)
                 SetParam("Diode 2 Current", "D2C", "D2SC", diode2CurrentSetUpDown, "F2");
         }
 
@@ -192,7 +191,7 @@ namespace HyperNxGui
 
         private void diode2RatedCurrentSetUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!diode2RatedCurrentUpDownMouseDown)
+            if (!diode2RatedCurrentUpDownMouseDown && !onNewDataRunning)
                 SetParam("Diode 2 Rated Current", "D2RC", diode2RatedCurrentSetUpDown, "F2");
         }
 
@@ -205,7 +204,7 @@ namespace HyperNxGui
 
         private void diode3CurrentSetUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!diode3CurrentUpDownMouseDown)
+            if (!diode3CurrentUpDownMouseDown && !onNewDataRunning)
                 SetParam("Diode 3 Current", "D3C", "D3SC", diode3CurrentSetUpDown, "F2");
         }
 
@@ -218,7 +217,7 @@ namespace HyperNxGui
 
         private void diode3RatedCurrentSetUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!diode3RatedCurrentUpDownMouseDown)
+            if (!diode3RatedCurrentUpDownMouseDown && !onNewDataRunning)
                 SetParam("Diode 3 Rated Current", "D3RC", diode3RatedCurrentSetUpDown, "F2");
         }
 
@@ -231,7 +230,7 @@ namespace HyperNxGui
 
         private void chillerTempSetUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!chillerTempUpDownMouseDown)
+            if (!chillerTempUpDownMouseDown && !onNewDataRunning)
                 SetParam("Chiller Set Point", "CHT", "CHST", chillerTempSetUpDown, "F2");
         }
 
@@ -275,7 +274,7 @@ namespace HyperNxGui
             // Factory users pick a target state by name. Its numeric code comes from stateCodes,
             // which was filled from the laser's own state names. Any other name leaves the command
             // at 1.
-            if (accessLevel >= AccessLevels.Factory)
+            if (accessLevel >= AccessLevel.Engineering)
             {
                 switch (targetStateComboBox.Text)
                 {
@@ -308,7 +307,7 @@ namespace HyperNxGui
                         if (txValue == "")
                         {
                             statusText.Text = "Starting";
-                            statusLed.State = Led.LedState.GREEN_ON;
+                            statusLed.State = Led.LedState.Green;
                             // HB=10 is sent only after the laser has accepted the start. It goes
                             // out while the port lock is still held.
                             dataLogger.iSerial.SendCommand("HB=10");
@@ -385,27 +384,27 @@ namespace HyperNxGui
         /// </summary>
         private void internalPowerText_DoubleClick(object sender, EventArgs e)
         {
-            if (accessLevel >= AccessLevels.Advanced)
+            if (accessLevel >= AccessLevel.Service)
             {
                 TimeGraphForm form = new TimeGraphForm(this);
                 form.MdiParent = this.MdiParent;
                 form.Icon = this.Icon;
                 form.SelectParam("UP", Color.Red);
                 form.Show();
-                AddForm(form, BaseGuiForm.FormLocation.CENTER);
+                AddForm(form, BaseGuiForm.FormLocation.Center);
             }
         }
 
         private void pulseEnergyText_DoubleClick(object sender, EventArgs e)
         {
-            if (accessLevel >= AccessLevels.Advanced)
+            if (accessLevel >= AccessLevel.Service)
             {
                 TimeGraphForm form = new TimeGraphForm(this);
                 form.MdiParent = this.MdiParent;
                 form.Icon = this.Icon;
                 form.SelectParam("UE", Color.Red);
                 form.Show();
-                AddForm(form, BaseGuiForm.FormLocation.CENTER);
+                AddForm(form, BaseGuiForm.FormLocation.Center);
             }
         }
 
@@ -415,7 +414,7 @@ namespace HyperNxGui
             form.MdiParent = this.MdiParent;
             form.Icon = this.Icon;
             form.Show();
-            AddForm(form, BaseGuiForm.FormLocation.CENTER);
+            AddForm(form, BaseGuiForm.FormLocation.Center);
         }
 
         private void photodiodeAllButton_Click(object sender, EventArgs e)
@@ -430,18 +429,18 @@ namespace HyperNxGui
             form.AddGraph();
             form.AddGraph();
             form.AddGraph();
-            form.AddParam(0, "PD1V", Color.Red, TimeGraphControl.Axis.LEFT);
-            form.AddParam(0, "PD1LVL", Color.Green, TimeGraphControl.Axis.LEFT);
-            form.AddParam(0, "PD1GAIN", Color.Blue, TimeGraphControl.Axis.RIGHT);
-            form.AddParam(1, "PD2V", Color.Red, TimeGraphControl.Axis.LEFT);
-            form.AddParam(1, "PD2LVL", Color.Green, TimeGraphControl.Axis.LEFT);
-            form.AddParam(1, "PD2GAIN", Color.Blue, TimeGraphControl.Axis.RIGHT);
-            form.AddParam(2, "PD3V", Color.Red, TimeGraphControl.Axis.LEFT);
-            form.AddParam(3, "PD4V", Color.Red, TimeGraphControl.Axis.LEFT);
+            form.AddParam(0, "PD1V", Color.Red, TimeGraphControl.Axis.Primary);
+            form.AddParam(0, "PD1LVL", Color.Green, TimeGraphControl.Axis.Primary);
+            form.AddParam(0, "PD1GAIN", Color.Blue, TimeGraphControl.Axis.Secondary);
+            form.AddParam(1, "PD2V", Color.Red, TimeGraphControl.Axis.Primary);
+            form.AddParam(1, "PD2LVL", Color.Green, TimeGraphControl.Axis.Primary);
+            form.AddParam(1, "PD2GAIN", Color.Blue, TimeGraphControl.Axis.Secondary);
+            form.AddParam(2, "PD3V", Color.Red, TimeGraphControl.Axis.Primary);
+            form.AddParam(3, "PD4V", Color.Red, TimeGraphControl.Axis.Primary);
             // This is the only graph form here that calls ReadFromDatabase before it is shown.
             form.ReadFromDatabase();
             form.Show();
-            AddForm(form, BaseGuiForm.FormLocation.CENTER);
+            AddForm(form, BaseGuiForm.FormLocation.Center);
         }
 
         private void photodiode1Button_Click(object sender, EventArgs e)
@@ -450,10 +449,10 @@ namespace HyperNxGui
             form.MdiParent = this.MdiParent;
             form.Icon = this.Icon;
             form.SelectParam("PD1V", Color.Red);
-            form.AddParam("PD1LVL", Color.Blue, TimeGraphControl.Axis.LEFT);
-            form.AddParam("PD1GAIN", Color.Green, TimeGraphControl.Axis.RIGHT);
+            form.AddParam("PD1LVL", Color.Blue, TimeGraphControl.Axis.Primary);
+            form.AddParam("PD1GAIN", Color.Green, TimeGraphControl.Axis.Secondary);
             form.Show();
-            AddForm(form, BaseGuiForm.FormLocation.CENTER);
+            AddForm(form, BaseGuiForm.FormLocation.Center);
         }
 
         private void photodiode2Button_Click(object sender, EventArgs e)
@@ -462,10 +461,10 @@ namespace HyperNxGui
             form.MdiParent = this.MdiParent;
             form.Icon = this.Icon;
             form.SelectParam("PD2V", Color.Red);
-            form.AddParam("PD2LVL", Color.Blue, TimeGraphControl.Axis.LEFT);
-            form.AddParam("PD2GAIN", Color.Green, TimeGraphControl.Axis.RIGHT);
+            form.AddParam("PD2LVL", Color.Blue, TimeGraphControl.Axis.Primary);
+            form.AddParam("PD2GAIN", Color.Green, TimeGraphControl.Axis.Secondary);
             form.Show();
-            AddForm(form, BaseGuiForm.FormLocation.CENTER);
+            AddForm(form, BaseGuiForm.FormLocation.Center);
         }
 
         private void photodiode3Button_Click(object sender, EventArgs e)
@@ -475,7 +474,7 @@ namespace HyperNxGui
             form.Icon = this.Icon;
             form.SelectParam("PD3V", Color.Red);
             form.Show();
-            AddForm(form, BaseGuiForm.FormLocation.CENTER);
+            AddForm(form, BaseGuiForm.FormLocation.Center);
         }
 
         private void photodiode4Button_Click(object sender, EventArgs e)
@@ -485,12 +484,12 @@ namespace HyperNxGui
             form.Icon = this.Icon;
             form.SelectParam("PD4V", Color.Red);
             form.Show();
-            AddForm(form, BaseGuiForm.FormLocation.CENTER);
+            AddForm(form, BaseGuiForm.FormLocation.Center);
         }
 
         private void photodiode1GainUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if(!photodiode1GainUpDownMouseDown)
+            if(!photodiode1GainUpDownMouseDown && !onNewDataRunning)
                 SetParam("PD 1 Gain", "PD1GAIN", photodiode1GainUpDown, "F2");
         }
         private void photodiode1GainUpDown_MouseDown(object sender, MouseEventArgs e) { photodiode1GainUpDownMouseDown = true; }
@@ -502,7 +501,7 @@ namespace HyperNxGui
 
         private void photodiode1ThresholdUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!photodiode1ThresholdUpDownMouseDown)
+            if (!photodiode1ThresholdUpDownMouseDown && !onNewDataRunning)
                 SetParam("PD 1 Threshold", "PD1LVL", photodiode1ThresholdUpDown, "F2");
         }
         private void photodiode1ThresholdUpDown_MouseDown(object sender, MouseEventArgs e) { photodiode1ThresholdUpDownMouseDown = true; }
@@ -514,7 +513,7 @@ namespace HyperNxGui
 
         private void photodiode2GainUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!photodiode2GainUpDownMouseDown)
+            if (!photodiode2GainUpDownMouseDown && !onNewDataRunning)
                 SetParam("PD 2 Gain", "PD2GAIN", photodiode2GainUpDown, "F2");
         }
         private void photodiode2GainUpDown_MouseDown(object sender, MouseEventArgs e) { photodiode2GainUpDownMouseDown = true; }
@@ -526,7 +525,7 @@ namespace HyperNxGui
 
         private void photodiode2ThresholdUpDown_ValueChanged(object sender, EventArgs e)
         {
-            if (!photodiode2ThresholdUpDownMouseDown)
+            if (!photodiode2ThresholdUpDownMouseDown && !onNewDataRunning)
                 SetParam("PD 2 Threshold", "PD2LVL", photodiode2ThresholdUpDown, "F2");
         }
         private void photodiode2ThresholdUpDown_MouseDown(object sender, MouseEventArgs e) { photodiode2ThresholdUpDownMouseDown = true; }
@@ -546,7 +545,7 @@ namespace HyperNxGui
         /// </summary>
         private void pdEnableLed_Click(int diodeMask)
         {
-            if ((dataLogger.connectionMode != DataLogger.ConnectionModes.READ_ONLY) && (accessLevel >= AccessLevels.Factory))
+            if ((dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote) && (accessLevel >= AccessLevel.Engineering))
             {
                 // -1 means "not read yet". Each loop below repeats until a value other than -1
                 // arrives.
@@ -654,13 +653,13 @@ namespace HyperNxGui
         private void UpdateInterlockLatchLeds(int interlockLatch)
         {
             if ((interlockLatch & pd1Interlock) != 0)
-                pd1LatchLed.State = Led.LedState.GREEN_ON;
+                pd1LatchLed.State = Led.LedState.Green;
             else
-                pd1LatchLed.State = Led.LedState.OFF;
+                pd1LatchLed.State = Led.LedState.Off;
             if ((interlockLatch & pd2Interlock) != 0)
-                pd2LatchLed.State = Led.LedState.GREEN_ON;
+                pd2LatchLed.State = Led.LedState.Green;
             else
-                pd2LatchLed.State = Led.LedState.OFF;
+                pd2LatchLed.State = Led.LedState.Off;
         }
 
         /// <summary>

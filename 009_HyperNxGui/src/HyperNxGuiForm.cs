@@ -71,7 +71,7 @@ namespace HyperNxGui
                         // monitor mode. A node is fresh when its timestamp is at or after the
                         // list's timestamp. EXT parameters pass whatever their age. In monitor
                         // mode every node passes, including assumed and stale ones.
-                        if ((ll.Value.timeStamp >= paramsList.timeStamp || ll.Value.param.StartsWith("EXT")) && !ll.Value.assumedValue || dataLogger.connectionMode == DataLogger.ConnectionModes.monitor)
+                        if ((ll.Value.timeStamp >= paramsList.timeStamp || ll.Value.param.StartsWith("EXT")) && !ll.Value.assumedValue || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote)
                         {
                             if (ll.Value.dataValid && !Double.IsNaN(ll.Value.data))
                             {
@@ -89,7 +89,7 @@ namespace HyperNxGui
                                         }
                                         else if (ll.Value.data == 0)
                                         {
-                                            keySwitchLed.State = Led.LedState.Grey;
+                                            keySwitchLed.State = Led.LedState.Off;
                                             keySwitchText.Text = "Key Off";
                                         }
                                         break;
@@ -124,7 +124,7 @@ namespace HyperNxGui
 
                                             // enable/disable start and stop buttons based on the system state. 
                                             // Once we are monitoring it becomes impossable to know what those states mean and we can't retrieve their values so just enable the buttons.
-                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.monitor)
+                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                             {
                                                 systemStartButton.Enabled = true;
                                                 targetStateComboBox.Enabled = true;
@@ -135,7 +135,7 @@ namespace HyperNxGui
                                                 // don't change this if the laser is starting up
                                                 if (statusText.Text != "Starting")
                                                 {
-                                                    statusLed.State = Led.LedState.Grey;
+                                                    statusLed.State = Led.LedState.Off;
                                                 }
                                             }
                                             else
@@ -144,7 +144,7 @@ namespace HyperNxGui
                                             }
 
                                             // enable stop button
-                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.monitor)
+                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                             {
                                                 if (stateCodes.ContainsKey("Laser Off") && stateCodes.ContainsKey("Laser On"))
                                                 {
@@ -162,7 +162,7 @@ namespace HyperNxGui
                                             }
 
                                             // Enable diode rated current control based on state
-                                            if ((int)accessLevel < 3 || dataLogger.connectionMode == DataLogger.ConnectionModes.monitor || (stateCodes.ContainsKey("Diode 1 On") && ls >= stateCodes["Diode 1 On"]))
+                                            if ((int)accessLevel < 2 || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote || (stateCodes.ContainsKey("Diode 1 On") && ls >= stateCodes["Diode 1 On"]))
                                             {
                                                 diode1RatedCurrentSetUpDown.ReadOnly = true;
                                                 // Increment 0 stops the spin arrows from changing a
@@ -177,7 +177,7 @@ namespace HyperNxGui
 
                                             // Same rule as diode 1, against the "Diode 2 On" state
                                             // code.
-                                            if ((int)accessLevel < 3 || dataLogger.connectionMode == DataLogger.ConnectionModes.monitor || (stateCodes.ContainsKey("Diode 2 On") && ls >= stateCodes["Diode 2 On"]))
+                                            if ((int)accessLevel < 2 || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote || (stateCodes.ContainsKey("Diode 2 On") && ls >= stateCodes["Diode 2 On"]))
                                             {
                                                 diode2RatedCurrentSetUpDown.ReadOnly = true;
                                                 diode2RatedCurrentSetUpDown.Increment = 0;
@@ -190,7 +190,7 @@ namespace HyperNxGui
 
                                             // Same rule as diode 1, against the "Diode 3 On" state
                                             // code.
-                                            if ((int)accessLevel < 3 || dataLogger.connectionMode == DataLogger.ConnectionModes.monitor || (stateCodes.ContainsKey("Diode 3 On") && ls >= stateCodes["Diode 3 On"]))
+                                            if ((int)accessLevel < 2 || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote || (stateCodes.ContainsKey("Diode 3 On") && ls >= stateCodes["Diode 3 On"]))
                                             {
                                                 diode3RatedCurrentSetUpDown.ReadOnly = true;
                                                 diode3RatedCurrentSetUpDown.Increment = 0;
@@ -214,12 +214,12 @@ namespace HyperNxGui
                                         }
                                         else if (ll.Value.data == 0.0)
                                         {
-                                            pulsingLed.State = Led.LedState.Grey;
+                                            pulsingLed.State = Led.LedState.Off;
                                             pulsingText.Text = "Off";
                                             pulsingButton.Text = "Switch On";
                                             pulsingEnabledCheckBox.Checked = false;
                                         }
-                                        if (dataLogger.connectionMode != DataLogger.ConnectionModes.monitor) { pulsingButton.Enabled = true; }
+                                        if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote) { pulsingButton.Enabled = true; }
                                         break;
                                     case "EM":
                                         externalModulation = ll.Value.data == 1;
@@ -431,7 +431,7 @@ namespace HyperNxGui
                                         {
                                             shgOptimizeButton.Text = "Optimize";
                                         }
-                                        shgOptimizeButton.Enabled = dataLogger.connectionMode != DataLogger.ConnectionModes.monitor;
+                                        shgOptimizeButton.Enabled = dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote;
                                         break;
                                     case "DST":
                                         diodeSeedTemp = ll.Value.data;
@@ -657,7 +657,7 @@ namespace HyperNxGui
                                 // in monitor mode.
                                 case "F":
                                 case "W":
-                                    faultAcknowledgeButton.Enabled = faultsText.Text != "SYSTEM OK" && dataLogger.connectionMode != DataLogger.ConnectionModes.monitor;
+                                    faultAcknowledgeButton.Enabled = faultsText.Text != "SYSTEM OK" && dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote;
                                     break;
                                 // This runs for every passing L, including monitor mode, so the
                                 // status text is always refreshed. Only the code-to-name cache is
@@ -997,7 +997,7 @@ namespace HyperNxGui
                     }
                     else
                     {
-                        diodeScurrentLed.State = Led.LedState.Grey;
+                        diodeScurrentLed.State = Led.LedState.Off;
                     }
                     if (diode1Current > -1)
                     {
@@ -1021,7 +1021,7 @@ namespace HyperNxGui
                     }
                     else
                     {
-                        diode1CurrentLed.State = Led.LedState.Grey;
+                        diode1CurrentLed.State = Led.LedState.Off;
                     }
                     // Diodes 2 and 3 always show the number, with no "?" for negative readings.
                     diode2CurrentText1.Text = diode2Current.ToString("f2") + "A";
@@ -1039,7 +1039,7 @@ namespace HyperNxGui
                     }
                     else
                     {
-                        diode2CurrentLed.State = Led.LedState.Grey;
+                        diode2CurrentLed.State = Led.LedState.Off;
                     }
                     diode3CurrentText1.Text = diode3Current.ToString("f2") + "A";
                     if ((decimal)diode3SetCurrent >= diode3CurrentSetUpDown.Minimum && (decimal)diode3SetCurrent <= diode3CurrentSetUpDown.Maximum && !diode3CurrentUpDownMouseDown)
@@ -1056,7 +1056,7 @@ namespace HyperNxGui
                     }
                     else
                     {
-                        diode3CurrentLed.State = Led.LedState.Grey;
+                        diode3CurrentLed.State = Led.LedState.Off;
                     }
                     baseplateTemp1Text.Text = baseplateTemp.ToString("f2") + " °C";
                     baseplateTemp2Text.Text = baseplateTemp2.ToString("f2") + " °C";
@@ -1127,7 +1127,7 @@ namespace HyperNxGui
                 {
                     // Any error while applying a batch is logged, not rethrown, so the logger
                     // thread keeps running. Updates already made in that batch stay on screen.
-                    dataLogger.DebugText(NotificationDetails.Level.Important, "HyperNxGuiForm.OnNewData: " + ex.ToString());
+                    dataLogger.DebugText(NotificationDetails.Level.ERROR, "HyperNxGuiForm.OnNewData: " + ex.ToString());
                 }
             }
         }
