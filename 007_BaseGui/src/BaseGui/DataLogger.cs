@@ -55,8 +55,8 @@ namespace BaseGui
 
         public ConnectionModes connectionMode = ConnectionModes.Ethernet;
         public ISerial iSerial;
-        public IpPort ipPort;
-        public XmlPort xmlPort;
+        public IpPort ipPort = new IpPort();
+        public XmlPort xmlPort = new XmlPort();
         public LaserSerialPort serialPort;
         public DraveLia.PowerMeter powerMeter;
         public SqlCeWrapper sqlCe = new SqlCeWrapper();
