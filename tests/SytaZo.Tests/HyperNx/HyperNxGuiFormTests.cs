@@ -373,7 +373,10 @@ namespace SytaZo.Tests.HyperNx
 				Assert.Equal(button.Value, graph.timeGraphControl[0].seriesList[0].description);
 				Assert.Equal(button.Key.Contains("All") ? 4 : 1, graph.timeGraphControl.Count);
 			}
-			Assert.Equal(buttons.Count, Application.OpenForms.OfType<TimeGraphForm>().Count());
+			// The window's own graph button opens an empty graph outside the details tab.
+			Click("graphButton");
+			Assert.Empty(Application.OpenForms.OfType<TimeGraphForm>().Last().timeGraphControl[0].seriesList);
+			Assert.Equal(buttons.Count + 1, Application.OpenForms.OfType<TimeGraphForm>().Count());
 		}
 
 		[Fact]
