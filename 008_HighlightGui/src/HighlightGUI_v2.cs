@@ -2,8 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 
-using MikesLib;
-using Comms;
 using BaseGui;
 
 namespace HighlightGui

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Reflection;
 using Microsoft.Win32;
 using BaseGui;
-using BaseGui.SqlCeWrapper;
+using static BaseGui.SqlCeWrapper;
 using DraveLia;
 using Ionic.Zip;
 using CommsLibrary;
@@ -371,7 +371,7 @@ namespace HighlightGui
 			}
 
 			if (dataLogger.connectionMode == DataLogger.ConnectionModes.Ethernet ||
-			    dataLogger.connectionMode == DataLogger.ConnectionModes.RS232_T50)
+			    dataLogger.connectionMode == DataLogger.ConnectionModes.SerialPort)
 			{
 				bool laserState = false;
 				// Only these two products are checked for Idle or Fault; any other product is
@@ -704,7 +704,7 @@ namespace HighlightGui
 							// and restored only once a connection is open.
 							isChecksumLocked = dataLogger.ipPort.UseChecksums;
 							dataLogger.iSerial.Close();
-							dataLogger.ipPort.UseChecksums = CheckSum.Inactive;
+							dataLogger.ipPort.UseChecksums = CheckSum.None;
 
 							writeDebug("update thread Sleep(40000)" + Environment.NewLine);
 							Thread.Sleep(40000);

@@ -117,8 +117,17 @@ namespace LaserStandIn
                  "HD:AE.3",       "MONACO>",      "LMWAVE=1035|STR2TEN=0"),
       new Preset("HyperNx",    "HyperNx G4455",  /* G4455 */     "H2012345", "PS:2.05.1,HD:2.05.1,FP:1.22",
                  "HD:AE.3",       "HYPERNX>"),
-      new Preset("Highlight",  "Cosmos",         /* Cosmos */    "L2112345", "HD:1.4.2,A1:1.0.3,A2:1.0.3,BL:1.1,IM:2.3,OS:4.1",
-                 "HD:B.1",        "HIGHLIGHT>"),
+      new Preset("Highlight",  "Cosmos",         /* Cosmos */    "L2112345", "HD:1.4.2,CB:1.0.124,LH:1.0.124,RT:1.0.3,BL:1.1,IM:2.3,OS:4.1",
+                 "HD:B.1",        "HIGHLIGHT>",
+                 // HighlightGuiForm's rows (the Modbus register names), the control box switch
+                 // (?CB_READ 13, bit 0) and the modulator count the upgrade reads (?LH_CT).
+                 "CB_READ 13=0|statusBitsBottom=5|statusBitsTop=0|supplyVoltage=24.1|ambientTemperature=23.5" +
+                 "|ambientHumidity=41.2|caseTemperature=30.4|ambientPressure=1.013|coolantInPressure=3.2" +
+                 "|coolantOutPressure=2.8|coolantTemperature=21.0|coolantFlow=4.5|stackVoltage0=12.3|stackVoltage1=12.4" +
+                 "|stackCurrent0=8.1|stackCurrent1=8.2|backReflection0=0.1|backReflection1=0.1|backReflection2=0.2" +
+                 "|backReflection3=0.1|backReflection4=0.3|backReflection5=0.1|backReflection6=0.2|backReflection7=0.1" +
+                 "|backReflection8=0.1|backReflection9=0.2|backReflection10=0.1|backReflection11=0.1|backReflection12=0.2" +
+                 "|backReflection13=0.1|backReflection14=0.1|LH_CT=2"),
       new Preset("PowerMeter", "PowerMeter",     /* PowerMeter */"P0912345", "PS:1.00.1",
                  "HD:A.1",        "POWERMETER>"),
     };
