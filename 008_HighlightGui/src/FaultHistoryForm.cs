@@ -33,7 +33,7 @@ namespace HighlightGui
             string response = "";
             dataLogger.Transaction("?FH", out response);
             // Trimming first keeps a trailing newline from adding an empty last row.
-            string[] responseRows = response.Trim(charsToTrim).Split(new char[] { '\n' });
+            string[] responseRows = response.Trim(charsToTrim).Split(new char[] { '\r', '\n' });
             foreach (string row in responseRows)
             {
                 string[] rowWords = row.Split(new char[] { ' ' });
