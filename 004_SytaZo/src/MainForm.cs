@@ -111,7 +111,7 @@ namespace SytaZo
                 case "MonacoGuiForm":
                     baseGuiForm = new MonacoGui.MonacoGuiForm(this);
                     break;
-                case "HyperNxForm":
+                case "HyperNxGuiForm":
                     baseGuiForm = new HyperNxGui.HyperNxGuiForm(this);
                     break;
                 case "HighlightGuiForm":
@@ -159,6 +159,24 @@ namespace SytaZo
         private void fileExitMenuItem_Click(object sender, System.EventArgs e)
         {
             this.Close();
+        }
+
+        /// <summary>
+        /// closeToolStripMenuItem_Click: closes the active window inside the wrapper.
+        /// </summary>
+        private void closeToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            if (this.ActiveMdiChild != null)
+                this.ActiveMdiChild.Close();
+        }
+
+        /// <summary>
+        /// helpAboutMenuItem_Click
+        /// </summary>
+        private void helpAboutMenuItem_Click(object sender, System.EventArgs e)
+        {
+            MessageBox.Show(this, "SytaZo\r\nVersion " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version,
+                "About SytaZo", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -339,6 +357,7 @@ namespace SytaZo
             this.closeToolStripMenuItem.Name = "closeToolStripMenuItem";
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(111, 22);
             this.closeToolStripMenuItem.Text = "&Close";
+            this.closeToolStripMenuItem.Click += new System.EventHandler(this.closeToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -479,6 +498,8 @@ namespace SytaZo
             // 
             this.helpAboutMenuItem.Name = "helpAboutMenuItem";
             this.helpAboutMenuItem.Size = new System.Drawing.Size(78, 22);
+            this.helpAboutMenuItem.Text = "&About...";
+            this.helpAboutMenuItem.Click += new System.EventHandler(this.helpAboutMenuItem_Click);
             // 
             // MainForm
             // 
