@@ -57,7 +57,7 @@ namespace AviaGuiLib
 				// Readings older than the last batch shown are skipped so a late batch cannot
 				// overwrite newer values. The data-viewer mode is exempt, since replayed data may
 				// go back in time.
-				if ((data.timeStamp < lastDataDisplayed) && (dataLogger.connectionMode != BaseGui.DataLogger.ConnectionModes.DATA_VIEWER))
+				if ((data.timeStamp < lastDataDisplayed) && (dataLogger.connectionMode != BaseGui.DataLogger.ConnectionModes.XmlRemote))
 				{
 					continue;
 				}
@@ -86,14 +86,14 @@ namespace AviaGuiLib
 						{
 							if (data.data == 1.0)
 							{
-								diodesLed.State = Led.LedState.LED_GREEN;
+								diodesLed.State = Led.LedState.Green;
 								diodesText.Text = "Diodes On";
 								diodesButton.Text = "Switch Off";
 								diodesButton.Enabled = true;
 							}
 							else if (data.data == 0.0)
 							{
-								diodesLed.State = Led.LedState.LED_OFF;
+								diodesLed.State = Led.LedState.Off;
 								diodesText.Text = "Diodes Off";
 								diodesButton.Text = "Switch On";
 								diodesButton.Enabled = true;
@@ -107,14 +107,14 @@ namespace AviaGuiLib
 					{
 						if (data.data == 1.0)
 						{
-							pulsingLed.State = Led.LedState.LED_GREEN;
+							pulsingLed.State = Led.LedState.Green;
 							pulsingText.Text = "Pulsing On";
 							pulsingButton.Text = "Switch Off";
 							pulsingButton.Enabled = true;
 						}
 						else if (data.data == 0.0)
 						{
-							pulsingLed.State = Led.LedState.LED_OFF;
+							pulsingLed.State = Led.LedState.Off;
 							pulsingText.Text = "Pulsing Off";
 							pulsingButton.Text = "Switch On";
 							pulsingButton.Enabled = true;
@@ -947,25 +947,25 @@ namespace AviaGuiLib
 			// leaves the LED as it was and adds no status text or count.
 			if (laserRod1ServoStatus == 0)
 			{
-				laserRod1Led.State = Led.LedState.LED_RED;
+				laserRod1Led.State = Led.LedState.Red;
 				laserRod1Text1.Text += ", Open";
 				servosOpen++;
 			}
 			else if (laserRod1ServoStatus == 1)
 			{
-				laserRod1Led.State = Led.LedState.LED_GREEN;
+				laserRod1Led.State = Led.LedState.Green;
 				laserRod1Text1.Text += ", Locked";
 				servosLocked++;
 			}
 			else if (laserRod1ServoStatus == 2)
 			{
-				laserRod1Led.State = Led.LedState.LED_RED;
+				laserRod1Led.State = Led.LedState.Red;
 				laserRod1Text1.Text += ", Seeking";
 				servosSeeking++;
 			}
 			else if (laserRod1ServoStatus == 3)
 			{
-				laserRod1Led.State = Led.LedState.LED_RED;
+				laserRod1Led.State = Led.LedState.Red;
 				laserRod1Text1.Text += ", Fault!";
 				servosFault++;
 			}
@@ -976,25 +976,25 @@ namespace AviaGuiLib
 				laserRod2Text2.Text = "Set-point = " + laserRod2SetTemp.ToString("f2") + " °C, Drive = " + laserRod2Drive.ToString();
 				if (laserRod2ServoStatus == 0)
 				{
-					laserRod2Led.State = Led.LedState.LED_RED;
+					laserRod2Led.State = Led.LedState.Red;
 					laserRod2Text1.Text += ", Open";
 					servosOpen++;
 				}
 				else if (laserRod2ServoStatus == 1)
 				{
-					laserRod2Led.State = Led.LedState.LED_GREEN;
+					laserRod2Led.State = Led.LedState.Green;
 					laserRod2Text1.Text += ", Locked";
 					servosLocked++;
 				}
 				else if (laserRod2ServoStatus == 2)
 				{
-					laserRod2Led.State = Led.LedState.LED_RED;
+					laserRod2Led.State = Led.LedState.Red;
 					laserRod2Text1.Text += ", Seeking";
 					servosSeeking++;
 				}
 				else if (laserRod2ServoStatus == 3)
 				{
-					laserRod2Led.State = Led.LedState.LED_RED;
+					laserRod2Led.State = Led.LedState.Red;
 					laserRod2Text1.Text += ", Fault!";
 					servosFault++;
 				}
@@ -1008,13 +1008,13 @@ namespace AviaGuiLib
 			shgText2.Text = "Set-point = " + shgSetTemp.ToString("f2") + " °C, Drive = " + shgDrive.ToString();
 			if (shgServoStatus == 0)
 			{
-				shgLed.State = Led.LedState.LED_RED;
+				shgLed.State = Led.LedState.Red;
 				shgText1.Text += ", Open";
 				servosOpen++;
 			}
 			else if (shgServoStatus == 1)
 			{
-				shgLed.State = Led.LedState.LED_GREEN;
+				shgLed.State = Led.LedState.Green;
 				// A servo that is locked but has an optimization queued shows as Pending, yet
 				// still counts as locked.
 				if (shgOptimization == optimizationStatus.Pending)
@@ -1029,19 +1029,19 @@ namespace AviaGuiLib
 			}
 			else if (shgServoStatus == 2)
 			{
-				shgLed.State = Led.LedState.LED_RED;
+				shgLed.State = Led.LedState.Red;
 				shgText1.Text += ", Seeking";
 				servosSeeking++;
 			}
 			else if (shgServoStatus == 3)
 			{
-				shgLed.State = Led.LedState.LED_RED;
+				shgLed.State = Led.LedState.Red;
 				shgText1.Text += ", Fault!";
 				servosFault++;
 			}
 			else if (shgServoStatus == 4)
 			{
-				shgLed.State = Led.LedState.LED_RED;
+				shgLed.State = Led.LedState.Red;
 				shgText1.Text += ", Optimizing";
 				servosOptimizing++;
 			}
@@ -1052,31 +1052,31 @@ namespace AviaGuiLib
 				thgFhgText2.Text = "Set-point = " + fhgSetTemp.ToString("f2") + " °C, Drive = " + fhgDrive.ToString();
 				if (fhgServoStatus == 0)
 				{
-					thgFhgLed.State = Led.LedState.LED_RED;
+					thgFhgLed.State = Led.LedState.Red;
 					thgFhgText1.Text += ", Open";
 					servosOpen++;
 				}
 				else if (fhgServoStatus == 3)
 				{
-					thgFhgLed.State = Led.LedState.LED_RED;
+					thgFhgLed.State = Led.LedState.Red;
 					thgFhgText1.Text += ", Fault!";
 					servosFault++;
 				}
 				else if (fhgServoStatus == 4)
 				{
-					thgFhgLed.State = Led.LedState.LED_RED;
+					thgFhgLed.State = Led.LedState.Red;
 					thgFhgText1.Text += ", Optimizing";
 					servosOptimizing++;
 				}
 				else if ((fhgDitherForm != null) && (fhgDitherForm.threadRunning == true))
 				{
-					thgFhgLed.State = Led.LedState.LED_GREEN;
+					thgFhgLed.State = Led.LedState.Green;
 					thgFhgText1.Text += ", Dithering";
 					servosLocked++;
 				}
 				else if (fhgServoStatus == 1)
 				{
-					thgFhgLed.State = Led.LedState.LED_GREEN;
+					thgFhgLed.State = Led.LedState.Green;
 					if (fhgOptimization == optimizationStatus.Pending)
 					{
 						thgFhgText1.Text += ", Pending";
@@ -1089,13 +1089,13 @@ namespace AviaGuiLib
 				}
 				else if (fhgServoStatus == 2)
 				{
-					thgFhgLed.State = Led.LedState.LED_RED;
+					thgFhgLed.State = Led.LedState.Red;
 					thgFhgText1.Text += ", Seeking";
 					servosSeeking++;
 				}
 				else if (fhgServoStatus == 5 || fhgServoStatus == 6 || fhgServoStatus == 7 || fhgServoStatus == 8)
 				{
-					thgFhgLed.State = Led.LedState.LED_GREEN;
+					thgFhgLed.State = Led.LedState.Green;
 					thgFhgText1.Text += ", PosiLock";
 					servosOptimizing++;
 				}
@@ -1107,31 +1107,31 @@ namespace AviaGuiLib
 				thgFhgText2.Text = "Set-point = " + thgSetTemp.ToString("f2") + " °C, Drive = " + thgDrive.ToString();
 				if (thgServoStatus == 0)
 				{
-					thgFhgLed.State = Led.LedState.LED_RED;
+					thgFhgLed.State = Led.LedState.Red;
 					thgFhgText1.Text += ", Open";
 					servosOpen++;
 				}
 				else if (thgServoStatus == 3)
 				{
-					thgFhgLed.State = Led.LedState.LED_RED;
+					thgFhgLed.State = Led.LedState.Red;
 					thgFhgText1.Text += ", Fault!";
 					servosFault++;
 				}
 				else if (thgServoStatus == 4)
 				{
-					thgFhgLed.State = Led.LedState.LED_RED;
+					thgFhgLed.State = Led.LedState.Red;
 					thgFhgText1.Text += ", Optimizing";
 					servosOptimizing++;
 				}
 				else if ((fhgDitherForm != null) && (fhgDitherForm.threadRunning == true))
 				{
-					thgFhgLed.State = Led.LedState.LED_GREEN;
+					thgFhgLed.State = Led.LedState.Green;
 					thgFhgText1.Text += ", Dithering";
 					servosLocked++;
 				}
 				else if ((thgServoStatus == 1) || (thgServoStatus == 8))
 				{
-					thgFhgLed.State = Led.LedState.LED_GREEN;
+					thgFhgLed.State = Led.LedState.Green;
 					if (thgOptimization == optimizationStatus.Pending)
 					{
 						thgFhgText1.Text += ", Pending";
@@ -1144,13 +1144,13 @@ namespace AviaGuiLib
 				}
 				else if (thgServoStatus == 2)
 				{
-					thgFhgLed.State = Led.LedState.LED_RED;
+					thgFhgLed.State = Led.LedState.Red;
 					thgFhgText1.Text += ", Seeking";
 					servosSeeking++;
 				}
 				else if (thgServoStatus == 5 || thgServoStatus == 6 || thgServoStatus == 7 || thgServoStatus == 8)
 				{
-					thgFhgLed.State = Led.LedState.LED_GREEN;
+					thgFhgLed.State = Led.LedState.Green;
 					thgFhgText1.Text += ", PosiLock";
 					servosOptimizing++;
 				}
@@ -1165,13 +1165,13 @@ namespace AviaGuiLib
 			diode1Text2.Text = "Set-point = " + diode1SetTemp.ToString("f2") + " °C, Drive = " + diode1Drive.ToString();
 			if (diode1ServoStatus == 0)
 			{
-				diode1Led.State = Led.LedState.LED_RED;
+				diode1Led.State = Led.LedState.Red;
 				diode1Text1.Text += ", Open";
 				servosOpen++;
 			}
 			else if (diode1ServoStatus == 1)
 			{
-				diode1Led.State = Led.LedState.LED_GREEN;
+				diode1Led.State = Led.LedState.Green;
 				if (diode1Optimization == optimizationStatus.Pending)
 				{
 					diode1Text1.Text += ", Pending";
@@ -1184,19 +1184,19 @@ namespace AviaGuiLib
 			}
 			else if (diode1ServoStatus == 2)
 			{
-				diode1Led.State = Led.LedState.LED_RED;
+				diode1Led.State = Led.LedState.Red;
 				diode1Text1.Text += ", Seeking";
 				servosSeeking++;
 			}
 			else if (diode1ServoStatus == 3)
 			{
-				diode1Led.State = Led.LedState.LED_RED;
+				diode1Led.State = Led.LedState.Red;
 				diode1Text1.Text += ", Fault!";
 				servosFault++;
 			}
 			else if (diode1ServoStatus == 4)
 			{
-				diode1Led.State = Led.LedState.LED_RED;
+				diode1Led.State = Led.LedState.Red;
 				diode1Text1.Text += ", Optimizing";
 				servosOptimizing++;
 			}
@@ -1206,13 +1206,13 @@ namespace AviaGuiLib
 				diode2Text2.Text = "Set-point = " + diode2SetTemp.ToString("f2") + " °C, Drive = " + diode2Drive.ToString();
 				if (diode2ServoStatus == 0)
 				{
-					diode2Led.State = Led.LedState.LED_RED;
+					diode2Led.State = Led.LedState.Red;
 					diode2Text1.Text += ", Open";
 					servosOpen++;
 				}
 				else if (diode2ServoStatus == 1)
 				{
-					diode2Led.State = Led.LedState.LED_GREEN;
+					diode2Led.State = Led.LedState.Green;
 					if (diode2Optimization == optimizationStatus.Pending)
 					{
 						diode2Text1.Text += ", Pending";
@@ -1225,19 +1225,19 @@ namespace AviaGuiLib
 				}
 				else if (diode2ServoStatus == 2)
 				{
-					diode2Led.State = Led.LedState.LED_RED;
+					diode2Led.State = Led.LedState.Red;
 					diode2Text1.Text += ", Seeking";
 					servosSeeking++;
 				}
 				else if (diode2ServoStatus == 3)
 				{
-					diode2Led.State = Led.LedState.LED_RED;
+					diode2Led.State = Led.LedState.Red;
 					diode2Text1.Text += ", Fault!";
 					servosFault++;
 				}
 				else if (diode2ServoStatus == 4)
 				{
-					diode2Led.State = Led.LedState.LED_RED;
+					diode2Led.State = Led.LedState.Red;
 					diode2Text1.Text += ", Optimizing";
 					servosOptimizing++;
 				}
@@ -1252,13 +1252,13 @@ namespace AviaGuiLib
 				diode3Text2.Text = "Set-point = " + diode3SetTemp.ToString("f2") + " °C, Drive = " + diode3Drive.ToString();
 				if (diode3ServoStatus == 0)
 				{
-					diode3Led.State = Led.LedState.LED_RED;
+					diode3Led.State = Led.LedState.Red;
 					diode3Text1.Text += ", Open";
 					servosOpen++;
 				}
 				else if (diode3ServoStatus == 1)
 				{
-					diode3Led.State = Led.LedState.LED_GREEN;
+					diode3Led.State = Led.LedState.Green;
 					if (diode3Optimization == optimizationStatus.Pending)
 					{
 						diode3Text1.Text += ", Pending";
@@ -1271,19 +1271,19 @@ namespace AviaGuiLib
 				}
 				else if (diode3ServoStatus == 2)
 				{
-					diode3Led.State = Led.LedState.LED_RED;
+					diode3Led.State = Led.LedState.Red;
 					diode3Text1.Text += ", Seeking";
 					servosSeeking++;
 				}
 				else if (diode3ServoStatus == 3)
 				{
-					diode3Led.State = Led.LedState.LED_RED;
+					diode3Led.State = Led.LedState.Red;
 					diode3Text1.Text += ", Fault!";
 					servosFault++;
 				}
 				else if (diode3ServoStatus == 4)
 				{
-					diode3Led.State = Led.LedState.LED_RED;
+					diode3Led.State = Led.LedState.Red;
 					diode3Text1.Text += ", Optimizing";
 					servosOptimizing++;
 				}
@@ -1298,13 +1298,13 @@ namespace AviaGuiLib
 				diode4Text2.Text = "Set-point = " + diode4SetTemp.ToString("f2") + " °C, Drive = " + diode4Drive.ToString();
 				if (diode4ServoStatus == 0)
 				{
-					diode4Led.State = Led.LedState.LED_RED;
+					diode4Led.State = Led.LedState.Red;
 					diode4Text1.Text += ", Open";
 					servosOpen++;
 				}
 				else if (diode4ServoStatus == 1)
 				{
-					diode4Led.State = Led.LedState.LED_GREEN;
+					diode4Led.State = Led.LedState.Green;
 					if (diode4Optimization == optimizationStatus.Pending)
 					{
 						diode4Text1.Text += ", Pending";
@@ -1317,19 +1317,19 @@ namespace AviaGuiLib
 				}
 				else if (diode4ServoStatus == 2)
 				{
-					diode4Led.State = Led.LedState.LED_RED;
+					diode4Led.State = Led.LedState.Red;
 					diode4Text1.Text += ", Seeking";
 					servosSeeking++;
 				}
 				else if (diode4ServoStatus == 3)
 				{
-					diode4Led.State = Led.LedState.LED_RED;
+					diode4Led.State = Led.LedState.Red;
 					diode4Text1.Text += ", Fault!";
 					servosFault++;
 				}
 				else if (diode4ServoStatus == 4)
 				{
-					diode4Led.State = Led.LedState.LED_RED;
+					diode4Led.State = Led.LedState.Red;
 					diode4Text1.Text += ", Optimizing";
 					servosOptimizing++;
 				}
@@ -1344,25 +1344,25 @@ namespace AviaGuiLib
 				posiLockText2.Text = "Set-point = " + beamSetPoint.ToString("f4");
 				if (beamServoOn == 0)
 				{
-					posiLockLed.State = Led.LedState.LED_RED;
+					posiLockLed.State = Led.LedState.Red;
 					posiLockText1.Text += ", Open";
 					servosOpen++;
 				}
 				else if ((posiLockDitherForm != null) && (posiLockDitherForm.threadRunning == true))
 				{
-					posiLockLed.State = Led.LedState.LED_GREEN;
+					posiLockLed.State = Led.LedState.Green;
 					posiLockText1.Text += ", Dithering";
 					servosLocked++;
 				}
 				else if (Math.Abs(beamServoError) <= 0.05)
 				{
-					posiLockLed.State = Led.LedState.LED_GREEN;
+					posiLockLed.State = Led.LedState.Green;
 					posiLockText1.Text += ", Locked";
 					servosLocked++;
 				}
 				else
 				{
-					posiLockLed.State = Led.LedState.LED_RED;
+					posiLockLed.State = Led.LedState.Red;
 					posiLockText1.Text += ", Seeking";
 					servosSeeking++;
 				}
@@ -1376,11 +1376,11 @@ namespace AviaGuiLib
 			// and faulted servos turn it red.
 			if (servosOpen == 0 && servosSeeking == 0 && servosFault == 0)
 			{
-				servosLed.State = Led.LedState.LED_GREEN;
+				servosLed.State = Led.LedState.Green;
 			}
 			else
 			{
-				servosLed.State = Led.LedState.LED_RED;
+				servosLed.State = Led.LedState.Red;
 			}
 			// Gives the locked count even when it is 0; the other counts appear only when they are
 			// not zero, e.g. "3 locked, 1 seeking".

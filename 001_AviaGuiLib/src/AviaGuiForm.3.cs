@@ -80,9 +80,9 @@ namespace AviaGuiLib
 					int faultCode;
 					if (Int32.TryParse(fault, out faultCode))
 					{
-						// Codes at or above the upper bound of faultCodes are reported as "Unknown
+						// Codes above the upper bound of faultCodes are reported as "Unknown
 						// error code".
-						if (faultCode < faultCodes.GetUpperBound(0))
+						if (faultCode <= faultCodes.GetUpperBound(0))
 							result += faultCodes[faultCode];
 						else
 							result += "Unknown error code";
@@ -163,7 +163,7 @@ namespace AviaGuiLib
                     // the graph.
                     tgf.SelectParam(detailsListView.SelectedItems[0].SubItems[0].Text);
                     tgf.Show();
-                    AddForm(tgf, FormLocation.Inside);
+                    AddForm(tgf, FormLocation.Right);
                 }
                 else
                     MessageBox.Show(this, "Please select an item and then press the graph button",
@@ -174,7 +174,7 @@ namespace AviaGuiLib
                 tgf = new TimeGraphForm(this);
                 tgf.MdiParent = this.MdiParent;
                 tgf.Show();
-                AddForm(tgf, FormLocation.Inside);
+                AddForm(tgf, FormLocation.Right);
             }
         }
         
@@ -251,10 +251,10 @@ namespace AviaGuiLib
 			TimeGraphForm tgf = new TimeGraphForm(this);
             tgf.MdiParent = this.MdiParent;
 			tgf.SelectParam("D1T", Color.Red);
-			tgf.AddParam("D1ST", Color.Green, TimeGraphControl.Axis.Left);
-			tgf.AddParam("D1TD", Color.Blue, TimeGraphControl.Axis.Right);
+			tgf.AddParam("D1ST", Color.Green, TimeGraphControl.Axis.Primary);
+			tgf.AddParam("D1TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 			tgf.Show();
-			AddForm(tgf, FormLocation.Inside);
+			AddForm(tgf, FormLocation.Right);
 		}
 
 		/// <summary>
@@ -267,10 +267,10 @@ namespace AviaGuiLib
 			TimeGraphForm tgf = new TimeGraphForm(this);
             tgf.MdiParent = this.MdiParent;
 			tgf.SelectParam("D2T", Color.Red);
-			tgf.AddParam("D2ST", Color.Green, TimeGraphControl.Axis.Left);
-			tgf.AddParam("D2TD", Color.Blue, TimeGraphControl.Axis.Right);
+			tgf.AddParam("D2ST", Color.Green, TimeGraphControl.Axis.Primary);
+			tgf.AddParam("D2TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 			tgf.Show();
-			AddForm(tgf, FormLocation.Inside);
+			AddForm(tgf, FormLocation.Right);
 		}
 
 		/// <summary>
@@ -283,10 +283,10 @@ namespace AviaGuiLib
 			TimeGraphForm tgf = new TimeGraphForm(this);
             tgf.MdiParent = this.MdiParent;
 			tgf.SelectParam("D3T", Color.Red);
-			tgf.AddParam("D3ST", Color.Green, TimeGraphControl.Axis.Left);
-			tgf.AddParam("D3TD", Color.Blue, TimeGraphControl.Axis.Right);
+			tgf.AddParam("D3ST", Color.Green, TimeGraphControl.Axis.Primary);
+			tgf.AddParam("D3TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 			tgf.Show();
-			AddForm(tgf, FormLocation.Inside);
+			AddForm(tgf, FormLocation.Right);
 		}
 
 		/// <summary>
@@ -299,10 +299,10 @@ namespace AviaGuiLib
 			TimeGraphForm tgf = new TimeGraphForm(this);
             tgf.MdiParent = this.MdiParent;
 			tgf.SelectParam("D4T", Color.Red);
-			tgf.AddParam("D4ST", Color.Green, TimeGraphControl.Axis.Left);
-			tgf.AddParam("D4TD", Color.Blue, TimeGraphControl.Axis.Right);
+			tgf.AddParam("D4ST", Color.Green, TimeGraphControl.Axis.Primary);
+			tgf.AddParam("D4TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 			tgf.Show();
-			AddForm(tgf, FormLocation.Inside);
+			AddForm(tgf, FormLocation.Right);
 		}
 
 		/// <summary>
@@ -318,17 +318,17 @@ namespace AviaGuiLib
             if (!laserRod2Installed)
             {
                 tgf.SelectParam("LRT", Color.Red);
-                tgf.AddParam("LRST", Color.Green, TimeGraphControl.Axis.Left);
-                tgf.AddParam("LRD", Color.Blue, TimeGraphControl.Axis.Right);
+                tgf.AddParam("LRST", Color.Green, TimeGraphControl.Axis.Primary);
+                tgf.AddParam("LRD", Color.Blue, TimeGraphControl.Axis.Secondary);
             }
             else
             {
                 tgf.SelectParam("LR1T", Color.Red);
-                tgf.AddParam("LR1ST", Color.Green, TimeGraphControl.Axis.Left);
-                tgf.AddParam("LR1D", Color.Blue, TimeGraphControl.Axis.Right);
+                tgf.AddParam("LR1ST", Color.Green, TimeGraphControl.Axis.Primary);
+                tgf.AddParam("LR1D", Color.Blue, TimeGraphControl.Axis.Secondary);
             }
             tgf.Show();
-            AddForm(tgf, FormLocation.Inside);
+            AddForm(tgf, FormLocation.Right);
 		}
 
 		/// <summary>
@@ -341,10 +341,10 @@ namespace AviaGuiLib
 			TimeGraphForm tgf = new TimeGraphForm(this);
             tgf.MdiParent = this.MdiParent;
 			tgf.SelectParam("LR2T", Color.Red);
-			tgf.AddParam("LR2ST", Color.Green, TimeGraphControl.Axis.Left);
-			tgf.AddParam("LR2D", Color.Blue, TimeGraphControl.Axis.Right);
+			tgf.AddParam("LR2ST", Color.Green, TimeGraphControl.Axis.Primary);
+			tgf.AddParam("LR2D", Color.Blue, TimeGraphControl.Axis.Secondary);
 			tgf.Show();
-			AddForm(tgf, FormLocation.Inside);
+			AddForm(tgf, FormLocation.Right);
 		}
 
 		/// <summary>
@@ -357,10 +357,10 @@ namespace AviaGuiLib
 			TimeGraphForm tgf = new TimeGraphForm(this);
             tgf.MdiParent = this.MdiParent;
 			tgf.SelectParam("SHGT", Color.Red);
-			tgf.AddParam("SHGST", Color.Green, TimeGraphControl.Axis.Left);
-			tgf.AddParam("SHGD", Color.Blue, TimeGraphControl.Axis.Right);
+			tgf.AddParam("SHGST", Color.Green, TimeGraphControl.Axis.Primary);
+			tgf.AddParam("SHGD", Color.Blue, TimeGraphControl.Axis.Secondary);
 			tgf.Show();
-			AddForm(tgf, FormLocation.Inside);
+			AddForm(tgf, FormLocation.Right);
 		}
 
 		/// <summary>
@@ -376,17 +376,17 @@ namespace AviaGuiLib
 			if (fhgInstalled)
 			{
 				tgf.SelectParam("FHGT", Color.Red);
-				tgf.AddParam("FHGST", Color.Green, TimeGraphControl.Axis.Left);
-				tgf.AddParam("FHGD", Color.Blue, TimeGraphControl.Axis.Right);
+				tgf.AddParam("FHGST", Color.Green, TimeGraphControl.Axis.Primary);
+				tgf.AddParam("FHGD", Color.Blue, TimeGraphControl.Axis.Secondary);
 			}
 			else
 			{
 				tgf.SelectParam("THGT", Color.Red);
-				tgf.AddParam("THGST", Color.Green, TimeGraphControl.Axis.Left);
-				tgf.AddParam("THGD", Color.Blue, TimeGraphControl.Axis.Right);
+				tgf.AddParam("THGST", Color.Green, TimeGraphControl.Axis.Primary);
+				tgf.AddParam("THGD", Color.Blue, TimeGraphControl.Axis.Secondary);
 			}
 			tgf.Show();
-			AddForm(tgf, FormLocation.Inside);
+			AddForm(tgf, FormLocation.Right);
 		}
 
         /// <summary>
@@ -399,9 +399,9 @@ namespace AviaGuiLib
             TimeGraphForm tgf = new TimeGraphForm(this);
             tgf.MdiParent = this.MdiParent;
             tgf.SelectParam("BSE");
-            tgf.AddParam("BSP", Color.Green, TimeGraphControl.Axis.Right);
+            tgf.AddParam("BSP", Color.Green, TimeGraphControl.Axis.Secondary);
             tgf.Show();
-            AddForm(tgf, FormLocation.Inside);
+            AddForm(tgf, FormLocation.Right);
         }
 
 		/// <summary>
@@ -677,244 +677,6 @@ namespace AviaGuiLib
 				}
 			}
 			shiftCrystalThreadRunning = false;
-		}
-
-		/// <summary>
-		/// Optimize the ThermaTrack position, or cancel the running optimizations
-		/// </summary>
-		/// <param name="sender">The source of the event</param>
-		/// <param name="e">A EventArgs that contains no event data</param>
-		private void thermaTrackOptimizeButton_Click(object sender, EventArgs e)
-		{
-			// In any state other than Off, the button acts as Cancel and cancels every
-			// optimization, not just this one.
-			if (thermaTrackOptimization == optimizationStatus.Off)
-			{
-	            if (new MessageBoxCheck(this.Font).Show(DataLogger.regKey.Substring(18),
-	                "NoConfirmThermaTrack", "Optimize ThermaTrack",
-	                "This will optimize the ThermaTrack position.\r\nDo you want to continue?",
-	                this) == DialogResult.OK)
-				{
-					// Start Optimize
-	                thermaTrackOptimizeButton.Text = "Cancel";
-	                // Pending only queues the request. StartNextOptimization decides when it is
-	                // actually sent.
-	                thermaTrackOptimization = optimizationStatus.Pending;
-					StartNextOptimization();
-				}
-			}
-			else
-				CancelOptimizations();
-		}
-
-		/// <summary>
-		/// Start the ThermaTrack optimization
-		/// </summary>
-		private void StartThermaTrackOptimization()
-		{
-			// The command is sent only from Off or Pending, so a repeat call while an optimization
-			// is starting or running sends nothing.
-			if ((thermaTrackOptimization == optimizationStatus.Off) || (thermaTrackOptimization == optimizationStatus.Pending))
-			{
-				// An empty reply means the laser accepted the command. Any text is treated as a
-				// refusal, which is shown to the user and cancels all optimizations.
-				dataLogger.iSerial.Transaction("DOP=1", out string response);
-				if (response == "")
-				{
-					thermaTrackOptimization = optimizationStatus.Starting;
-                    thermaTrackOptimizeButton.Text = "Cancel";
-				}
-				else
-				{
-					MessageBox.Show(this, "Could not start ThermaTrack optimization. The laser replied with:\r\n\r\n" + response,
-						"Optimize ThermaTrack", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-					CancelOptimizations();
-				}
-			}
-		}
-
-		/// <summary>
-		/// Optimize diode 1
-		/// </summary>
-		/// <param name="sender">The source of the event</param>
-		/// <param name="e">A EventArgs that contains no event data</param>
-		private void diode1OptimizeButton_Click(object sender, EventArgs e)
-		{
-			if (diode1Optimization == optimizationStatus.Off)
-			{
-				StartOptimizationForm form = new StartOptimizationForm(this.Font);
-				form.label1.Text = "This will optimize the temperature of diode 1.";
-				form.StartPosition = FormStartPosition.Manual;
-				// The dialog is placed 20 pixels inside this form's top-left corner.
-				form.Location = new Point(this.Left + 20, this.Top + 20);
-				if (form.ShowDialog(this) == DialogResult.OK)
-				{
-					diode1Optimization = optimizationStatus.Pending;
-					diode1OptimizeButton.Text = "Cancel";
-					// ThermaTrack is queued to follow only when the box is checked and it is not
-					// already queued or running.
-					if (form.thermaTrackCheckBox.Checked && (thermaTrackOptimization == optimizationStatus.Off))
-						thermaTrackOptimization = optimizationStatus.Pending;
-					StartNextOptimization();
-				}
-			}
-			else
-				CancelOptimizations();
-		}
-
-		/// <summary>
-		/// Start diode 1 optimization
-		/// </summary>
-		private void StartDiode1Optimization()
-		{
-			if ((diode1Optimization == optimizationStatus.Off) || (diode1Optimization == optimizationStatus.Pending))
-			{
-				// Same empty-reply rule as ThermaTrack: any text cancels all optimizations.
-				dataLogger.iSerial.Transaction("D1O=1", out string response);
-				if (response == "")
-					diode1Optimization = optimizationStatus.Starting;
-				else
-				{
-					MessageBox.Show(this, "Could not start Diode 1 optimization. The laser replied with:\r\n\r\n" + response,
-						"Optimize Diode 1", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-					CancelOptimizations();
-				}
-			}
-		}
-
-		/// <summary>
-		/// Optimize diode 2
-		/// </summary>
-		/// <param name="sender">The source of the event</param>
-		/// <param name="e">A EventArgs that contains no event data</param>
-		private void diode2OptimizeButton_Click(object sender, EventArgs e)
-		{
-			if (diode2Optimization == optimizationStatus.Off)
-			{
-				StartOptimizationForm form = new StartOptimizationForm(this.Font);
-				form.label1.Text = "This will optimize the temperature of diode 2.";
-				form.StartPosition = FormStartPosition.Manual;
-				form.Location = new Point(this.Left + 20, this.Top + 20);
-				if (form.ShowDialog(this) == DialogResult.OK)
-				{
-					diode2Optimization = optimizationStatus.Pending;
-					diode2OptimizeButton.Text = "Cancel";
-					if (form.thermaTrackCheckBox.Checked && (thermaTrackOptimization == optimizationStatus.Off))
-						thermaTrackOptimization = optimizationStatus.Pending;
-					StartNextOptimization();
-				}
-			}
-			else
-				CancelOptimizations();
-		}
-
-		/// <summary>
-		/// Start diode 2 optimization
-		/// </summary>
-		private void StartDiode2Optimization()
-		{
-			if ((diode2Optimization == optimizationStatus.Off) || (diode2Optimization == optimizationStatus.Pending))
-			{
-				dataLogger.iSerial.Transaction("D2O=1", out string response);
-				if (response == "")
-					diode2Optimization = optimizationStatus.Starting;
-				else
-				{
-					MessageBox.Show(this, "Could not start Diode 2 optimization. The laser replied with:\r\n\r\n" + response,
-						"Optimize Diode 2", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-					CancelOptimizations();
-				}
-			}
-		}
-
-		/// <summary>
-		/// Optimize diode 3
-		/// </summary>
-		/// <param name="sender">The source of the event</param>
-		/// <param name="e">A EventArgs that contains no event data</param>
-		private void diode3OptimizeButton_Click(object sender, EventArgs e)
-		{
-			if (diode3Optimization == optimizationStatus.Off)
-			{
-				StartOptimizationForm form = new StartOptimizationForm(this.Font);
-				form.label1.Text = "This will optimize the temperature of diode 3.";
-				form.StartPosition = FormStartPosition.Manual;
-				form.Location = new Point(this.Left + 20, this.Top + 20);
-				if (form.ShowDialog(this) == DialogResult.OK)
-				{
-					diode3Optimization = optimizationStatus.Pending;
-					diode3OptimizeButton.Text = "Cancel";
-					if (form.thermaTrackCheckBox.Checked && (thermaTrackOptimization == optimizationStatus.Off))
-						thermaTrackOptimization = optimizationStatus.Pending;
-					StartNextOptimization();
-				}
-			}
-			else
-				CancelOptimizations();
-		}
-
-		/// <summary>
-		/// Start diode 3 optimization
-		/// </summary>
-		private void StartDiode3Optimization()
-		{
-			if ((diode3Optimization == optimizationStatus.Off) || (diode3Optimization == optimizationStatus.Pending))
-			{
-				dataLogger.iSerial.Transaction("D3O=1", out string response);
-				if (response == "")
-					diode3Optimization = optimizationStatus.Starting;
-				else
-				{
-					MessageBox.Show(this, "Could not start Diode 3 optimization. The laser replied with:\r\n\r\n" + response,
-						"Optimize Diode 3", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-					CancelOptimizations();
-				}
-			}
-		}
-
-		/// <summary>
-		/// Optimize diode 4
-		/// </summary>
-		/// <param name="sender">The source of the event</param>
-		/// <param name="e">A EventArgs that contains no event data</param>
-		private void diode4OptimizeButton_Click(object sender, EventArgs e)
-		{
-			if (diode4Optimization == optimizationStatus.Off)
-			{
-				StartOptimizationForm form = new StartOptimizationForm(this.Font);
-				form.label1.Text = "This will optimize the temperature of diode 4.";
-				form.StartPosition = FormStartPosition.Manual;
-				form.Location = new Point(this.Left + 20, this.Top + 20);
-				if (form.ShowDialog(this) == DialogResult.OK)
-				{
-					diode4Optimization = optimizationStatus.Pending;
-					diode4OptimizeButton.Text = "Cancel";
-					if (form.thermaTrackCheckBox.Checked && (thermaTrackOptimization == optimizationStatus.Off))
-						thermaTrackOptimization = optimizationStatus.Pending;
-					StartNextOptimization();
-				}
-			}
-			else
-				CancelOptimizations();
-		}
-
-		/// <summary>
-		/// Start diode 4 optimization
-		/// </summary>
-		private void StartDiode4Optimization()
-		{
-			if ((diode4Optimization == optimizationStatus.Off) || (diode4Optimization == optimizationStatus.Pending))
-			{
-				dataLogger.iSerial.Transaction("D4O=1", out string response);
-				if (response == "")
-					diode4Optimization = optimizationStatus.Starting;
-				else
-				{
-					MessageBox.Show(this, "Could not start Diode 4 optimization. The laser replied with:\r\n\r\n" + response,
-						"Optimize Diode 4", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-					CancelOptimizations();
-				}
-			}
 		}
 	}
 }

@@ -239,11 +239,11 @@ namespace AviaGuiLib {
         }
 
         private void triggerModeComboBox_SelectedIndexChanged(object sender, EventArgs e) {
-            SetParam("trigger mode", "TM", "TM", pulseModeComboBox);
+            SetParam("trigger mode", "TM", "TM", triggerModeComboBox);
         }
 
         private void controlModeComboBox_SelectedIndexChanged(object sender, EventArgs e) {
-            SetParam("control mode", "PD", "PD", controlModeComboBox); 
+            SetParam("control mode", "PD", "PD", controlModeComboBox, 1); 
         }
         
         #endregion
@@ -372,7 +372,7 @@ namespace AviaGuiLib {
                 }
                 else {                    
                     dataLogger.SetParam(posiLockModeCommand, 1);
-                    posiLockLed.State = Led.LedState.On;
+                    posiLockLed.State = Led.LedState.Green;
                     // The dither tool restarts only when its auto start box is ticked.
                     if (posiLockDitherForm != null && posiLockDitherForm.autoStartCheckBox.Checked) {
                         posiLockDitherForm.Start();
@@ -405,6 +405,7 @@ namespace AviaGuiLib {
                 dataLogger.iSerial.Transaction("DOP=1", out response);
                 if (response == "") {
                     thermaTrackOptimization = optimizationStatus.Starting;
+                    thermaTrackOptimizeButton.Text = "Cancel";
                 }
                 else {
                     MessageBox.Show(this, "Could not start ThermaTrack. The laser replied with:\r\n\r\n" + response, "Optimize ThermaTrack", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -729,10 +730,10 @@ namespace AviaGuiLib {
                         str = str + "=" + textForm.editText;
                     }
                     // The command is sent without checking the reply. The cell is then read back
-                    // with the same text after a question mark, and the row shows whatever the
+                    // with the text before '=' after a question mark, and the row shows whatever the
                     // laser returns.
                     dataLogger.iSerial.SendCommand(str);
-                    dataLogger.iSerial.GetParam("?" + str, out getParamStr); //Check if command worked
+                    dataLogger.iSerial.GetParam("?" + str.Split('=')[0], out getParamStr); //Check if command worked
                     userEpromListView.Items[userEpromListView.SelectedIndices[0]].SubItems[1].Text = getParamStr;
                 }
             }
@@ -781,7 +782,7 @@ namespace AviaGuiLib {
         private void changeSerialNumberButton_Click(object sender, System.EventArgs e) {
             // The serial number tool needs a live connection. It is refused in file view mode and
             // when the serial link is down.
-            if (dataLogger.connectionMode != DataLogger.ConnectionModes.FileView && dataLogger.iSerial.connected) {
+            if (dataLogger.connectionMode != DataLogger.ConnectionModes.File && dataLogger.iSerial.connected) {
                 Form form = new DaytonaGui.SerialNumberChangeForm(this);
                 form.Icon = this.Icon;
                 form.StartPosition = FormStartPosition.Manual;
@@ -808,7 +809,7 @@ namespace AviaGuiLib {
             }
             // With checksums on a serial port, the terminal forces upper case for the commands it
             // sends.
-            if (dataLogger.connectionMode == DataLogger.ConnectionModes.SerialPort && dataLogger.serialPort.UseChecksums != CheckSum.Off) {
+            if (dataLogger.connectionMode == DataLogger.ConnectionModes.SerialPort && dataLogger.serialPort.UseChecksums != CheckSum.None) {
                 form.textBox.useUpperCase = true; //Making sure there are no syntax errors.
             }
             form.Show();

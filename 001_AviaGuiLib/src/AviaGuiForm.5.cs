@@ -79,7 +79,7 @@ namespace AviaGuiLib
 		{
             // The access-level event can still fire after the form is disposed.
             if (IsDisposed) return;
-			if (newAccessLevel >= BaseGui.AccessLevel.lei)
+			if (newAccessLevel >= BaseGui.AccessLevel.Service)
 			{
 				amplitudeUpDown.ReadOnly = false;
 				amplitudeUpDown.Increment = new Decimal(new int[4]{ 1, 0, 0, 0x00020000 });

@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 using BaseGui;
 using DraveLia;
 using Microsoft.Win32;
-using Daytona_GUI;
 
 namespace AviaGuiLib
 {
@@ -122,15 +121,6 @@ namespace AviaGuiLib
         private bool startedReadSpotStatusThread;
         
         // state data
-        private enum optimizationStatus
-        {
-            Waiting,
-            On,
-            Off,
-            Seeking,
-            Error
-        }
-        
         private optimizationStatus thermaTrackOptimization;
         private optimizationStatus shgOptimization;
         private optimizationStatus thgOptimization;
@@ -514,7 +504,7 @@ namespace AviaGuiLib
         {
             LdapAccess ldap = new LdapAccess();
 
-            if (newAccessLevel >= AccessLevel.Advanced)
+            if (newAccessLevel >= AccessLevel.Service)
             {
                 thermEqGroupBox.Visible = true;
                 posiLockDitherButton.Visible = true;
@@ -598,7 +588,7 @@ namespace AviaGuiLib
                 bool updateTabPages = false;
                 // Offline analysis runs the same model setup as a live link, so tabs and flags
                 // match the recorded product even with no port open.
-                if (connected || dataLogger.connectionMode == DataLogger.ConnectionModes.OfflineAnalysis)
+                if (connected || dataLogger.connectionMode == DataLogger.ConnectionModes.File)
                 {
                     // The shutter is assumed present, then cleared either by the model case or by
                     // the controller reporting SSI=0.
@@ -798,7 +788,7 @@ namespace AviaGuiLib
 
                     // Dither auto-start is skipped for offline analysis because there is no live
                     // laser to drive.
-                    if (dataLogger.connectionMode != DataLogger.ConnectionModes.OfflineAnalysis)
+                    if (dataLogger.connectionMode != DataLogger.ConnectionModes.File)
                     {
                         object o = Registry.GetValue(DataLogger.regKey, "FhgDitherAutoStart", null);
                         // The stored value is cast straight to int, so it must be a DWORD. FHG

@@ -274,11 +274,11 @@ namespace AviaGuiLib
                     // Above 500 points the series is drawn with markers only.
                     if (powerVsTimeGraphControl.seriesList[0].x.Count > 500)
                     {
-                        powerVsTimeGraphControl.seriesList[0].lineStyle = TimeGraphControl.LineStyle.Markers;
+                        powerVsTimeGraphControl.seriesList[0].lineStyle = TimeGraphControl.LineStyle.Rectangles;
                     }
                     else
                     {
-                        powerVsTimeGraphControl.seriesList[0].lineStyle = TimeGraphControl.LineStyle.LinesAndMarkers;
+                        powerVsTimeGraphControl.seriesList[0].lineStyle = TimeGraphControl.LineStyle.LinesAndRectangles;
                     }
                     powerVsTimeGraphControl.SetArea();
                     powerVsTimeGraphControl.Invalidate();
@@ -291,12 +291,12 @@ namespace AviaGuiLib
                     thermaTrackGraphControl.seriesList[0].y.Add(power);
                     if (thermaTrackGraphControl.seriesList[0].x.Count > 500)
                     {
-                        thermaTrackGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.Markers;
+                        thermaTrackGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.Rectangles;
                     }
                     else
 
                     {
-                        thermaTrackGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.LinesAndMarkers;
+                        thermaTrackGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.LinesAndRectangles;
                     }
                     // Series 1 holds a single point, overwritten in place, to mark the newest
                     // reading.
@@ -319,11 +319,11 @@ namespace AviaGuiLib
                     shgGraphControl.seriesList[0].y.Add(power);
                     if (shgGraphControl.seriesList[0].x.Count > 500)
                     {
-                        shgGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.Markers;
+                        shgGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.Rectangles;
                     }
                     else
                     {
-                        shgGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.LinesAndMarkers;
+                        shgGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.LinesAndRectangles;
                     }
                     if (shgGraphControl.seriesList[1].x.Count == 0)
                     {
@@ -344,11 +344,11 @@ namespace AviaGuiLib
                     thgGraphControl.seriesList[0].y.Add(power);
                     if (thgGraphControl.seriesList[0].x.Count > 500)
                     {
-                        thgGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.Markers;
+                        thgGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.Rectangles;
                     }
                     else
                     {
-                        thgGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.LinesAndMarkers;
+                        thgGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.LinesAndRectangles;
                     }
                     if (thgGraphControl.seriesList[1].x.Count == 0)
                     {
@@ -373,11 +373,11 @@ namespace AviaGuiLib
                     posiLockGraphControl.seriesList[0].y.Add(qTot);
                     if (posiLockGraphControl.seriesList[0].x.Count > 500)
                     {
-                        posiLockGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.Markers;
+                        posiLockGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.Rectangles;
                     }
                     else
                     {
-                        posiLockGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.LinesAndMarkers;
+                        posiLockGraphControl.seriesList[0].lineStyle = GraphControl.LineStyle.LinesAndRectangles;
                     }
                     if (posiLockGraphControl.seriesList[2].x.Count == 0)
                     {

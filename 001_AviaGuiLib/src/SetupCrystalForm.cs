@@ -397,7 +397,7 @@ namespace AviaGuiLib
 			this.statusText("Resetting laser...");
 			
 			// Switch to non-binary mode
-			((SerialCom)dataLogger.serialPort).UseChecksums = CheckSum.disabled;
+			((SerialCom)dataLogger.serialPort).UseChecksums = CheckSum.None;
 
 			// When the laser restarts the console port will get a disconnect followed
 			// immediately by a connect event.  Tell the console port to ignore them
