@@ -9,10 +9,12 @@ namespace AviaGuiLib
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// Creates and places the window's controls on its tabs. The crystal tab is at index 4
-        /// and the user EEPROM tab at index 6, where OnConnection puts them back; the servo tab is
-        /// at index 1 (servosButton) and the tab holding the details list is titled "Details"
-        /// (graphButton_Click). The base's shared controls are placed here, not created.
+        /// Creates and places the window's controls on its tabs. The crystal and user EEPROM tabs
+        /// are filled here and shown by OnConnection for the models that have them, at indexes 4
+        /// and 6: Status, Servos, Settings, Details, Crystal, Prompt, User EEPROM, Tools, About.
+        /// The servo tab is at index 1 (servosButton) and the tab holding the details list is
+        /// titled "Details" (graphButton_Click). The base's shared controls are placed here, not
+        /// created.
         /// </summary>
         private void InitializeComponent()
         {
@@ -237,7 +239,7 @@ namespace AviaGuiLib
             this.groupBox1.Controls.Add(this.connectionButton);
             this.groupBox1.Location = new System.Drawing.Point(6, 6);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(396, 56);
+            this.groupBox1.Size = new System.Drawing.Size(436, 56);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Connection to Laser";
@@ -249,7 +251,7 @@ namespace AviaGuiLib
             this.groupBox2.Controls.Add(this.diodesButton);
             this.groupBox2.Location = new System.Drawing.Point(6, 130);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(195, 56);
+            this.groupBox2.Size = new System.Drawing.Size(215, 56);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Diodes";
@@ -276,16 +278,16 @@ namespace AviaGuiLib
             this.groupBox3.Controls.Add(this.shutterLed);
             this.groupBox3.Controls.Add(this.shutterText);
             this.groupBox3.Controls.Add(this.shutterButton);
-            this.groupBox3.Location = new System.Drawing.Point(207, 68);
+            this.groupBox3.Location = new System.Drawing.Point(227, 68);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(195, 56);
+            this.groupBox3.Size = new System.Drawing.Size(215, 56);
             this.groupBox3.TabIndex = 2;
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "Shutter";
             // 
             // diodesButton
             // 
-            this.diodesButton.Location = new System.Drawing.Point(122, 23);
+            this.diodesButton.Location = new System.Drawing.Point(142, 23);
             this.diodesButton.Name = "diodesButton";
             this.diodesButton.Size = new System.Drawing.Size(67, 23);
             this.diodesButton.TabIndex = 2;
@@ -301,7 +303,7 @@ namespace AviaGuiLib
             this.groupBox4.Controls.Add(this.laserRod1GraphButton);
             this.groupBox4.Location = new System.Drawing.Point(6, 6);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new System.Drawing.Size(379, 62);
+            this.groupBox4.Size = new System.Drawing.Size(419, 62);
             this.groupBox4.TabIndex = 0;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Laser Rod 1 Temperature Servo";
@@ -328,16 +330,16 @@ namespace AviaGuiLib
             this.groupBox5.Controls.Add(this.pulsingLed);
             this.groupBox5.Controls.Add(this.pulsingText);
             this.groupBox5.Controls.Add(this.pulsingButton);
-            this.groupBox5.Location = new System.Drawing.Point(207, 130);
+            this.groupBox5.Location = new System.Drawing.Point(227, 130);
             this.groupBox5.Name = "groupBox5";
-            this.groupBox5.Size = new System.Drawing.Size(195, 56);
+            this.groupBox5.Size = new System.Drawing.Size(215, 56);
             this.groupBox5.TabIndex = 3;
             this.groupBox5.TabStop = false;
             this.groupBox5.Text = "Pulsing";
             // 
             // pulsingButton
             // 
-            this.pulsingButton.Location = new System.Drawing.Point(122, 23);
+            this.pulsingButton.Location = new System.Drawing.Point(142, 23);
             this.pulsingButton.Name = "pulsingButton";
             this.pulsingButton.Size = new System.Drawing.Size(67, 23);
             this.pulsingButton.TabIndex = 0;
@@ -378,7 +380,7 @@ namespace AviaGuiLib
             this.groupBox6.Controls.Add(this.laserRod2GraphButton);
             this.groupBox6.Location = new System.Drawing.Point(6, 74);
             this.groupBox6.Name = "groupBox6";
-            this.groupBox6.Size = new System.Drawing.Size(379, 62);
+            this.groupBox6.Size = new System.Drawing.Size(419, 62);
             this.groupBox6.TabIndex = 1;
             this.groupBox6.TabStop = false;
             this.groupBox6.Text = "Laser Rod 2 Temperature Servo";
@@ -417,14 +419,14 @@ namespace AviaGuiLib
             this.groupBox7.Controls.Add(this.shgGraphButton);
             this.groupBox7.Location = new System.Drawing.Point(6, 142);
             this.groupBox7.Name = "groupBox7";
-            this.groupBox7.Size = new System.Drawing.Size(379, 62);
+            this.groupBox7.Size = new System.Drawing.Size(419, 62);
             this.groupBox7.TabIndex = 2;
             this.groupBox7.TabStop = false;
             this.groupBox7.Text = "SHG Temperature Servo";
             // 
             // shgOptimizeButton
             // 
-            this.shgOptimizeButton.Location = new System.Drawing.Point(298, 12);
+            this.shgOptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.shgOptimizeButton.Name = "shgOptimizeButton";
             this.shgOptimizeButton.Size = new System.Drawing.Size(75, 22);
             this.shgOptimizeButton.TabIndex = 0;
@@ -466,14 +468,14 @@ namespace AviaGuiLib
             this.thgFhgGroupBox.Controls.Add(this.tghFhgGraphButton);
             this.thgFhgGroupBox.Location = new System.Drawing.Point(6, 210);
             this.thgFhgGroupBox.Name = "thgFhgGroupBox";
-            this.thgFhgGroupBox.Size = new System.Drawing.Size(379, 62);
+            this.thgFhgGroupBox.Size = new System.Drawing.Size(419, 62);
             this.thgFhgGroupBox.TabIndex = 3;
             this.thgFhgGroupBox.TabStop = false;
             this.thgFhgGroupBox.Text = "THG Temperature Servo";
             // 
             // thgFhgOptimizeButton
             // 
-            this.thgFhgOptimizeButton.Location = new System.Drawing.Point(298, 12);
+            this.thgFhgOptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.thgFhgOptimizeButton.Name = "thgFhgOptimizeButton";
             this.thgFhgOptimizeButton.Size = new System.Drawing.Size(75, 22);
             this.thgFhgOptimizeButton.TabIndex = 0;
@@ -512,7 +514,7 @@ namespace AviaGuiLib
             this.groupBox9.Controls.Add(this.faultsText);
             this.groupBox9.Location = new System.Drawing.Point(6, 254);
             this.groupBox9.Name = "groupBox9";
-            this.groupBox9.Size = new System.Drawing.Size(396, 72);
+            this.groupBox9.Size = new System.Drawing.Size(436, 72);
             this.groupBox9.TabIndex = 4;
             this.groupBox9.TabStop = false;
             this.groupBox9.Text = "System Faults";
@@ -530,7 +532,7 @@ namespace AviaGuiLib
             this.groupBox10.Controls.Add(this.pdacCheckBox);
             this.groupBox10.Location = new System.Drawing.Point(6, 6);
             this.groupBox10.Name = "groupBox10";
-            this.groupBox10.Size = new System.Drawing.Size(396, 126);
+            this.groupBox10.Size = new System.Drawing.Size(436, 126);
             this.groupBox10.TabIndex = 0;
             this.groupBox10.TabStop = false;
             this.groupBox10.Text = "Pulse Control";
@@ -544,14 +546,14 @@ namespace AviaGuiLib
             this.groupBox11.Controls.Add(this.diode1GraphButton);
             this.groupBox11.Location = new System.Drawing.Point(6, 346);
             this.groupBox11.Name = "groupBox11";
-            this.groupBox11.Size = new System.Drawing.Size(379, 62);
+            this.groupBox11.Size = new System.Drawing.Size(419, 62);
             this.groupBox11.TabIndex = 4;
             this.groupBox11.TabStop = false;
             this.groupBox11.Text = "Diode 1 Temperature Servo";
             // 
             // diode1OptimizeButton
             // 
-            this.diode1OptimizeButton.Location = new System.Drawing.Point(298, 12);
+            this.diode1OptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.diode1OptimizeButton.Name = "diode1OptimizeButton";
             this.diode1OptimizeButton.Size = new System.Drawing.Size(75, 22);
             this.diode1OptimizeButton.TabIndex = 0;
@@ -593,14 +595,14 @@ namespace AviaGuiLib
             this.groupBox12.Controls.Add(this.diode2GraphButton);
             this.groupBox12.Location = new System.Drawing.Point(6, 414);
             this.groupBox12.Name = "groupBox12";
-            this.groupBox12.Size = new System.Drawing.Size(379, 62);
+            this.groupBox12.Size = new System.Drawing.Size(419, 62);
             this.groupBox12.TabIndex = 5;
             this.groupBox12.TabStop = false;
             this.groupBox12.Text = "Diode 2 Temperature Servo";
             // 
             // diode2OptimizeButton
             // 
-            this.diode2OptimizeButton.Location = new System.Drawing.Point(298, 12);
+            this.diode2OptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.diode2OptimizeButton.Name = "diode2OptimizeButton";
             this.diode2OptimizeButton.Size = new System.Drawing.Size(75, 22);
             this.diode2OptimizeButton.TabIndex = 0;
@@ -642,14 +644,14 @@ namespace AviaGuiLib
             this.groupBox13.Controls.Add(this.diode3GraphButton);
             this.groupBox13.Location = new System.Drawing.Point(6, 482);
             this.groupBox13.Name = "groupBox13";
-            this.groupBox13.Size = new System.Drawing.Size(379, 62);
+            this.groupBox13.Size = new System.Drawing.Size(419, 62);
             this.groupBox13.TabIndex = 6;
             this.groupBox13.TabStop = false;
             this.groupBox13.Text = "Diode 3 Temperature Servo";
             // 
             // diode3OptimizeButton
             // 
-            this.diode3OptimizeButton.Location = new System.Drawing.Point(298, 12);
+            this.diode3OptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.diode3OptimizeButton.Name = "diode3OptimizeButton";
             this.diode3OptimizeButton.Size = new System.Drawing.Size(75, 22);
             this.diode3OptimizeButton.TabIndex = 0;
@@ -691,14 +693,14 @@ namespace AviaGuiLib
             this.groupBox14.Controls.Add(this.diode4GraphButton);
             this.groupBox14.Location = new System.Drawing.Point(6, 550);
             this.groupBox14.Name = "groupBox14";
-            this.groupBox14.Size = new System.Drawing.Size(379, 62);
+            this.groupBox14.Size = new System.Drawing.Size(419, 62);
             this.groupBox14.TabIndex = 7;
             this.groupBox14.TabStop = false;
             this.groupBox14.Text = "Diode 4 Temperature Servo";
             // 
             // diode4OptimizeButton
             // 
-            this.diode4OptimizeButton.Location = new System.Drawing.Point(298, 12);
+            this.diode4OptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.diode4OptimizeButton.Name = "diode4OptimizeButton";
             this.diode4OptimizeButton.Size = new System.Drawing.Size(75, 22);
             this.diode4OptimizeButton.TabIndex = 0;
@@ -797,9 +799,7 @@ namespace AviaGuiLib
             this.tabControl.Controls.Add(this.servosTabPage);
             this.tabControl.Controls.Add(this.tabPage3);
             this.tabControl.Controls.Add(this.tabPage4);
-            this.tabControl.Controls.Add(this.crystalTabPage);
             this.tabControl.Controls.Add(this.tabPage5);
-            this.tabControl.Controls.Add(this.userEpromTabPage);
             this.tabControl.Controls.Add(this.tabPage7);
             this.tabControl.Controls.Add(this.tabPage8);
             this.tabControl.Multiline = true;
@@ -807,7 +807,7 @@ namespace AviaGuiLib
             this.tabControl.SizeMode = System.Windows.Forms.TabSizeMode.FillToRight;
             this.tabControl.Location = new System.Drawing.Point(12, 12);
             this.tabControl.Name = "tabControl";
-            this.tabControl.Size = new System.Drawing.Size(416, 546);
+            this.tabControl.Size = new System.Drawing.Size(456, 546);
             this.tabControl.TabIndex = 0;
             this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
             // 
@@ -824,7 +824,7 @@ namespace AviaGuiLib
             this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage1.Location = new System.Drawing.Point(4, 40);
             this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Size = new System.Drawing.Size(408, 502);
+            this.tabPage1.Size = new System.Drawing.Size(448, 502);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "Status";
             this.tabPage1.UseVisualStyleBackColor = true;
@@ -844,7 +844,7 @@ namespace AviaGuiLib
             this.servosTabPage.AutoScroll = true;
             this.servosTabPage.Location = new System.Drawing.Point(4, 40);
             this.servosTabPage.Name = "servosTabPage";
-            this.servosTabPage.Size = new System.Drawing.Size(408, 502);
+            this.servosTabPage.Size = new System.Drawing.Size(448, 502);
             this.servosTabPage.TabIndex = 1;
             this.servosTabPage.Text = "Servos";
             this.servosTabPage.UseVisualStyleBackColor = true;
@@ -857,7 +857,7 @@ namespace AviaGuiLib
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage3.Location = new System.Drawing.Point(4, 40);
             this.tabPage3.Name = "tabPage3";
-            this.tabPage3.Size = new System.Drawing.Size(408, 502);
+            this.tabPage3.Size = new System.Drawing.Size(448, 502);
             this.tabPage3.TabIndex = 2;
             this.tabPage3.Text = "Settings";
             this.tabPage3.UseVisualStyleBackColor = true;
@@ -870,7 +870,7 @@ namespace AviaGuiLib
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage4.Location = new System.Drawing.Point(4, 40);
             this.tabPage4.Name = "tabPage4";
-            this.tabPage4.Size = new System.Drawing.Size(408, 502);
+            this.tabPage4.Size = new System.Drawing.Size(448, 502);
             this.tabPage4.TabIndex = 3;
             this.tabPage4.Text = "Details";
             this.tabPage4.UseVisualStyleBackColor = true;
@@ -882,7 +882,7 @@ namespace AviaGuiLib
             this.groupBox15.Controls.Add(this.servosButton);
             this.groupBox15.Location = new System.Drawing.Point(6, 192);
             this.groupBox15.Name = "groupBox15";
-            this.groupBox15.Size = new System.Drawing.Size(396, 56);
+            this.groupBox15.Size = new System.Drawing.Size(436, 56);
             this.groupBox15.TabIndex = 5;
             this.groupBox15.TabStop = false;
             this.groupBox15.Text = "Servos";
@@ -891,7 +891,7 @@ namespace AviaGuiLib
             // 
             this.servosText.Location = new System.Drawing.Point(42, 19);
             this.servosText.Name = "servosText";
-            this.servosText.Size = new System.Drawing.Size(267, 30);
+            this.servosText.Size = new System.Drawing.Size(307, 30);
             this.servosText.TabIndex = 0;
             this.servosText.Text = "";
             // 
@@ -906,7 +906,7 @@ namespace AviaGuiLib
             // 
             // servosButton
             // 
-            this.servosButton.Location = new System.Drawing.Point(315, 23);
+            this.servosButton.Location = new System.Drawing.Point(355, 23);
             this.servosButton.Name = "servosButton";
             this.servosButton.Size = new System.Drawing.Size(75, 23);
             this.servosButton.TabIndex = 2;
@@ -916,7 +916,7 @@ namespace AviaGuiLib
             // 
             // diode1GraphButton
             // 
-            this.diode1GraphButton.Location = new System.Drawing.Point(298, 36);
+            this.diode1GraphButton.Location = new System.Drawing.Point(338, 36);
             this.diode1GraphButton.Name = "diode1GraphButton";
             this.diode1GraphButton.Size = new System.Drawing.Size(75, 22);
             this.diode1GraphButton.TabIndex = 4;
@@ -926,7 +926,7 @@ namespace AviaGuiLib
             // 
             // laserRod1GraphButton
             // 
-            this.laserRod1GraphButton.Location = new System.Drawing.Point(298, 36);
+            this.laserRod1GraphButton.Location = new System.Drawing.Point(338, 36);
             this.laserRod1GraphButton.Name = "laserRod1GraphButton";
             this.laserRod1GraphButton.Size = new System.Drawing.Size(75, 22);
             this.laserRod1GraphButton.TabIndex = 3;
@@ -936,7 +936,7 @@ namespace AviaGuiLib
             // 
             // laserRod2GraphButton
             // 
-            this.laserRod2GraphButton.Location = new System.Drawing.Point(298, 36);
+            this.laserRod2GraphButton.Location = new System.Drawing.Point(338, 36);
             this.laserRod2GraphButton.Name = "laserRod2GraphButton";
             this.laserRod2GraphButton.Size = new System.Drawing.Size(75, 22);
             this.laserRod2GraphButton.TabIndex = 3;
@@ -946,7 +946,7 @@ namespace AviaGuiLib
             // 
             // shgGraphButton
             // 
-            this.shgGraphButton.Location = new System.Drawing.Point(298, 36);
+            this.shgGraphButton.Location = new System.Drawing.Point(338, 36);
             this.shgGraphButton.Name = "shgGraphButton";
             this.shgGraphButton.Size = new System.Drawing.Size(75, 22);
             this.shgGraphButton.TabIndex = 4;
@@ -956,7 +956,7 @@ namespace AviaGuiLib
             // 
             // tghFhgGraphButton
             // 
-            this.tghFhgGraphButton.Location = new System.Drawing.Point(298, 36);
+            this.tghFhgGraphButton.Location = new System.Drawing.Point(338, 36);
             this.tghFhgGraphButton.Name = "tghFhgGraphButton";
             this.tghFhgGraphButton.Size = new System.Drawing.Size(75, 22);
             this.tghFhgGraphButton.TabIndex = 4;
@@ -966,7 +966,7 @@ namespace AviaGuiLib
             // 
             // diode2GraphButton
             // 
-            this.diode2GraphButton.Location = new System.Drawing.Point(298, 36);
+            this.diode2GraphButton.Location = new System.Drawing.Point(338, 36);
             this.diode2GraphButton.Name = "diode2GraphButton";
             this.diode2GraphButton.Size = new System.Drawing.Size(75, 22);
             this.diode2GraphButton.TabIndex = 4;
@@ -976,7 +976,7 @@ namespace AviaGuiLib
             // 
             // diode3GraphButton
             // 
-            this.diode3GraphButton.Location = new System.Drawing.Point(298, 36);
+            this.diode3GraphButton.Location = new System.Drawing.Point(338, 36);
             this.diode3GraphButton.Name = "diode3GraphButton";
             this.diode3GraphButton.Size = new System.Drawing.Size(75, 22);
             this.diode3GraphButton.TabIndex = 4;
@@ -986,7 +986,7 @@ namespace AviaGuiLib
             // 
             // diode4GraphButton
             // 
-            this.diode4GraphButton.Location = new System.Drawing.Point(298, 36);
+            this.diode4GraphButton.Location = new System.Drawing.Point(338, 36);
             this.diode4GraphButton.Name = "diode4GraphButton";
             this.diode4GraphButton.Size = new System.Drawing.Size(75, 22);
             this.diode4GraphButton.TabIndex = 4;
@@ -1003,7 +1003,7 @@ namespace AviaGuiLib
             this.crystalTabPage.Padding = new System.Windows.Forms.Padding(3);
             this.crystalTabPage.Location = new System.Drawing.Point(4, 40);
             this.crystalTabPage.Name = "crystalTabPage";
-            this.crystalTabPage.Size = new System.Drawing.Size(408, 502);
+            this.crystalTabPage.Size = new System.Drawing.Size(448, 502);
             this.crystalTabPage.TabIndex = 4;
             this.crystalTabPage.Text = "Crystal";
             this.crystalTabPage.UseVisualStyleBackColor = true;
@@ -1014,7 +1014,7 @@ namespace AviaGuiLib
             this.tabPage5.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage5.Location = new System.Drawing.Point(4, 40);
             this.tabPage5.Name = "tabPage5";
-            this.tabPage5.Size = new System.Drawing.Size(408, 502);
+            this.tabPage5.Size = new System.Drawing.Size(448, 502);
             this.tabPage5.TabIndex = 5;
             this.tabPage5.Text = "Prompt";
             this.tabPage5.UseVisualStyleBackColor = true;
@@ -1025,7 +1025,7 @@ namespace AviaGuiLib
             this.groupBox8.Controls.Add(this.keySwitchText);
             this.groupBox8.Location = new System.Drawing.Point(6, 68);
             this.groupBox8.Name = "groupBox8";
-            this.groupBox8.Size = new System.Drawing.Size(195, 56);
+            this.groupBox8.Size = new System.Drawing.Size(215, 56);
             this.groupBox8.TabIndex = 6;
             this.groupBox8.TabStop = false;
             this.groupBox8.Text = "Key-switch";
@@ -1039,14 +1039,14 @@ namespace AviaGuiLib
             this.groupBox16.Controls.Add(this.posiLockGraphButton);
             this.groupBox16.Location = new System.Drawing.Point(6, 278);
             this.groupBox16.Name = "groupBox16";
-            this.groupBox16.Size = new System.Drawing.Size(379, 62);
+            this.groupBox16.Size = new System.Drawing.Size(419, 62);
             this.groupBox16.TabIndex = 8;
             this.groupBox16.TabStop = false;
             this.groupBox16.Text = "PosiLock";
             // 
             // posiLockGraphButton
             // 
-            this.posiLockGraphButton.Location = new System.Drawing.Point(298, 36);
+            this.posiLockGraphButton.Location = new System.Drawing.Point(338, 36);
             this.posiLockGraphButton.Name = "posiLockGraphButton";
             this.posiLockGraphButton.Size = new System.Drawing.Size(75, 22);
             this.posiLockGraphButton.TabIndex = 0;
@@ -1056,7 +1056,7 @@ namespace AviaGuiLib
             // 
             // posiLockCalibrateButton
             // 
-            this.posiLockCalibrateButton.Location = new System.Drawing.Point(298, 12);
+            this.posiLockCalibrateButton.Location = new System.Drawing.Point(338, 12);
             this.posiLockCalibrateButton.Name = "posiLockCalibrateButton";
             this.posiLockCalibrateButton.Size = new System.Drawing.Size(75, 22);
             this.posiLockCalibrateButton.TabIndex = 1;
@@ -1104,7 +1104,7 @@ namespace AviaGuiLib
             this.groupBox17.Controls.Add(this.externalPowerText);
             this.groupBox17.Location = new System.Drawing.Point(6, 332);
             this.groupBox17.Name = "groupBox17";
-            this.groupBox17.Size = new System.Drawing.Size(396, 127);
+            this.groupBox17.Size = new System.Drawing.Size(436, 127);
             this.groupBox17.TabIndex = 7;
             this.groupBox17.TabStop = false;
             this.groupBox17.Text = "Laser Output";
@@ -1114,7 +1114,7 @@ namespace AviaGuiLib
             this.currentUpDown.DecimalPlaces = 2;
             this.currentUpDown.Increment = new decimal(new int[] { 1, 0, 0, 65536 });
             this.currentUpDown.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
-            this.currentUpDown.Location = new System.Drawing.Point(316, 45);
+            this.currentUpDown.Location = new System.Drawing.Point(356, 45);
             this.currentUpDown.Name = "currentUpDown";
             this.currentUpDown.Size = new System.Drawing.Size(74, 20);
             this.currentUpDown.TabIndex = 0;
@@ -1125,7 +1125,7 @@ namespace AviaGuiLib
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(200, 47);
+            this.label3.Location = new System.Drawing.Point(220, 47);
             this.label3.Name = "label3";
             this.label3.TabIndex = 1;
             this.label3.Text = "Current";
@@ -1141,7 +1141,7 @@ namespace AviaGuiLib
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(200, 21);
+            this.label1.Location = new System.Drawing.Point(220, 21);
             this.label1.Name = "label1";
             this.label1.TabIndex = 3;
             this.label1.Text = "Rep. Rate (kHz)";
@@ -1149,7 +1149,7 @@ namespace AviaGuiLib
             // repRateUpDown
             // 
             this.repRateUpDown.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
-            this.repRateUpDown.Location = new System.Drawing.Point(316, 19);
+            this.repRateUpDown.Location = new System.Drawing.Point(356, 19);
             this.repRateUpDown.Name = "repRateUpDown";
             this.repRateUpDown.Size = new System.Drawing.Size(74, 20);
             this.repRateUpDown.TabIndex = 4;
@@ -1175,7 +1175,7 @@ namespace AviaGuiLib
             // 
             // thermaTrackOptimizeButton
             // 
-            this.thermaTrackOptimizeButton.Location = new System.Drawing.Point(315, 96);
+            this.thermaTrackOptimizeButton.Location = new System.Drawing.Point(355, 96);
             this.thermaTrackOptimizeButton.Name = "thermaTrackOptimizeButton";
             this.thermaTrackOptimizeButton.Size = new System.Drawing.Size(75, 23);
             this.thermaTrackOptimizeButton.TabIndex = 7;
@@ -1186,7 +1186,7 @@ namespace AviaGuiLib
             // currentText
             // 
             this.currentText.AutoSize = true;
-            this.currentText.Location = new System.Drawing.Point(200, 73);
+            this.currentText.Location = new System.Drawing.Point(220, 73);
             this.currentText.Name = "currentText";
             this.currentText.TabIndex = 8;
             this.currentText.Text = "";
@@ -1243,7 +1243,7 @@ namespace AviaGuiLib
             this.thermEqGroupBox.Controls.Add(this.label24);
             this.thermEqGroupBox.Location = new System.Drawing.Point(6, 216);
             this.thermEqGroupBox.Name = "thermEqGroupBox";
-            this.thermEqGroupBox.Size = new System.Drawing.Size(396, 242);
+            this.thermEqGroupBox.Size = new System.Drawing.Size(436, 242);
             this.thermEqGroupBox.TabIndex = 1;
             this.thermEqGroupBox.TabStop = false;
             this.thermEqGroupBox.Text = "ThermEQ";
@@ -1254,7 +1254,7 @@ namespace AviaGuiLib
             this.dt2UpDown.Increment = new decimal(new int[] { 0, 0, 0, 0 });
             this.dt2UpDown.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.dt2UpDown.ReadOnly = true;
-            this.dt2UpDown.Location = new System.Drawing.Point(200, 91);
+            this.dt2UpDown.Location = new System.Drawing.Point(220, 91);
             this.dt2UpDown.Name = "dt2UpDown";
             this.dt2UpDown.Size = new System.Drawing.Size(80, 20);
             this.dt2UpDown.TabIndex = 0;
@@ -1273,7 +1273,7 @@ namespace AviaGuiLib
             this.dt1UpDown.Increment = new decimal(new int[] { 0, 0, 0, 0 });
             this.dt1UpDown.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.dt1UpDown.ReadOnly = true;
-            this.dt1UpDown.Location = new System.Drawing.Point(200, 67);
+            this.dt1UpDown.Location = new System.Drawing.Point(220, 67);
             this.dt1UpDown.Name = "dt1UpDown";
             this.dt1UpDown.Size = new System.Drawing.Size(80, 20);
             this.dt1UpDown.TabIndex = 2;
@@ -1292,7 +1292,7 @@ namespace AviaGuiLib
             this.toMinUpDown.Increment = new decimal(new int[] { 0, 0, 0, 0 });
             this.toMinUpDown.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.toMinUpDown.ReadOnly = true;
-            this.toMinUpDown.Location = new System.Drawing.Point(200, 43);
+            this.toMinUpDown.Location = new System.Drawing.Point(220, 43);
             this.toMinUpDown.Name = "toMinUpDown";
             this.toMinUpDown.Size = new System.Drawing.Size(80, 20);
             this.toMinUpDown.TabIndex = 4;
@@ -1311,7 +1311,7 @@ namespace AviaGuiLib
             this.toMaxUpDown.Increment = new decimal(new int[] { 0, 0, 0, 0 });
             this.toMaxUpDown.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.toMaxUpDown.ReadOnly = true;
-            this.toMaxUpDown.Location = new System.Drawing.Point(200, 19);
+            this.toMaxUpDown.Location = new System.Drawing.Point(220, 19);
             this.toMaxUpDown.Name = "toMaxUpDown";
             this.toMaxUpDown.Size = new System.Drawing.Size(80, 20);
             this.toMaxUpDown.TabIndex = 6;
@@ -1319,7 +1319,7 @@ namespace AviaGuiLib
             // toMaxLabel2
             // 
             this.toMaxLabel2.AutoSize = true;
-            this.toMaxLabel2.Location = new System.Drawing.Point(290, 22);
+            this.toMaxLabel2.Location = new System.Drawing.Point(310, 22);
             this.toMaxLabel2.Name = "toMaxLabel2";
             this.toMaxLabel2.TabIndex = 7;
             this.toMaxLabel2.Text = "(TOMAX)";
@@ -1338,7 +1338,7 @@ namespace AviaGuiLib
             this.dto2UpDown.Increment = new decimal(new int[] { 0, 0, 0, 0 });
             this.dto2UpDown.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.dto2UpDown.ReadOnly = true;
-            this.dto2UpDown.Location = new System.Drawing.Point(200, 139);
+            this.dto2UpDown.Location = new System.Drawing.Point(220, 139);
             this.dto2UpDown.Name = "dto2UpDown";
             this.dto2UpDown.Size = new System.Drawing.Size(80, 20);
             this.dto2UpDown.TabIndex = 9;
@@ -1358,7 +1358,7 @@ namespace AviaGuiLib
             this.dto1UpDown.Increment = new decimal(new int[] { 0, 0, 0, 0 });
             this.dto1UpDown.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.dto1UpDown.ReadOnly = true;
-            this.dto1UpDown.Location = new System.Drawing.Point(200, 115);
+            this.dto1UpDown.Location = new System.Drawing.Point(220, 115);
             this.dto1UpDown.Name = "dto1UpDown";
             this.dto1UpDown.Size = new System.Drawing.Size(80, 20);
             this.dto1UpDown.TabIndex = 11;
@@ -1374,7 +1374,7 @@ namespace AviaGuiLib
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(290, 190);
+            this.label23.Location = new System.Drawing.Point(310, 190);
             this.label23.Name = "label23";
             this.label23.TabIndex = 13;
             this.label23.Text = "(RS2)";
@@ -1382,7 +1382,7 @@ namespace AviaGuiLib
             // label21
             // 
             this.label21.AutoSize = true;
-            this.label21.Location = new System.Drawing.Point(290, 166);
+            this.label21.Location = new System.Drawing.Point(310, 166);
             this.label21.Name = "label21";
             this.label21.TabIndex = 14;
             this.label21.Text = "(RS1)";
@@ -1390,7 +1390,7 @@ namespace AviaGuiLib
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.Location = new System.Drawing.Point(290, 142);
+            this.label19.Location = new System.Drawing.Point(310, 142);
             this.label19.Name = "label19";
             this.label19.TabIndex = 15;
             this.label19.Text = "(DTO2)";
@@ -1398,7 +1398,7 @@ namespace AviaGuiLib
             // label18
             // 
             this.label18.AutoSize = true;
-            this.label18.Location = new System.Drawing.Point(290, 118);
+            this.label18.Location = new System.Drawing.Point(310, 118);
             this.label18.Name = "label18";
             this.label18.TabIndex = 16;
             this.label18.Text = "(DTO1)";
@@ -1406,7 +1406,7 @@ namespace AviaGuiLib
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(290, 94);
+            this.label17.Location = new System.Drawing.Point(310, 94);
             this.label17.Name = "label17";
             this.label17.TabIndex = 17;
             this.label17.Text = "(DT2)";
@@ -1414,7 +1414,7 @@ namespace AviaGuiLib
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(290, 70);
+            this.label16.Location = new System.Drawing.Point(310, 70);
             this.label16.Name = "label16";
             this.label16.TabIndex = 18;
             this.label16.Text = "(DT1)";
@@ -1422,7 +1422,7 @@ namespace AviaGuiLib
             // toMinLabel2
             // 
             this.toMinLabel2.AutoSize = true;
-            this.toMinLabel2.Location = new System.Drawing.Point(290, 46);
+            this.toMinLabel2.Location = new System.Drawing.Point(310, 46);
             this.toMinLabel2.Name = "toMinLabel2";
             this.toMinLabel2.TabIndex = 19;
             this.toMinLabel2.Text = "(TOMIN)";
@@ -1433,7 +1433,7 @@ namespace AviaGuiLib
             this.rs2UpDown.Increment = new decimal(new int[] { 0, 0, 0, 0 });
             this.rs2UpDown.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.rs2UpDown.ReadOnly = true;
-            this.rs2UpDown.Location = new System.Drawing.Point(200, 187);
+            this.rs2UpDown.Location = new System.Drawing.Point(220, 187);
             this.rs2UpDown.Name = "rs2UpDown";
             this.rs2UpDown.Size = new System.Drawing.Size(80, 20);
             this.rs2UpDown.TabIndex = 20;
@@ -1452,7 +1452,7 @@ namespace AviaGuiLib
             this.rs1UpDown.Increment = new decimal(new int[] { 0, 0, 0, 0 });
             this.rs1UpDown.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.rs1UpDown.ReadOnly = true;
-            this.rs1UpDown.Location = new System.Drawing.Point(200, 163);
+            this.rs1UpDown.Location = new System.Drawing.Point(220, 163);
             this.rs1UpDown.Name = "rs1UpDown";
             this.rs1UpDown.Size = new System.Drawing.Size(80, 20);
             this.rs1UpDown.TabIndex = 22;
@@ -1471,7 +1471,7 @@ namespace AviaGuiLib
             this.rtoUpDown.Increment = new decimal(new int[] { 0, 0, 0, 0 });
             this.rtoUpDown.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
             this.rtoUpDown.ReadOnly = true;
-            this.rtoUpDown.Location = new System.Drawing.Point(200, 211);
+            this.rtoUpDown.Location = new System.Drawing.Point(220, 211);
             this.rtoUpDown.Name = "rtoUpDown";
             this.rtoUpDown.Size = new System.Drawing.Size(80, 20);
             this.rtoUpDown.TabIndex = 24;
@@ -1487,7 +1487,7 @@ namespace AviaGuiLib
             // label24
             // 
             this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(290, 214);
+            this.label24.Location = new System.Drawing.Point(310, 214);
             this.label24.Name = "label24";
             this.label24.TabIndex = 26;
             this.label24.Text = "(RTO)";
@@ -1502,7 +1502,7 @@ namespace AviaGuiLib
             this.tabPage7.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage7.Location = new System.Drawing.Point(4, 40);
             this.tabPage7.Name = "tabPage7";
-            this.tabPage7.Size = new System.Drawing.Size(408, 502);
+            this.tabPage7.Size = new System.Drawing.Size(448, 502);
             this.tabPage7.TabIndex = 7;
             this.tabPage7.Text = "Tools";
             this.tabPage7.UseVisualStyleBackColor = true;
@@ -1559,7 +1559,7 @@ namespace AviaGuiLib
             this.crystalListView.HideSelection = false;
             this.crystalListView.MultiSelect = false;
             this.crystalListView.Name = "crystalListView";
-            this.crystalListView.Size = new System.Drawing.Size(402, 436);
+            this.crystalListView.Size = new System.Drawing.Size(442, 436);
             this.crystalListView.TabIndex = 3;
             this.crystalListView.View = System.Windows.Forms.View.Details;
             this.crystalListView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.crystalListView_KeyPress);
@@ -1573,7 +1573,7 @@ namespace AviaGuiLib
             this.groupBox19.Controls.Add(this.pulseEnergyText2);
             this.groupBox19.Location = new System.Drawing.Point(6, 138);
             this.groupBox19.Name = "groupBox19";
-            this.groupBox19.Size = new System.Drawing.Size(396, 72);
+            this.groupBox19.Size = new System.Drawing.Size(436, 72);
             this.groupBox19.TabIndex = 2;
             this.groupBox19.TabStop = false;
             this.groupBox19.Text = "Pulse Energy Control";
@@ -1593,7 +1593,7 @@ namespace AviaGuiLib
             this.pulseEnergyControlUpDown.DecimalPlaces = 1;
             this.pulseEnergyControlUpDown.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
             this.pulseEnergyControlUpDown.Value = new decimal(new int[] { 100, 0, 0, 0 });
-            this.pulseEnergyControlUpDown.Location = new System.Drawing.Point(316, 19);
+            this.pulseEnergyControlUpDown.Location = new System.Drawing.Point(356, 19);
             this.pulseEnergyControlUpDown.Name = "pulseEnergyControlUpDown";
             this.pulseEnergyControlUpDown.Size = new System.Drawing.Size(74, 20);
             this.pulseEnergyControlUpDown.TabIndex = 1;
@@ -1604,7 +1604,7 @@ namespace AviaGuiLib
             // label30
             // 
             this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(200, 21);
+            this.label30.Location = new System.Drawing.Point(220, 21);
             this.label30.Name = "label30";
             this.label30.TabIndex = 2;
             this.label30.Text = "RF On Time (%)";
@@ -1612,7 +1612,7 @@ namespace AviaGuiLib
             // pulseEnergyText2
             // 
             this.pulseEnergyText2.AutoSize = true;
-            this.pulseEnergyText2.Location = new System.Drawing.Point(200, 47);
+            this.pulseEnergyText2.Location = new System.Drawing.Point(220, 47);
             this.pulseEnergyText2.Name = "pulseEnergyText2";
             this.pulseEnergyText2.TabIndex = 3;
             this.pulseEnergyText2.Text = "";
@@ -1643,7 +1643,7 @@ namespace AviaGuiLib
             this.tabPage8.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage8.Location = new System.Drawing.Point(4, 40);
             this.tabPage8.Name = "tabPage8";
-            this.tabPage8.Size = new System.Drawing.Size(408, 502);
+            this.tabPage8.Size = new System.Drawing.Size(448, 502);
             this.tabPage8.TabIndex = 8;
             this.tabPage8.Text = "About";
             this.tabPage8.UseVisualStyleBackColor = true;
@@ -1675,9 +1675,9 @@ namespace AviaGuiLib
             this.userEpromTabPage.Padding = new System.Windows.Forms.Padding(3);
             this.userEpromTabPage.Location = new System.Drawing.Point(4, 40);
             this.userEpromTabPage.Name = "userEpromTabPage";
-            this.userEpromTabPage.Size = new System.Drawing.Size(408, 502);
+            this.userEpromTabPage.Size = new System.Drawing.Size(448, 502);
             this.userEpromTabPage.TabIndex = 6;
-            this.userEpromTabPage.Text = "User EEPROM";
+            this.userEpromTabPage.Text = "User EPROM";
             this.userEpromTabPage.UseVisualStyleBackColor = true;
             // 
             // userEpromListView
@@ -1691,7 +1691,7 @@ namespace AviaGuiLib
             this.userEpromListView.HideSelection = false;
             this.userEpromListView.MultiSelect = false;
             this.userEpromListView.Name = "userEpromListView";
-            this.userEpromListView.Size = new System.Drawing.Size(402, 436);
+            this.userEpromListView.Size = new System.Drawing.Size(442, 436);
             this.userEpromListView.TabIndex = 0;
             this.userEpromListView.View = System.Windows.Forms.View.Details;
             this.userEpromListView.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.userEpromListView_MouseDoubleClick);
@@ -1781,7 +1781,7 @@ namespace AviaGuiLib
             // 
             this.label66.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label66.AutoSize = true;
-            this.label66.Location = new System.Drawing.Point(255, 6);
+            this.label66.Location = new System.Drawing.Point(295, 6);
             this.label66.Name = "label66";
             this.label66.TabIndex = 0;
             this.label66.Text = "Search";
@@ -1835,7 +1835,7 @@ namespace AviaGuiLib
             // 
             // connectionButton
             // 
-            this.connectionButton.Location = new System.Drawing.Point(315, 23);
+            this.connectionButton.Location = new System.Drawing.Point(355, 23);
             this.connectionButton.TabIndex = 3;
             // 
             // keySwitchLed
@@ -1860,7 +1860,7 @@ namespace AviaGuiLib
             // 
             // shutterButton
             // 
-            this.shutterButton.Location = new System.Drawing.Point(122, 23);
+            this.shutterButton.Location = new System.Drawing.Point(142, 23);
             this.shutterButton.Size = new System.Drawing.Size(67, 23);
             this.shutterButton.TabIndex = 2;
             // 
@@ -1872,7 +1872,7 @@ namespace AviaGuiLib
             // faultsText
             // 
             this.faultsText.Location = new System.Drawing.Point(45, 19);
-            this.faultsText.Size = new System.Drawing.Size(345, 47);
+            this.faultsText.Size = new System.Drawing.Size(385, 47);
             this.faultsText.TabIndex = 1;
             // 
             // externalPowerText
@@ -1883,7 +1883,7 @@ namespace AviaGuiLib
             // detailsSearchTextBox
             // 
             this.detailsSearchTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.detailsSearchTextBox.Location = new System.Drawing.Point(302, 3);
+            this.detailsSearchTextBox.Location = new System.Drawing.Point(342, 3);
             this.detailsSearchTextBox.Size = new System.Drawing.Size(103, 20);
             this.detailsSearchTextBox.TabIndex = 1;
             // 
@@ -1891,7 +1891,7 @@ namespace AviaGuiLib
             // 
             this.detailsListView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.detailsListView.Location = new System.Drawing.Point(3, 29);
-            this.detailsListView.Size = new System.Drawing.Size(402, 470);
+            this.detailsListView.Size = new System.Drawing.Size(442, 470);
             this.detailsListView.TabIndex = 2;
             // 
             // terminalTextBox
@@ -1941,13 +1941,38 @@ namespace AviaGuiLib
             // 
             // graphButton
             // 
+            this.graphButton.Location = new System.Drawing.Point(20, 564);
             this.graphButton.Click += new System.EventHandler(this.graphButton_Click);
+            // 
+            // commandPromptButton
+            // 
+            this.commandPromptButton.Location = new System.Drawing.Point(72, 564);
+            // 
+            // excelExportButton
+            // 
+            this.excelExportButton.Location = new System.Drawing.Point(124, 564);
+            // 
+            // lockoutButton
+            // 
+            this.lockoutButton.Location = new System.Drawing.Point(176, 564);
+            // 
+            // scriptButton
+            // 
+            this.scriptButton.Location = new System.Drawing.Point(228, 564);
+            // 
+            // settingsButton
+            // 
+            this.settingsButton.Location = new System.Drawing.Point(280, 564);
+            // 
+            // tileFormsButton
+            // 
+            this.tileFormsButton.Location = new System.Drawing.Point(332, 564);
             // 
             // AviaGuiForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(440, 610);
+            this.ClientSize = new System.Drawing.Size(480, 610);
             this.Controls.Add(this.tabControl);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "AviaGuiForm";
