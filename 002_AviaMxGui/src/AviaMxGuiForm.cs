@@ -63,7 +63,7 @@ namespace AviaMxGui
 		/// Event handler for data received from serial logger 
 		/// </summary>
 		/// <param name="paramsList">Log data</param>
-		public void OnNewData(LogDataList paramsList)
+		public new void OnNewData(LogDataList paramsList)
 		{
 			//Callback need to enter context of owner thread
 			if (InvokeRequired)
@@ -92,7 +92,7 @@ namespace AviaMxGui
 						if ((   node.Value.timeStamp	>= paramsList.timeStamp
 							 || node.Value.param.StartsWith( "EXT"))
 							&& !node.Value.assumedValue
-							|| dataLogger.connectionMode == DataLogger.ConnectionModes.OFFLINE)
+							|| dataLogger.connectionMode == DataLogger.ConnectionModes.File)
 						{
 							if (node.Value.dataValid)
 							{

@@ -67,7 +67,7 @@ namespace AviaNextGui
                         // timestamp, or is an EXT parameter, and its value is not assumed. In
                         // Monitoring mode everything is shown, because && binds tighter than ||.
                         if (!((node.Value.timeStamp >= paramsList.timeStamp || node.Value.param.StartsWith("EXT")) && !node.Value.assumedValue ||
-                              dataLogger.connectionMode == DataLogger.ConnectionModes.Monitoring))
+                              dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote))
                         {
                             continue;
                         }
@@ -108,7 +108,7 @@ namespace AviaNextGui
                                     // In Monitoring mode the buttons that send commands are never
                                     // enabled, so the window can show the laser's state but cannot
                                     // change it.
-                                    if (dataLogger.connectionMode != DataLogger.ConnectionModes.Monitoring)
+                                    if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                     {
                                         pulsingButton.Enabled = true;
                                     }
@@ -126,7 +126,7 @@ namespace AviaNextGui
                                         diodesText.Text = "Off";
                                         diodesButton.Text = "Switch On";
                                     }
-                                    if (dataLogger.connectionMode != DataLogger.ConnectionModes.Monitoring)
+                                    if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                     {
                                         diodesButton.Enabled = true;
                                     }
@@ -413,7 +413,7 @@ namespace AviaNextGui
                                     {
                                         shgOptimizeButton.Text = "Optimize";
                                     }
-                                    shgOptimizeButton.Enabled = dataLogger.connectionMode != DataLogger.ConnectionModes.Monitoring;
+                                    shgOptimizeButton.Enabled = dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote;
                                     DisplayShgServoStatus();
                                     break;
                                 case "THGT":
@@ -451,7 +451,7 @@ namespace AviaNextGui
                                     {
                                         thgFhgOptimizeButton.Text = "Optimize";
                                     }
-                                    thgFhgOptimizeButton.Enabled = dataLogger.connectionMode != DataLogger.ConnectionModes.Monitoring;
+                                    thgFhgOptimizeButton.Enabled = dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote;
                                     DisplayThgFhgServoStatus();
                                     break;
                                 case "LR1T":
@@ -587,7 +587,7 @@ namespace AviaNextGui
                                     }
                                     else
                                     {
-                                        humidityLed.State = Led.LedState.Amber;
+                                        humidityLed.State = Led.LedState.Yellow;
                                     }
                                     humidityGraphButton.Enabled = true;
                                     break;
@@ -813,7 +813,7 @@ namespace AviaNextGui
                             case "W":
                                 // Faults can be acknowledged only when the fault text shows
                                 // something other than "SYSTEM OK", and never in Monitoring mode.
-                                faultAcknowledgeButton.Enabled = faultsText.Text != "SYSTEM OK" && dataLogger.connectionMode != DataLogger.ConnectionModes.Monitoring;
+                                faultAcknowledgeButton.Enabled = faultsText.Text != "SYSTEM OK" && dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote;
                                 break;
                             case "L":
                                 int stateCode = (int)node.Value.data;
@@ -882,7 +882,7 @@ namespace AviaNextGui
                 }
                 catch (Exception ex)
                 {
-                    dataLogger.DebugText(NotificationDetails.Level.Severe, "AviaNextGuiForm.OnNewData: " + ex.ToString());
+                    dataLogger.DebugText(NotificationDetails.Level.ERROR, "AviaNextGuiForm.OnNewData: " + ex.ToString());
                 }
             }
         }

@@ -349,9 +349,9 @@ namespace AviaNextGui
 
         // All shift buttons stay disabled in viewer mode. Down needs a spot above 1, and up needs
         // a spot below the row count, so spot 81 of 81 disables up.
-        shiftDownButton.Enabled = (spotNumber > 1) && !(dataLogger.connectionMode == DataLogger.ConnectionModes.viewer);
-        shiftSpecificButton.Enabled = (dataLogger.connectionMode != DataLogger.ConnectionModes.viewer);
-        shiftUpButton.Enabled = (spotNumber < crystalListView.Items.Count) && !(dataLogger.connectionMode == DataLogger.ConnectionModes.viewer);
+        shiftDownButton.Enabled = (spotNumber > 1) && !(dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote);
+        shiftSpecificButton.Enabled = (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote);
+        shiftUpButton.Enabled = (spotNumber < crystalListView.Items.Count) && !(dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote);
         
         // Update repaints at once instead of waiting for the next idle paint.
         crystalListView.Update();
@@ -371,7 +371,7 @@ namespace AviaNextGui
           // The first column of the selected details row is used as the parameter name.
           timeGraph.SelectParam(detailsListView.SelectedItems[0].SubItems[0].Text);
           timeGraph.Show();
-          AddForm(timeGraph, FormLocation.TopRightCascade);
+          AddForm(timeGraph, FormLocation.Right);
         }
         else {
           MessageBox.Show(this, "Please select an item and then press the graph button", "Show Graph", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -384,7 +384,7 @@ namespace AviaNextGui
         timeGraph.MdiParent = MdiParent;
         timeGraph.Icon = Icon;
         timeGraph.Show();
-        AddForm(timeGraph, FormLocation.TopRightCascade);
+        AddForm(timeGraph, FormLocation.Right);
       }
     }
 
@@ -396,10 +396,10 @@ namespace AviaNextGui
       diodeGraph.MdiParent = MdiParent;
       diodeGraph.Icon = Icon;
       diodeGraph.SelectParam("D1C", Color.Red);
-      diodeGraph.AddParam("D1SC", Color.Green, TimeGraphControl.Axis.left);
-      diodeGraph.AddParam("D1RC", Color.Blue, TimeGraphControl.Axis.left);
+      diodeGraph.AddParam("D1SC", Color.Green, TimeGraphControl.Axis.Primary);
+      diodeGraph.AddParam("D1RC", Color.Blue, TimeGraphControl.Axis.Primary);
       diodeGraph.Show();
-      AddForm(diodeGraph, FormLocation.TopRightCascade);
+      AddForm(diodeGraph, FormLocation.Right);
     }
 
 
@@ -410,10 +410,10 @@ namespace AviaNextGui
       diodeGraph.MdiParent = MdiParent;
       diodeGraph.Icon = Icon;
       diodeGraph.SelectParam("D2C", Color.Red);
-      diodeGraph.AddParam("D2SC", Color.Green, TimeGraphControl.Axis.left);
-      diodeGraph.AddParam("D2RC", Color.Blue, TimeGraphControl.Axis.left);
+      diodeGraph.AddParam("D2SC", Color.Green, TimeGraphControl.Axis.Primary);
+      diodeGraph.AddParam("D2RC", Color.Blue, TimeGraphControl.Axis.Primary);
       diodeGraph.Show();
-      AddForm(diodeGraph, FormLocation.TopRightCascade);
+      AddForm(diodeGraph, FormLocation.Right);
     }
 
 
@@ -429,17 +429,17 @@ namespace AviaNextGui
       // holds diode 1 and graph 1 holds diode 2.
       diodeGraph.Height = diodeGraph.Height + (diodeGraph.timeGraphControl[0].Height);
       diodeGraph.AddGraph();
-      diodeGraph.AddParam(0, "D1C", Color.Red, TimeGraphControl.Axis.left);
-      diodeGraph.AddParam(0, "D1SC", Color.Green, TimeGraphControl.Axis.left);
-      diodeGraph.AddParam(0, "D1RC", Color.Blue, TimeGraphControl.Axis.left);
+      diodeGraph.AddParam(0, "D1C", Color.Red, TimeGraphControl.Axis.Primary);
+      diodeGraph.AddParam(0, "D1SC", Color.Green, TimeGraphControl.Axis.Primary);
+      diodeGraph.AddParam(0, "D1RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
-      diodeGraph.AddParam(1, "D2C", Color.Red, TimeGraphControl.Axis.left);
-      diodeGraph.AddParam(1, "D2SC", Color.Green, TimeGraphControl.Axis.left);
-      diodeGraph.AddParam(1, "D2RC", Color.Blue, TimeGraphControl.Axis.left);
+      diodeGraph.AddParam(1, "D2C", Color.Red, TimeGraphControl.Axis.Primary);
+      diodeGraph.AddParam(1, "D2SC", Color.Green, TimeGraphControl.Axis.Primary);
+      diodeGraph.AddParam(1, "D2RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
       diodeGraph.ReadFromDatabase();
       diodeGraph.Show();
-      AddForm(diodeGraph, FormLocation.TopRightCascade);
+      AddForm(diodeGraph, FormLocation.Right);
     }
 
 
@@ -450,9 +450,9 @@ namespace AviaNextGui
       chillerGraph.MdiParent = MdiParent;
       chillerGraph.Icon = Icon;
       chillerGraph.SelectParam("CHT", Color.Red);
-      chillerGraph.AddParam("CHST", Color.Green, TimeGraphControl.Axis.left);
+      chillerGraph.AddParam("CHST", Color.Green, TimeGraphControl.Axis.Primary);
       chillerGraph.Show();
-      AddForm(chillerGraph, FormLocation.TopRightCascade);
+      AddForm(chillerGraph, FormLocation.Right);
     }
 
 
@@ -463,9 +463,9 @@ namespace AviaNextGui
       diodeGraph.MdiParent = MdiParent;
       diodeGraph.Icon = Icon;
       diodeGraph.SelectParam("C", Color.Red);
-      diodeGraph.AddParam("SC", Color.Blue, TimeGraphControl.Axis.left);
+      diodeGraph.AddParam("SC", Color.Blue, TimeGraphControl.Axis.Primary);
       diodeGraph.Show();
-      AddForm(diodeGraph, FormLocation.TopRightCascade);
+      AddForm(diodeGraph, FormLocation.Right);
     }
 
 
@@ -477,7 +477,7 @@ namespace AviaNextGui
       baseplateGraph.Icon = Icon;
       baseplateGraph.SelectParam("BT", Color.Red);
       baseplateGraph.Show();
-      AddForm(baseplateGraph, FormLocation.TopRightCascade);
+      AddForm(baseplateGraph, FormLocation.Right);
     }
 
 
@@ -490,9 +490,9 @@ namespace AviaNextGui
       baseplateGraph.SelectParam("LR1T", Color.Red);
       // LR2T is graphed only once a nonzero second rod temperature has been seen.
       if (lr2tLabel.Visible)
-        baseplateGraph.AddParam("LR2T", Color.Blue, TimeGraphControl.Axis.left);
+        baseplateGraph.AddParam("LR2T", Color.Blue, TimeGraphControl.Axis.Primary);
       baseplateGraph.Show();
-      AddForm(baseplateGraph, FormLocation.TopRightCascade);
+      AddForm(baseplateGraph, FormLocation.Right);
     }
 
 
@@ -504,7 +504,7 @@ namespace AviaNextGui
       baseplateGraph.Icon = Icon;
       baseplateGraph.SelectParam("RELH", Color.Red);
       baseplateGraph.Show();
-      AddForm(baseplateGraph, FormLocation.TopRightCascade);
+      AddForm(baseplateGraph, FormLocation.Right);
     }
 
 
@@ -515,10 +515,10 @@ namespace AviaNextGui
       baseplateGraph.MdiParent = MdiParent;
       baseplateGraph.Icon = Icon;
       baseplateGraph.SelectParam("SHGT", Color.Red);
-      baseplateGraph.AddParam("SHGST", Color.Green, TimeGraphControl.Axis.left);
-      baseplateGraph.AddParam("SHGD", Color.Blue, TimeGraphControl.Axis.right);
+      baseplateGraph.AddParam("SHGST", Color.Green, TimeGraphControl.Axis.Primary);
+      baseplateGraph.AddParam("SHGD", Color.Blue, TimeGraphControl.Axis.Secondary);
       baseplateGraph.Show();
-      AddForm(baseplateGraph, FormLocation.TopRightCascade);
+      AddForm(baseplateGraph, FormLocation.Right);
     }
 
 
@@ -532,17 +532,17 @@ namespace AviaNextGui
       // The FHG product uses the FHG parameters; every other product uses THG.
       if (dataLogger.productID == SqlCeWrapper.Products.spectraPhysicsFHG) {
         baseplateGraph.SelectParam("FHGT", Color.Red);
-        baseplateGraph.AddParam("FHGST", Color.Green, TimeGraphControl.Axis.left);
-        baseplateGraph.AddParam("FHGD", Color.Blue, TimeGraphControl.Axis.right);
+        baseplateGraph.AddParam("FHGST", Color.Green, TimeGraphControl.Axis.Primary);
+        baseplateGraph.AddParam("FHGD", Color.Blue, TimeGraphControl.Axis.Secondary);
       }
       else {
         baseplateGraph.SelectParam("THGT", Color.Red);
-        baseplateGraph.AddParam("THGST", Color.Green, TimeGraphControl.Axis.left);
-        baseplateGraph.AddParam("THGD", Color.Blue, TimeGraphControl.Axis.right);
+        baseplateGraph.AddParam("THGST", Color.Green, TimeGraphControl.Axis.Primary);
+        baseplateGraph.AddParam("THGD", Color.Blue, TimeGraphControl.Axis.Secondary);
       }
       
       baseplateGraph.Show();
-      AddForm(baseplateGraph, FormLocation.TopRightCascade);
+      AddForm(baseplateGraph, FormLocation.Right);
     }
 
 
@@ -693,7 +693,7 @@ namespace AviaNextGui
 
     private void shiftSpecificButton_Click(object sender, EventArgs e)
     {
-      if (crystalListView.SelectedIndices.Count > 0 && dataLogger.connectionMode != DataLogger.ConnectionModes.viewer) {
+      if (crystalListView.SelectedIndices.Count > 0 && dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote) {
         // List indices are 0-based and spots 1-based, so row 0 sends SP=1.
         int j = crystalListView.SelectedIndices[0] + 1;
 

@@ -43,7 +43,7 @@ namespace AviaNextGui
 
                             if (dataLogger.iSerial.GetParam("?PC", out pc) && (pc == 1))
                             {
-                                pulsingLed.State = Led.LedState.OnGreen;
+                                pulsingLed.State = Led.LedState.Green;
                                 pulsingText.Text = "On";
                                 pulsingButton.Text = "Switch Off";
                             }
@@ -75,7 +75,7 @@ namespace AviaNextGui
                         // The display only changes once ?PC reads back 0.
                         if (dataLogger.iSerial.GetParam("?PC", out pc) && (pc == 0))
                         {
-                            pulsingLed.State = Led.LedState.GreyBackground;
+                            pulsingLed.State = Led.LedState.Off;
                             pulsingText.Text = "Off";
                             pulsingButton.Text = "Switch On";
                         }
@@ -744,7 +744,7 @@ namespace AviaNextGui
         {
             // Servo toggling is only allowed above Customer access. At Customer level the click is
             // ignored.
-            if (accessLevel > AccessLevels.Customer)
+            if (accessLevel > AccessLevel.Customer)
             {
                 Int32 newServoStatus = 0;
                 String reply = "";
@@ -770,7 +770,7 @@ namespace AviaNextGui
                     // shown only at Service level or above.
                     if (reply != "")
                     {
-                        if (accessLevel >= AccessLevels.Service)
+                        if (accessLevel >= AccessLevel.Service)
                         {
                             msg += "\r\n\r\nThe command sent to the laser was:\r\n" + command + "=" + newServoStatus.ToString();
                         }
@@ -782,7 +782,7 @@ namespace AviaNextGui
                     // without regard to case. It also needs the GUI to be at Service level or
                     // above and the laser to report Customer on ?ACCESS. Short-circuiting means
                     // ?ACCESS is only queried when the first two conditions hold.
-                    if ((reply.ToLower().StartsWith("error, bad command")) && (accessLevel >= AccessLevels.Service) && dataLogger.iSerial.GetParam("?ACCESS", out access) && (access == (int)AccessLevels.Customer))
+                    if ((reply.ToLower().StartsWith("error, bad command")) && (accessLevel >= AccessLevel.Service) && dataLogger.iSerial.GetParam("?ACCESS", out access) && (access == (int)AccessLevel.Customer))
                     {
                         msg += "\r\n\r\nThe GUI is in service mode but the laser is in customer mode\r\nThis command may require the laser to be in service mode";
                     }
@@ -797,7 +797,7 @@ namespace AviaNextGui
         /// </summary>
         private void thgFhgLed_Click(object sender, EventArgs e)
         {
-            if (accessLevel > AccessLevels.Customer)
+            if (accessLevel > AccessLevel.Customer)
             {
                 Int32 newServoStatus = 0;
                 String reply = "";
@@ -826,7 +826,7 @@ namespace AviaNextGui
 
                     if (reply != "")
                     {
-                        if (accessLevel >= AccessLevels.Service)
+                        if (accessLevel >= AccessLevel.Service)
                         {
                             msg += "\r\n\r\nThe command sent to the laser was:\r\n" + command + "=" + newServoStatus.ToString();
                         }
@@ -835,7 +835,7 @@ namespace AviaNextGui
 
                     int access;
                     // This uses the same customer-mode hint rule as the SHG servo.
-                    if ((reply.ToLower().StartsWith("error, bad command")) && (accessLevel >= AccessLevels.Service) && dataLogger.iSerial.GetParam("?ACCESS", out access) && (access == (int)AccessLevels.Customer))
+                    if ((reply.ToLower().StartsWith("error, bad command")) && (accessLevel >= AccessLevel.Service) && dataLogger.iSerial.GetParam("?ACCESS", out access) && (access == (int)AccessLevel.Customer))
                     {
                         msg += "\r\n\r\nThe GUI is in service mode but the laser is in customer mode\r\nThis command may require the laser to be in service mode";
                     }
@@ -872,7 +872,7 @@ namespace AviaNextGui
         {
             // The button either starts or cancels. Any status other than Not means an optimization
             // is queued or running, so a click cancels.
-            if (shgOptimization == optimizationStatus.Not)
+            if (shgOptimization == optimizationStatus.Idle)
             {
                 // The start dialog uses this form's font and is placed 20 pixels from its top-left
                 // corner.
@@ -887,7 +887,7 @@ namespace AviaNextGui
                     shgOptimization = optimizationStatus.Pending;
                     shgOptimizeButton.Text = "Cancel";
                     // ThermaTrack is only queued when it is not already pending or running.
-                    if (om.thermaTrackCheckBox.Checked && (thermaTrackOptimization == optimizationStatus.Not))
+                    if (om.thermaTrackCheckBox.Checked && (thermaTrackOptimization == optimizationStatus.Idle))
                     {
                         thermaTrackOptimization = optimizationStatus.Pending;
                     }
@@ -908,7 +908,7 @@ namespace AviaNextGui
         {
             // This only starts from Not or Pending, so repeated calls while Starting or later send
             // nothing.
-            if (shgOptimization == optimizationStatus.Not || shgOptimization == optimizationStatus.Pending)
+            if (shgOptimization == optimizationStatus.Idle || shgOptimization == optimizationStatus.Pending)
             {
                 string reply;
                 // Only the reply is checked here, not the Transaction result. An empty reply moves

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DraveLia;
 using BaseGui;
 using AviaGuiLib;
+using DaytonaGui;
 
 namespace AviaNextGui
 {
@@ -115,7 +116,7 @@ namespace AviaNextGui
 			else
 				form.SelectParam( "GP", Color.Red );
 			form.Show();
-			AddForm( form, FormLocation.MainWindow );
+			AddForm( form, FormLocation.Center );
 		}
 
 		private void pulseEnergyText_DoubleClick( object sender, System.EventArgs e )
@@ -125,7 +126,7 @@ namespace AviaNextGui
 			form.Icon = Icon;
 			form.SelectParam( "UE", Color.Red );
 			form.Show();
-			AddForm( form, FormLocation.MainWindow );
+			AddForm( form, FormLocation.Center );
 		}
 
 		private void eventLogButton_Click( object sender, System.EventArgs e )
@@ -134,7 +135,7 @@ namespace AviaNextGui
 			form.MdiParent = MdiParent;
 			form.Icon = Icon;
 			form.Show();
-			AddForm( form, FormLocation.MainWindow );
+			AddForm( form, FormLocation.Center );
 		}
 
 		private void crystalListView_KeyPress( object sender, KeyPressEventArgs e )
@@ -151,7 +152,7 @@ namespace AviaNextGui
 		{
 			// The tool needs a live connection. A failed ?ACCESS read is treated like access level
 			// 0 and reported as not being in service mode.
-			if( dataLogger.connectionMode != DataLogger.ConnectionModes.Offline && dataLogger.iSerial.connected )
+			if( dataLogger.connectionMode != DataLogger.ConnectionModes.File && dataLogger.iSerial.connected )
 			{
 				int accessLevel;
 				if( dataLogger.iSerial.GetParam( "?ACCESS", out accessLevel ) && accessLevel > 0 )
@@ -175,7 +176,7 @@ namespace AviaNextGui
 			form.MdiParent = MdiParent;
 			form.Icon = Icon;
 			form.Show();
-			AddForm( form, FormLocation.MainWindow );
+			AddForm( form, FormLocation.Center );
 		}
 
 		private void thermaTrackOptimizeButton_Click( object sender, System.EventArgs e )
@@ -295,14 +296,14 @@ namespace AviaNextGui
 		{
 			// Below Authorized access a double-click only graphs MD; at or above it, the
 			// ThermaTrack tool opens.
-			if( accessLevel < AccessLevels.Authorized )
+			if( accessLevel < AccessLevel.Service )
 			{
 				TimeGraphForm form = new TimeGraphForm( this );
 				form.MdiParent = MdiParent;
 				form.Icon = Icon;
 				form.SelectParam( "MD", Color.Red );
 				form.Show();
-				AddForm( form, FormLocation.MainWindow );
+				AddForm( form, FormLocation.Center );
 			}
 			else
 			{
@@ -310,7 +311,7 @@ namespace AviaNextGui
 				form.MdiParent = MdiParent;
 				form.Icon = Icon;
 				form.Show();
-				AddForm( form, FormLocation.MainWindow );
+				AddForm( form, FormLocation.Center );
 			}
 		}
 
@@ -320,7 +321,7 @@ namespace AviaNextGui
 			form.MdiParent = MdiParent;
 			form.Icon = Icon;
 			form.Show();
-			AddForm( form, FormLocation.MainWindow );
+			AddForm( form, FormLocation.Center );
 		}
 
 		private void lookupTableToolButton_Click( object sender, System.EventArgs e )
@@ -329,7 +330,7 @@ namespace AviaNextGui
 			form.MdiParent = MdiParent;
 			form.Icon = Icon;
 			form.Show();
-			AddForm( form, FormLocation.MainWindow );
+			AddForm( form, FormLocation.Center );
 		}
 
 		private void configurationToolButton_Click( object sender, System.EventArgs e )
@@ -338,7 +339,7 @@ namespace AviaNextGui
 			form.MdiParent = MdiParent;
 			form.Icon = Icon;
 			form.Show();
-			AddForm( form, FormLocation.MainWindow );
+			AddForm( form, FormLocation.Center );
 		}
 
 		private void timezoneToolButton_Click( object sender, System.EventArgs e )

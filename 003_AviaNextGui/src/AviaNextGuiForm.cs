@@ -45,12 +45,12 @@ namespace AviaNextGui
                 // Raises access to LaserCustomer only when three things hold: the current level is
                 // no higher than Laser, the device answers ?ACCESS with a positive value, and the
                 // intranet is reachable. A higher existing level is never lowered here.
-                if ((accessLevel <= AccessLevel.Laser)
+                if ((accessLevel <= AccessLevel.Customer)
                     && dataLogger.iSerial.GetParam("?ACCESS", out result)
                     && (result > 0)
                     && DataLogger.connectedToIntranet)
                 {
-                    accessLevel = AccessLevel.LaserCustomer;
+                    accessLevel = AccessLevel.Service;
                 }
 
                 Text = "AVIA NX GUI for SN:" + dataLogger.serialNumber;

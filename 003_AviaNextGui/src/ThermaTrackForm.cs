@@ -106,14 +106,14 @@ namespace AviaNextGui
                 powerY = new List<double>();
                 // The lists are handed to the charts once here; later samples are appended to them
                 // in place, and the charts are only re-measured and redrawn.
-                powerGraphControl.SetPoints(powerX, powerY, TimeGraphControl.LineStyle.Dash, Color.Red, "Power");
+                powerGraphControl.SetPoints(powerX, powerY, TimeGraphControl.LineStyle.Lines, Color.Red, "Power");
 
                 thermaTrackGraphControl.xLabel = "";
                 thermaTrackGraphControl.yLabel = "ThermaTrack (%)";
                 thermaTrackGraphControl.title = "";
                 thermaTrackX = new List<DateTime>();
                 thermaTrackY = new List<double>();
-                thermaTrackGraphControl.SetPoints(thermaTrackX, thermaTrackY, TimeGraphControl.LineStyle.Dash, Color.Red, "ThermaTrack");
+                thermaTrackGraphControl.SetPoints(thermaTrackX, thermaTrackY, TimeGraphControl.LineStyle.Lines, Color.Red, "ThermaTrack");
 
                 xyGraphControl.xLabel = "ThermaTrack (%)";
                 xyGraphControl.yLabel = "Power (W)";
@@ -127,8 +127,8 @@ namespace AviaNextGui
                 latestX.Add((double)mdPercent);
                 latestY.Add(0.0);
 
-                xyGraphControl.SetPoints(x, y, GraphControl.LineStyle.Dash, Color.Red, "ThermaTrack");
-                xyGraphControl.AddPoints(latestX, latestY, GraphControl.LineStyle.Dash, Color.Blue, 3.0f, "Latest");
+                xyGraphControl.SetPoints(x, y, GraphControl.LineStyle.Lines, Color.Red, "ThermaTrack");
+                xyGraphControl.AddPoints(latestX, latestY, GraphControl.LineStyle.Lines, Color.Blue, 3.0f, "Latest");
 
                 powerGraphControl.mouseMoveEvent += new TimeGraphControl.MouseMoveDelegate(OnMouseMove);
                 thermaTrackGraphControl.mouseMoveEvent += new TimeGraphControl.MouseMoveDelegate(OnMouseMove);
