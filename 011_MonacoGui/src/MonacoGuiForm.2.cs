@@ -40,14 +40,14 @@ namespace MonacoGui
             //  General setting controls
 
             targetStateComboBox.Enabled = false;
-            statusLed.State = Led.LedState.Unavailable;
+            statusLed.State = Led.LedState.Off;
             systemStartButton.Enabled = false;
             systemStopButton.Enabled = false;
             timezoneToolButton.Enabled = false;
 
             //  Current controls
 
-            pulsingLed.State = Led.LedState.Unavailable;
+            pulsingLed.State = Led.LedState.Off;
             pulsingText.Text = "";
             pulsingButton.Enabled = false;
             pulsingButton.Text = "Switch On";
@@ -59,16 +59,16 @@ namespace MonacoGui
             pulseWidthUpDown.Enabled = false;
             diodeScurrentText1.Text = "";
             diodeScurrentGraphButton.Enabled = false;
-            diodeScurrentLed.State = Led.LedState.Unavailable;
+            diodeScurrentLed.State = Led.LedState.Off;
             diode1CurrentText1.Text = "";
             diode1CurrentGraphButton.Enabled = false;
-            diode1CurrentLed.State = Led.LedState.Unavailable;
+            diode1CurrentLed.State = Led.LedState.Off;
             diode2CurrentText1.Text = "";
             diode2CurrentGraphButton.Enabled = false;
-            diode2CurrentLed.State = Led.LedState.Unavailable;
+            diode2CurrentLed.State = Led.LedState.Off;
             diode3CurrentText1.Text = "";
             diode3CurrentGraphButton.Enabled = false;
-            diode3CurrentLed.State = Led.LedState.Unavailable;
+            diode3CurrentLed.State = Led.LedState.Off;
             diodeAllCurrentGraphButton.Enabled = false;
 
             //  Temperature controls
@@ -77,52 +77,52 @@ namespace MonacoGui
             chillerTempText3.Text = "";
             chillerEnabledText.Text = "";
             chillerTempGraphButton.Enabled = false;
-            chillerTempLed.State = Led.LedState.Unavailable;
+            chillerTempLed.State = Led.LedState.Off;
             baseplateTemp1Text.Text = "";
             baseplateTemp2Text.Text = "";
             baseplateTempGraphButton.Enabled = false;
-            baseplateTempLed.State = Led.LedState.Unavailable;
+            baseplateTempLed.State = Led.LedState.Off;
             humidityText.Text = "";
             humidityWarningLevel = 100;
             humidityGraphButton.Enabled = false;
-            humidityLed.State = Led.LedState.Unavailable;
+            humidityLed.State = Led.LedState.Off;
 
             shgText1.Text = "";
             shgText2.Text = "";
             shgOptimizeButton.Enabled = false;
             shgGraphButton.Enabled = false;
-            shgLed.State = Led.LedState.Unavailable;
+            shgLed.State = Led.LedState.Off;
 
             diodeSeedTempText1.Text = "";
             diodeSeedTempText2.Text = "";
             diodeSeedTempGraphButton.Enabled = false;
-            diodeSeedTempLed.State = Led.LedState.Unavailable;
+            diodeSeedTempLed.State = Led.LedState.Off;
 
             diode1TempText1.Text = "";
             diode1TempText2.Text = "";
             diode1TempGraphButton.Enabled = false;
-            diode1TempLed.State = Led.LedState.Unavailable;
+            diode1TempLed.State = Led.LedState.Off;
 
             diode2TempText1.Text = "";
             diode2TempText2.Text = "";
             diode2TempGraphButton.Enabled = false;
-            diode2TempLed.State = Led.LedState.Unavailable;
+            diode2TempLed.State = Led.LedState.Off;
 
             strTempText1.Text = "";
             strTempText2.Text = "";
             strTempText3.Text = "";
             strTempGraphButton.Enabled = false;
-            strTempLed.State = Led.LedState.Unavailable;
+            strTempLed.State = Led.LedState.Off;
 
             str2TempText1.Text = "";
             str2TempText2.Text = "";
             str2TempText3.Text = "";
             str2TempGraphButton.Enabled = false;
-            str2TempLed.State = Led.LedState.Unavailable;
+            str2TempLed.State = Led.LedState.Off;
 
             //  Pre-amplifier controls
 
-            faultsLed.State = Led.LedState.Unavailable;
+            faultsLed.State = Led.LedState.Off;
             faultsText.Text = "";
             internalPowerText.Text = "";
             internalPowerValid = false;
@@ -143,11 +143,11 @@ namespace MonacoGui
             runReadSpotStatusThread = false;
             startedReadSpotStatusThread = false;
 
-            photodiodeSLed.State = Led.LedState.Unavailable;
-            photodiode1Led.State = Led.LedState.Unavailable;
-            photodiode2Led.State = Led.LedState.Unavailable;
-            photodiode3Led.State = Led.LedState.Unavailable;
-            photodiode4Led.State = Led.LedState.Unavailable;
+            photodiodeSLed.State = Led.LedState.Off;
+            photodiode1Led.State = Led.LedState.Off;
+            photodiode2Led.State = Led.LedState.Off;
+            photodiode3Led.State = Led.LedState.Off;
+            photodiode4Led.State = Led.LedState.Off;
 
             photodiodeSButton.Enabled = false;
             photodiode1Button.Enabled = false;
@@ -156,12 +156,12 @@ namespace MonacoGui
             photodiode4Button.Enabled = false;
             photodiodeAllButton.Enabled = false;
 
-            pd2LatchLed.State = Led.LedState.Unavailable;
-            pd1LatchLed.State = Led.LedState.Unavailable;
-            pd2ConditionLed.State = Led.LedState.Unavailable;
-            pd1ConditionLed.State = Led.LedState.Unavailable;
-            pd2EnableLed.State = Led.LedState.Unavailable;
-            pd1EnableLed.State = Led.LedState.Unavailable;
+            pd2LatchLed.State = Led.LedState.Off;
+            pd1LatchLed.State = Led.LedState.Off;
+            pd2ConditionLed.State = Led.LedState.Off;
+            pd1ConditionLed.State = Led.LedState.Off;
+            pd2EnableLed.State = Led.LedState.Off;
+            pd1EnableLed.State = Led.LedState.Off;
 
             powerPercentUpDownMouseDown = false;
             burstLengthUpDownMouseDown = false;
@@ -214,13 +214,13 @@ namespace MonacoGui
 
         private void OnAccessLevelChange(AccessLevel newAccessLevel)
         {
-            targetStateComboBox.Visible = (newAccessLevel >= AccessLevel.Supervisor);
+            targetStateComboBox.Visible = (newAccessLevel >= AccessLevel.Service);
 
             // Schedules one lookup-table rep-rate read on the next timer tick. The tick skips it
             // while lut is -1.
             readRepRates = true;
 
-            if(newAccessLevel > AccessLevel.Guest)
+            if(newAccessLevel > AccessLevel.Customer)
             {
                 toolTip.SetToolTip(internalPowerText, "Double-click to view a graph");
                 toolTip.SetToolTip(pulseEnergyText, "Double-click to view a graph");
@@ -233,7 +233,7 @@ namespace MonacoGui
             // Tabs are re-inserted at fixed positions: current at 2, photodiodes at 3, servos at
             // 4. Each index assumes the earlier pages are already in place, so the order of these
             // inserts matters.
-            if (newAccessLevel <= AccessLevel.Guest)
+            if (newAccessLevel <= AccessLevel.Customer)
             {
                 tabControl.TabPages.Remove(currentTabPage);
                 tabControl.TabPages.Remove(seedTabPage);
@@ -255,32 +255,32 @@ namespace MonacoGui
             // value. Each read-only control therefore also gets an Increment of 0 below. Chiller
             // and diode current setpoints need Supervisor and are locked in Demo mode.
             chillerTempSetUpDown.ReadOnly = 
-                (newAccessLevel < AccessLevel.Supervisor) ||
+                (newAccessLevel < AccessLevel.Service) ||
                 (dataLogger.connectionMode == DataLogger.ConnectionModes.Demo);
             diodeScurrentSetUpDown.ReadOnly = 
-                (newAccessLevel < AccessLevel.Supervisor) ||
+                (newAccessLevel < AccessLevel.Service) ||
                 (dataLogger.connectionMode == DataLogger.ConnectionModes.Demo);
             diode1CurrentSetUpDown.ReadOnly = 
-                (newAccessLevel < AccessLevel.Supervisor) ||
+                (newAccessLevel < AccessLevel.Service) ||
                 (dataLogger.connectionMode == DataLogger.ConnectionModes.Demo);
             diode2CurrentSetUpDown.ReadOnly = 
-                (newAccessLevel < AccessLevel.Supervisor) ||
+                (newAccessLevel < AccessLevel.Service) ||
                 (dataLogger.connectionMode == DataLogger.ConnectionModes.Demo);
             diode3CurrentSetUpDown.ReadOnly = 
-                (newAccessLevel < AccessLevel.Supervisor) ||
+                (newAccessLevel < AccessLevel.Service) ||
                 (dataLogger.connectionMode == DataLogger.ConnectionModes.Demo);
 
             diodeSratedCurrentSetUpDown.ReadOnly =
-                (newAccessLevel < AccessLevel.Supervisor) ||
+                (newAccessLevel < AccessLevel.Service) ||
                 (dataLogger.connectionMode == DataLogger.ConnectionModes.Demo);
             diode1RatedCurrentSetUpDown.ReadOnly =
-                (newAccessLevel < AccessLevel.Supervisor) ||
+                (newAccessLevel < AccessLevel.Service) ||
                 (dataLogger.connectionMode == DataLogger.ConnectionModes.Demo);
             diode2RatedCurrentSetUpDown.ReadOnly =
-                (newAccessLevel < AccessLevel.Supervisor) ||
+                (newAccessLevel < AccessLevel.Service) ||
                 (dataLogger.connectionMode == DataLogger.ConnectionModes.Demo);
             diode3RatedCurrentSetUpDown.ReadOnly =
-                (newAccessLevel < AccessLevel.Supervisor) ||
+                (newAccessLevel < AccessLevel.Service) ||
                 (dataLogger.connectionMode == DataLogger.ConnectionModes.Demo);
             // All nine controls share one condition, so diode1CurrentSetUpDown stands for the
             // group.
@@ -311,7 +311,7 @@ namespace MonacoGui
 
             // The SHG setpoint needs only more than Guest, not Supervisor, and is also locked in
             // Demo mode.
-            shgSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Guest) ||
+            shgSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Customer) ||
                                     (dataLogger.connectionMode == DataLogger.ConnectionModes.Demo);
             if(shgSetUpDown.ReadOnly)
             {
@@ -323,20 +323,20 @@ namespace MonacoGui
                 shgSetUpDown.Increment = 0.01M;
                 toolTip.SetToolTip(shgLed, "Click to open or close servo");
             }
-            shgTempGroupBox.Visible = (newAccessLevel > AccessLevel.Guest) && shgInstalled;
+            shgTempGroupBox.Visible = (newAccessLevel > AccessLevel.Customer) && shgInstalled;
 
-            diodeSeedTempGroupBox.Visible = (newAccessLevel > AccessLevel.Guest);
-            diode1TempGroupBox.Visible = (newAccessLevel > AccessLevel.Guest);
-            diode2TempGroupBox.Visible = (newAccessLevel > AccessLevel.Guest);
-            strTempGroupBox.Visible = (newAccessLevel > AccessLevel.Guest);
-            str2TempGroupBox.Visible = (newAccessLevel > AccessLevel.Guest) && str2Installed;
+            diodeSeedTempGroupBox.Visible = (newAccessLevel > AccessLevel.Customer);
+            diode1TempGroupBox.Visible = (newAccessLevel > AccessLevel.Customer);
+            diode2TempGroupBox.Visible = (newAccessLevel > AccessLevel.Customer);
+            strTempGroupBox.Visible = (newAccessLevel > AccessLevel.Customer);
+            str2TempGroupBox.Visible = (newAccessLevel > AccessLevel.Customer) && str2Installed;
 
             // Temperature setpoints depend on access level alone. Demo mode does not lock them.
-            diodeSeedTempSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Guest);
-            diode1TempSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Guest);
-            diode2TempSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Guest);
-            strTempSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Guest);
-            str2TempSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Guest);
+            diodeSeedTempSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Customer);
+            diode1TempSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Customer);
+            diode2TempSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Customer);
+            strTempSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Customer);
+            str2TempSetUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Customer);
             if (diodeSeedTempSetUpDown.ReadOnly)
             {
                 diodeSeedTempSetUpDown.Increment = 0;
@@ -364,10 +364,10 @@ namespace MonacoGui
                 toolTip.SetToolTip(str2TempLed, "Click to open or close servo");
             }
 
-            photodiode1ThresholdUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Guest);
-            photodiode2ThresholdUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Guest);
-            photodiode1GainUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Guest);
-            photodiode2GainUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Guest);
+            photodiode1ThresholdUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Customer);
+            photodiode2ThresholdUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Customer);
+            photodiode1GainUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Customer);
+            photodiode2GainUpDown.ReadOnly = (newAccessLevel <= AccessLevel.Customer);
             if (photodiode1ThresholdUpDown.ReadOnly)
             {
                 photodiode1ThresholdUpDown.Increment = 0;
@@ -383,12 +383,12 @@ namespace MonacoGui
                 photodiode2GainUpDown.Increment = 0.1M;
             }
 
-            if (newAccessLevel <= AccessLevel.Guest) 
+            if (newAccessLevel <= AccessLevel.Customer) 
                 tabControl.TabPages.Remove(photodiodesTabPage);
             else if (!tabControl.TabPages.Contains(photodiodesTabPage)) 
                 tabControl.TabPages.Insert(3, photodiodesTabPage);
 
-            if (newAccessLevel <= AccessLevel.Guest)
+            if (newAccessLevel <= AccessLevel.Customer)
                 tabControl.TabPages.Remove(servosTabPage);
             else if (!tabControl.TabPages.Contains(servosTabPage))
                 tabControl.TabPages.Insert(4, servosTabPage);
@@ -405,11 +405,11 @@ namespace MonacoGui
         {
             bool connected = dataLogger.iSerial.connected;
             bool notDemoMode = (dataLogger.connectionMode != DataLogger.ConnectionModes.Demo);
-            bool userLogLevel = (accessLevel >= AccessLevel.User);
-            bool supervisorLogLevel = (accessLevel >= AccessLevel.Supervisor);
+            bool userLogLevel = (accessLevel >= AccessLevel.Customer);
+            bool supervisorLogLevel = (accessLevel >= AccessLevel.Service);
             bool notSimulMode = (dataLogger.connectionMode != DataLogger.ConnectionModes.Simulation);
-            bool netPortMode = (dataLogger.connectionMode == DataLogger.ConnectionModes.NetPortLocal) ||
-                               (dataLogger.connectionMode == DataLogger.ConnectionModes.NetPortRemote);
+            bool netPortMode = (dataLogger.connectionMode == DataLogger.ConnectionModes.Ethernet) ||
+                               (dataLogger.connectionMode == DataLogger.ConnectionModes.XmlUpgraded);
 
             softwareUpgradeButton.Enabled = connected && notDemoMode && userLogLevel && notSimulMode;
             laserWebpageButton.Enabled = connected && notDemoMode && netPortMode && notSimulMode;
@@ -451,15 +451,15 @@ namespace MonacoGui
         /// </summary>
         protected override void SytaZoForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            dataLogger.DebugText(NotificationDetails.Level.Verbose11, "MonacoGuiForm: In MonacoGuiForm_FormClosing");
+            dataLogger.DebugText(NotificationDetails.Level.TRACE, "MonacoGuiForm: In MonacoGuiForm_FormClosing");
             int hb, L;
 
             if (dataLogger.iSerial.GetParam("?HB", out hb))
             {
-                dataLogger.DebugText(NotificationDetails.Level.Verbose11, "MonacoGuiForm: HB=" + hb.ToString());
+                dataLogger.DebugText(NotificationDetails.Level.TRACE, "MonacoGuiForm: HB=" + hb.ToString());
                 if ((hb > 0) && (dataLogger.iSerial.GetParam("?L", out L)))
                 {
-                    dataLogger.DebugText(NotificationDetails.Level.Verbose11, "MonacoGuiForm: L=" + L.ToString());
+                    dataLogger.DebugText(NotificationDetails.Level.TRACE, "MonacoGuiForm: L=" + L.ToString());
                     if (stateCodes.ContainsKey("Ready") && (L > stateCodes["Ready"]))
                     {
                         if (MessageBox.Show(this, "Closing the GUI while the laser is on will trigger a dropped communication fault\r\n" +
@@ -485,7 +485,7 @@ namespace MonacoGui
 
                 base.SytaZoForm_FormClosing(sender, e);
             }
-            dataLogger.DebugText(NotificationDetails.Level.Verbose11, "MonacoGuiForm: Exiting MonacoGuiForm_FormClosing");
+            dataLogger.DebugText(NotificationDetails.Level.TRACE, "MonacoGuiForm: Exiting MonacoGuiForm_FormClosing");
         }
 
         private void OnConnection(bool connected, string portName, int baudRate)
@@ -507,7 +507,7 @@ namespace MonacoGui
                                                 (dataLogger.connectionMode != DataLogger.ConnectionModes.Demo) &&
                                                 (dataLogger.connectionMode != DataLogger.ConnectionModes.Simulation);
                 laserWebpageButton.Enabled = connected && 
-                                             ((dataLogger.connectionMode == DataLogger.ConnectionModes.IpLocal) || (dataLogger.connectionMode == DataLogger.ConnectionModes.IpRemote));
+                                             ((dataLogger.connectionMode == DataLogger.ConnectionModes.Ethernet) || (dataLogger.connectionMode == DataLogger.ConnectionModes.XmlUpgraded));
                 eventLogButton.Enabled = connected;
 
                 // The pulse width control is shown only for products whose description contains
@@ -526,13 +526,13 @@ namespace MonacoGui
 
                     // A Guest is raised to Supervisor when the laser reports ?ACCESS above 0 and
                     // DataLogger reports an intranet connection.
-                    if (accessLevel <= AccessLevel.Guest)
+                    if (accessLevel <= AccessLevel.Customer)
                     {
                         int intranetAccess;
                         if (dataLogger.iSerial.GetParam("?ACCESS", out intranetAccess) && (intranetAccess > 0))
                         {
                             if (DataLogger.connectedToIntranet)
-                                accessLevel = AccessLevel.Supervisor;
+                                accessLevel = AccessLevel.Service;
                         }
                     }
 
@@ -550,7 +550,7 @@ namespace MonacoGui
                         float shgTemperature;
                         shgInstalled = dataLogger.iSerial.GetParam("?SHGT", out shgTemperature);
                     }
-                    shgTempGroupBox.Visible = (accessLevel > AccessLevel.Guest) && shgInstalled;
+                    shgTempGroupBox.Visible = (accessLevel > AccessLevel.Customer) && shgInstalled;
 
                     int str2Enabled;
                     str2Installed = false;
@@ -560,7 +560,7 @@ namespace MonacoGui
                         // "AD" and "AC" do not. Units without SHG need only STR2TEN equal to 1.
                         str2Installed = (str2Enabled == 1) && ((headPcbaMajor.CompareTo("AD") > 0) || (!shgInstalled));
                     }
-                    str2TempGroupBox.Visible = str2Installed && (accessLevel > AccessLevel.Guest);
+                    str2TempGroupBox.Visible = str2Installed && (accessLevel > AccessLevel.Customer);
                     if (shgInstalled && !str2Installed)
                     {
                         // With SHG present and no STR2, the SHG box takes the STR2 box's place.

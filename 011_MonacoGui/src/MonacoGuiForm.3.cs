@@ -76,7 +76,7 @@ namespace MonacoGui
                             // passes, including assumed values and stale timestamps. Otherwise an
                             // entry older than the batch timestamp is shown only if its name
                             // starts with "EXT", and an assumed value is never shown.
-                            if ((listNode.Value.timeStamp >= paramsList.timeStamp || listNode.Value.param.StartsWith("EXT")) && !listNode.Value.assumedValue || dataLogger.connectionMode == DataLogger.ConnectionModes.slave)
+                            if ((listNode.Value.timeStamp >= paramsList.timeStamp || listNode.Value.param.StartsWith("EXT")) && !listNode.Value.assumedValue || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote)
                             {
                                 // Its OK to display this parameter if its timestamp is the most recent, or the parameter is a special in
                                 // which case we always want to use the latest value.  This prevents controls from jumping back and forth
@@ -101,12 +101,12 @@ namespace MonacoGui
                                             // were.
                                             if (listNode.Value.data == 1 || listNode.Value.data == 2 || listNode.Value.data == 3)
                                             {
-                                                keySwitchLed.State = Led.LedState.green;
+                                                keySwitchLed.State = Led.LedState.Green;
                                                 keySwitchText.Text = "Key On";
                                             }
                                             else if (listNode.Value.data == 0)
                                             {
-                                                keySwitchLed.State = Led.LedState.off;
+                                                keySwitchLed.State = Led.LedState.Off;
                                                 keySwitchText.Text = "Key Off";
                                             }
                                             break;
@@ -153,7 +153,7 @@ namespace MonacoGui
                                             // The first state report outside slave mode enables
                                             // the start button and the target-state box. Nothing
                                             // in this method disables them again.
-                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.slave)
+                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                             {
                                                 systemStartButton.Enabled = true;
                                                 targetStateComboBox.Enabled = true;
@@ -162,18 +162,18 @@ namespace MonacoGui
                                             // code", lights the LED green.
                                             if (stateName == "Boot" || stateName == "Fault")
                                             {
-                                                statusLed.State = Led.LedState.red;
+                                                statusLed.State = Led.LedState.Red;
                                             }
                                             else if (stateName == "Standby" || stateName == "Ready")
                                             {
-                                                statusLed.State = Led.LedState.off;
+                                                statusLed.State = Led.LedState.Off;
                                             }
                                             else
                                             {
                                                 // This is for the Alignment Laser On state, which is the only remaining one left before Emission On
-                                                statusLed.State = Led.LedState.green;
+                                                statusLed.State = Led.LedState.Green;
                                             }
-                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.slave)
+                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                             {
                                                 // The range test needs both names already in
                                                 // stateCodes. For example, with Laser Off at 2 and
@@ -198,7 +198,7 @@ namespace MonacoGui
                                             // the state has not yet reached "Diode 1 On". If that
                                             // state name is not yet known, only access level and
                                             // mode decide.
-                                            if (accessLevel < AccessLevels.factory || dataLogger.connectionMode == DataLogger.ConnectionModes.slave ||
+                                            if (accessLevel < AccessLevel.Engineering || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote ||
                                                 (stateCodes.ContainsKey("Diode 1 On") && stateCode >= stateCodes["Diode 1 On"]))
                                             {
                                                 // Diode rated current is only settable before diode 1 is turned on
@@ -216,7 +216,7 @@ namespace MonacoGui
                                                 diode1RatedCurrentSetUpDown.Increment = new decimal(1, 0, 0, false, 2);
                                             }
                                             // Same rule as diode 1, keyed to "Diode 2 On".
-                                            if (accessLevel < AccessLevels.factory || dataLogger.connectionMode == DataLogger.ConnectionModes.slave ||
+                                            if (accessLevel < AccessLevel.Engineering || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote ||
                                                 (stateCodes.ContainsKey("Diode 2 On") && stateCode >= stateCodes["Diode 2 On"]))
                                             {
                                                 // Diode rated current is only settable before diode 2 is turned on
@@ -229,7 +229,7 @@ namespace MonacoGui
                                                 diode2RatedCurrentSetUpDown.Increment = new decimal(1, 0, 0, false, 2);
                                             }
                                             // Same rule as diode 1, keyed to "Diode 3 On".
-                                            if (accessLevel < AccessLevels.factory || dataLogger.connectionMode == DataLogger.ConnectionModes.slave ||
+                                            if (accessLevel < AccessLevel.Engineering || dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote ||
                                                 (stateCodes.ContainsKey("Diode 3 On") && stateCode >= stateCodes["Diode 3 On"]))
                                             {
                                                 // Diode rated current is only settable before diode 3 is turned on
@@ -248,19 +248,19 @@ namespace MonacoGui
                                             // valid value.
                                             if (listNode.Value.data == 1)
                                             {
-                                                pulsingLed.State = Led.LedState.green;
+                                                pulsingLed.State = Led.LedState.Green;
                                                 pulsingText.Text = "On";
                                                 pulsingButton.Text = "Switch Off";
                                                 pulsingEnabledCheckBox.Checked = true;
                                             }
                                             else if (listNode.Value.data == 0)
                                             {
-                                                pulsingLed.State = Led.LedState.off;
+                                                pulsingLed.State = Led.LedState.Off;
                                                 pulsingText.Text = "Off";
                                                 pulsingButton.Text = "Switch On";
                                                 pulsingEnabledCheckBox.Checked = false;
                                             }
-                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.slave)
+                                            if (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote)
                                             {
                                                 pulsingButton.Enabled = true;
                                             }
@@ -433,11 +433,11 @@ namespace MonacoGui
                                             diodeSeedOn = (listNode.Value.data == 1);
                                             if (diodeSeedOn)
                                             {
-                                                diodeScurrentLed.State = Led.LedState.green;
+                                                diodeScurrentLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                diodeScurrentLed.State = Led.LedState.off;
+                                                diodeScurrentLed.State = Led.LedState.Off;
                                             }
                                             break;
                                         case "DSC":
@@ -481,11 +481,11 @@ namespace MonacoGui
                                             diode1On = (listNode.Value.data == 1);
                                             if (diode1On)
                                             {
-                                                diode1CurrentLed.State = Led.LedState.green;
+                                                diode1CurrentLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                diode1CurrentLed.State = Led.LedState.off;
+                                                diode1CurrentLed.State = Led.LedState.Off;
                                             }
                                             break;
                                         case "D1C":
@@ -524,11 +524,11 @@ namespace MonacoGui
                                             diode2On = (listNode.Value.data == 1);
                                             if (diode2On)
                                             {
-                                                diode2CurrentLed.State = Led.LedState.green;
+                                                diode2CurrentLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                diode2CurrentLed.State = Led.LedState.off;
+                                                diode2CurrentLed.State = Led.LedState.Off;
                                             }
                                             break;
                                         case "D2C":
@@ -558,11 +558,11 @@ namespace MonacoGui
                                             diode3On = (listNode.Value.data == 1);
                                             if (diode3On)
                                             {
-                                                diode3CurrentLed.State = Led.LedState.green;
+                                                diode3CurrentLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                diode3CurrentLed.State = Led.LedState.off;
+                                                diode3CurrentLed.State = Led.LedState.Off;
                                             }
                                             break;
                                         case "D3C":
@@ -597,11 +597,11 @@ namespace MonacoGui
                                             // green and 30.0 is red.
                                             if (Math.Abs(baseplateTemp - 25) < 5)
                                             {
-                                                baseplateTempLed.State = Led.LedState.green;
+                                                baseplateTempLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                baseplateTempLed.State = Led.LedState.red;
+                                                baseplateTempLed.State = Led.LedState.Red;
                                             }
                                             baseplateTempGraphButton.Enabled = true;
                                             break;
@@ -631,11 +631,11 @@ namespace MonacoGui
                                             // next RELH.
                                             if (humidity < humidityWarningLevel)
                                             {
-                                                humidityLed.State = Led.LedState.green;
+                                                humidityLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                humidityLed.State = Led.LedState.orange;
+                                                humidityLed.State = Led.LedState.Yellow;
                                             }
                                             humidityGraphButton.Enabled = true;
                                             break;
@@ -658,11 +658,11 @@ namespace MonacoGui
                                             {
                                                 // Non-zero temperature and no chiller faults
                                                 // Allow some tolerance for the actual temp. to climb or settle
-                                                chillerTempLed.State = Led.LedState.green;
+                                                chillerTempLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                chillerTempLed.State = Led.LedState.red;
+                                                chillerTempLed.State = Led.LedState.Red;
                                             }
                                             chillerTempGraphButton.Enabled = true;
                                             break;
@@ -677,11 +677,11 @@ namespace MonacoGui
                                             // Same test as CHT, rerun with the new set point.
                                             if (chillerTemp != 0 && chillerFault == 0 && Math.Abs(chillerTemp - chillerSetTemp) < 0.5)
                                             {
-                                                chillerTempLed.State = Led.LedState.green;
+                                                chillerTempLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                chillerTempLed.State = Led.LedState.red;
+                                                chillerTempLed.State = Led.LedState.Red;
                                             }
                                             chillerTempGraphButton.Enabled = true;
                                             break;
@@ -814,11 +814,11 @@ namespace MonacoGui
                                             {
                                                 // Non-zero temperature and no chiller faults
                                                 // Allow some tolerance for the actual temp. to climb or settle
-                                                chillerTempLed.State = Led.LedState.green;
+                                                chillerTempLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                chillerTempLed.State = Led.LedState.red;
+                                                chillerTempLed.State = Led.LedState.Red;
                                             }
                                             break;
                                         case "EXTP":
@@ -851,37 +851,37 @@ namespace MonacoGui
                                             if (shgServoStatus == 0x00)
                                             {
                                                 // SHG servo open
-                                                shgLed.State = Led.LedState.red;
+                                                shgLed.State = Led.LedState.Red;
                                                 shgText3.Text = "Open";
                                             }
                                             else if (shgServoStatus == 0x01)
                                             {
                                                 // SHG servo locked
-                                                shgLed.State = Led.LedState.green;
+                                                shgLed.State = Led.LedState.Green;
                                                 shgText3.Text = "Locked";
                                             }
                                             else if (shgServoStatus == 0x02)
                                             {
                                                 // SHG servo seeking
-                                                shgLed.State = Led.LedState.red;
+                                                shgLed.State = Led.LedState.Red;
                                                 shgText3.Text = "Seeking";
                                             }
                                             else if (shgServoStatus == 0x03)
                                             {
                                                 // SHG servo fault
-                                                shgLed.State = Led.LedState.red;
+                                                shgLed.State = Led.LedState.Red;
                                                 shgText3.Text = "Fault!";
                                             }
                                             else if (shgServoStatus == 0x04)
                                             {
                                                 // SHG servo optimizing
-                                                shgLed.State = Led.LedState.red;
+                                                shgLed.State = Led.LedState.Red;
                                                 shgText3.Text = "Optimizing";
                                             }
                                             else if (shgServoStatus == 0x05)
                                             {
                                                 // SHG servo off
-                                                shgLed.State = Led.LedState.red;
+                                                shgLed.State = Led.LedState.Red;
                                                 shgText3.Text = "Off";
                                             }
                                             break;
@@ -898,7 +898,7 @@ namespace MonacoGui
                                             // The optimise button follows connection mode on every
                                             // SHGO entry, so it is disabled in slave mode whatever
                                             // the optimise state.
-                                            shgOptimizeButton.Enabled = (dataLogger.connectionMode != DataLogger.ConnectionModes.slave);
+                                            shgOptimizeButton.Enabled = (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote);
                                             break;
                                         case "DST":
                                             diodeSeedTemp = listNode.Value.data;
@@ -923,37 +923,37 @@ namespace MonacoGui
                                             if (diodeSeedServoStatus == 0x00)
                                             {
                                                 // DS servo open
-                                                diodeSeedTempLed.State = Led.LedState.red;
+                                                diodeSeedTempLed.State = Led.LedState.Red;
                                                 diodeSeedTempText3.Text = "Open";
                                             }
                                             else if (diodeSeedServoStatus == 0x01)
                                             {
                                                 // DS servo locked
-                                                diodeSeedTempLed.State = Led.LedState.green;
+                                                diodeSeedTempLed.State = Led.LedState.Green;
                                                 diodeSeedTempText3.Text = "Locked";
                                             }
                                             else if (diodeSeedServoStatus == 0x02)
                                             {
                                                 // DS servo seeking
-                                                diodeSeedTempLed.State = Led.LedState.red;
+                                                diodeSeedTempLed.State = Led.LedState.Red;
                                                 diodeSeedTempText3.Text = "Seeking";
                                             }
                                             else if (diodeSeedServoStatus == 0x03)
                                             {
                                                 // DS servo fault
-                                                diodeSeedTempLed.State = Led.LedState.red;
+                                                diodeSeedTempLed.State = Led.LedState.Red;
                                                 diodeSeedTempText3.Text = "Fault!";
                                             }
                                             else if (diodeSeedServoStatus == 0x04)
                                             {
                                                 // DS servo optimizing
-                                                diodeSeedTempLed.State = Led.LedState.red;
+                                                diodeSeedTempLed.State = Led.LedState.Red;
                                                 diodeSeedTempText3.Text = "Optimizing";
                                             }
                                             else if (diodeSeedServoStatus == 0x05)
                                             {
                                                 // DS servo off
-                                                diodeSeedTempLed.State = Led.LedState.red;
+                                                diodeSeedTempLed.State = Led.LedState.Red;
                                                 diodeSeedTempText3.Text = "Off";
                                             }
                                             break;
@@ -980,37 +980,37 @@ namespace MonacoGui
                                             if (diode1ServoStatus == 0x00)
                                             {
                                                 // D1 servo open
-                                                diode1TempLed.State = Led.LedState.red;
+                                                diode1TempLed.State = Led.LedState.Red;
                                                 diode1TempText3.Text = "Open";
                                             }
                                             else if (diode1ServoStatus == 0x01)
                                             {
                                                 // D1 servo locked
-                                                diode1TempLed.State = Led.LedState.green;
+                                                diode1TempLed.State = Led.LedState.Green;
                                                 diode1TempText3.Text = "Locked";
                                             }
                                             else if (diode1ServoStatus == 0x02)
                                             {
                                                 // D1 servo seeking
-                                                diode1TempLed.State = Led.LedState.red;
+                                                diode1TempLed.State = Led.LedState.Red;
                                                 diode1TempText3.Text = "Seeking";
                                             }
                                             else if (diode1ServoStatus == 0x03)
                                             {
                                                 // D1 servo fault
-                                                diode1TempLed.State = Led.LedState.red;
+                                                diode1TempLed.State = Led.LedState.Red;
                                                 diode1TempText3.Text = "Fault!";
                                             }
                                             else if (diode1ServoStatus == 0x04)
                                             {
                                                 // D1 servo optimizing
-                                                diode1TempLed.State = Led.LedState.red;
+                                                diode1TempLed.State = Led.LedState.Red;
                                                 diode1TempText3.Text = "Optimizing";
                                             }
                                             else if (diode1ServoStatus == 0x05)
                                             {
                                                 // D1 servo off
-                                                diode1TempLed.State = Led.LedState.red;
+                                                diode1TempLed.State = Led.LedState.Red;
                                                 diode1TempText3.Text = "Off";
                                             }
                                             break;
@@ -1037,37 +1037,37 @@ namespace MonacoGui
                                             if (diode2ServoStatus == 0x00)
                                             {
                                                 // D2 servo open
-                                                diode2TempLed.State = Led.LedState.red;
+                                                diode2TempLed.State = Led.LedState.Red;
                                                 diode2TempText3.Text = "Open";
                                             }
                                             else if (diode2ServoStatus == 0x01)
                                             {
                                                 // D2 servo locked
-                                                diode2TempLed.State = Led.LedState.green;
+                                                diode2TempLed.State = Led.LedState.Green;
                                                 diode2TempText3.Text = "Locked";
                                             }
                                             else if (diode2ServoStatus == 0x02)
                                             {
                                                 // D2 servo seeking
-                                                diode2TempLed.State = Led.LedState.red;
+                                                diode2TempLed.State = Led.LedState.Red;
                                                 diode2TempText3.Text = "Seeking";
                                             }
                                             else if (diode2ServoStatus == 0x03)
                                             {
                                                 // D2 servo fault
-                                                diode2TempLed.State = Led.LedState.red;
+                                                diode2TempLed.State = Led.LedState.Red;
                                                 diode2TempText3.Text = "Fault!";
                                             }
                                             else if (diode2ServoStatus == 0x04)
                                             {
                                                 // D2 servo optimizing
-                                                diode2TempLed.State = Led.LedState.red;
+                                                diode2TempLed.State = Led.LedState.Red;
                                                 diode2TempText3.Text = "Optimizing";
                                             }
                                             else if (diode2ServoStatus == 0x05)
                                             {
                                                 // D2 servo off
-                                                diode2TempLed.State = Led.LedState.red;
+                                                diode2TempLed.State = Led.LedState.Red;
                                                 diode2TempText3.Text = "Off";
                                             }
                                             break;
@@ -1112,7 +1112,7 @@ namespace MonacoGui
                                             str2Installed = (listNode.Value.data == 1 && (headPcbaMajor.CompareTo("AD") > 0 || shgInstalled == false));
                                             // The group is hidden at access level none even when
                                             // the stretcher is installed.
-                                            str2TempGroupBox.Visible = (str2Installed && (int)accessLevel > (int)AccessLevels.none);
+                                            str2TempGroupBox.Visible = (str2Installed && (int)accessLevel > (int)AccessLevel.Customer);
                                             break;
                                         case "STR2T":
                                             str2Temp = listNode.Value.data;
@@ -1145,37 +1145,37 @@ namespace MonacoGui
                                             if (strServoStatus == 0x00)
                                             {
                                                 // CFBG servo open
-                                                strTempLed.State = Led.LedState.red;
+                                                strTempLed.State = Led.LedState.Red;
                                                 strTempText3.Text = "Open";
                                             }
                                             else if (strServoStatus == 0x01)
                                             {
                                                 // CFBG servo locked
-                                                strTempLed.State = Led.LedState.green;
+                                                strTempLed.State = Led.LedState.Green;
                                                 strTempText3.Text = "Locked";
                                             }
                                             else if (strServoStatus == 0x02)
                                             {
                                                 // CFBG servo seeking
-                                                strTempLed.State = Led.LedState.red;
+                                                strTempLed.State = Led.LedState.Red;
                                                 strTempText3.Text = "Seeking";
                                             }
                                             else if (strServoStatus == 0x03)
                                             {
                                                 // CFBG servo fault
-                                                strTempLed.State = Led.LedState.red;
+                                                strTempLed.State = Led.LedState.Red;
                                                 strTempText3.Text = "Fault!";
                                             }
                                             else if (strServoStatus == 0x04)
                                             {
                                                 // CFBG servo optimizing
-                                                strTempLed.State = Led.LedState.red;
+                                                strTempLed.State = Led.LedState.Red;
                                                 strTempText3.Text = "Optimizing";
                                             }
                                             else if (strServoStatus == 0x05)
                                             {
                                                 // CFBG servo off
-                                                strTempLed.State = Led.LedState.red;
+                                                strTempLed.State = Led.LedState.Red;
                                                 strTempText3.Text = "Off";
                                             }
                                             break;
@@ -1184,37 +1184,37 @@ namespace MonacoGui
                                             if (strServoStatus == 0x00)
                                             {
                                                 // CFBG servo open
-                                                strTempLed.State = Led.LedState.red;
+                                                strTempLed.State = Led.LedState.Red;
                                                 strTempText3.Text = "Open";
                                             }
                                             else if (strServoStatus == 0x01)
                                             {
                                                 // CFBG servo locked
-                                                strTempLed.State = Led.LedState.green;
+                                                strTempLed.State = Led.LedState.Green;
                                                 strTempText3.Text = "Locked";
                                             }
                                             else if (strServoStatus == 0x02)
                                             {
                                                 // CFBG servo seeking
-                                                strTempLed.State = Led.LedState.red;
+                                                strTempLed.State = Led.LedState.Red;
                                                 strTempText3.Text = "Seeking";
                                             }
                                             else if (strServoStatus == 0x03)
                                             {
                                                 // CFBG servo fault
-                                                strTempLed.State = Led.LedState.red;
+                                                strTempLed.State = Led.LedState.Red;
                                                 strTempText3.Text = "Fault!";
                                             }
                                             else if (strServoStatus == 0x04)
                                             {
                                                 // CFBG servo optimizing
-                                                strTempLed.State = Led.LedState.red;
+                                                strTempLed.State = Led.LedState.Red;
                                                 strTempText3.Text = "Optimizing";
                                             }
                                             else if (strServoStatus == 0x05)
                                             {
                                                 // CFBG servo off
-                                                strTempLed.State = Led.LedState.red;
+                                                strTempLed.State = Led.LedState.Red;
                                                 strTempText3.Text = "Off";
                                             }
                                             break;
@@ -1224,37 +1224,37 @@ namespace MonacoGui
                                             if (str2ServoStatus == 0x00)
                                             {
                                                 // STR2 servo open
-                                                str2TempLed.State = Led.LedState.red;
+                                                str2TempLed.State = Led.LedState.Red;
                                                 str2TempText3.Text = "Open";
                                             }
                                             else if (str2ServoStatus == 0x01)
                                             {
                                                 // STR2 servo locked
-                                                str2TempLed.State = Led.LedState.green;
+                                                str2TempLed.State = Led.LedState.Green;
                                                 str2TempText3.Text = "Locked";
                                             }
                                             else if (str2ServoStatus == 0x02)
                                             {
                                                 // STR2 servo seeking
-                                                str2TempLed.State = Led.LedState.red;
+                                                str2TempLed.State = Led.LedState.Red;
                                                 str2TempText3.Text = "Seeking";
                                             }
                                             else if (str2ServoStatus == 0x03)
                                             {
                                                 // STR2 servo fault
-                                                str2TempLed.State = Led.LedState.red;
+                                                str2TempLed.State = Led.LedState.Red;
                                                 str2TempText3.Text = "Fault!";
                                             }
                                             else if (str2ServoStatus == 0x04)
                                             {
                                                 // STR2 servo optimizing
-                                                str2TempLed.State = Led.LedState.red;
+                                                str2TempLed.State = Led.LedState.Red;
                                                 str2TempText3.Text = "Optimizing";
                                             }
                                             else if (str2ServoStatus == 0x05)
                                             {
                                                 // STR2 servo off
-                                                str2TempLed.State = Led.LedState.red;
+                                                str2TempLed.State = Led.LedState.Red;
                                                 str2TempText3.Text = "Off";
                                             }
                                             break;
@@ -1268,11 +1268,11 @@ namespace MonacoGui
                                             // included, is red.
                                             if (pdsv > 0.2f)
                                             {
-                                                photodiodeSLed.State = Led.LedState.green;
+                                                photodiodeSLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                photodiodeSLed.State = Led.LedState.red;
+                                                photodiodeSLed.State = Led.LedState.Red;
                                             }
                                             break;
                                         case "PD1V":
@@ -1331,38 +1331,38 @@ namespace MonacoGui
                                             // photodiodes. A set bit shows green, a clear one red.
                                             if ((ienable & pd1Interlock) != 0)
                                             {
-                                                pd1EnableLed.State = Led.LedState.green;
+                                                pd1EnableLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                pd1EnableLed.State = Led.LedState.red;
+                                                pd1EnableLed.State = Led.LedState.Red;
                                             }
                                             if ((ienable & pd2Interlock) != 0)
                                             {
-                                                pd2EnableLed.State = Led.LedState.green;
+                                                pd2EnableLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                pd2EnableLed.State = Led.LedState.red;
+                                                pd2EnableLed.State = Led.LedState.Red;
                                             }
                                             break;
                                         case "SICS":
                                             int icond = (int)listNode.Value.data;
                                             if ((icond & pd1Interlock) != 0)
                                             {
-                                                pd1ConditionLed.State = Led.LedState.green;
+                                                pd1ConditionLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                pd1ConditionLed.State = Led.LedState.red;
+                                                pd1ConditionLed.State = Led.LedState.Red;
                                             }
                                             if ((icond & pd2Interlock) != 0)
                                             {
-                                                pd2ConditionLed.State = Led.LedState.green;
+                                                pd2ConditionLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                pd2ConditionLed.State = Led.LedState.red;
+                                                pd2ConditionLed.State = Led.LedState.Red;
                                             }
                                             // The photodiode LEDs mirror the condition LEDs that
                                             // were just set.
@@ -1377,19 +1377,19 @@ namespace MonacoGui
                                             UpdateInterlockLatchLeds(ilatch);
                                             if ((ilatch & pd1Interlock) != 0)
                                             {
-                                                pd1LatchLed.State = Led.LedState.green;
+                                                pd1LatchLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                pd1LatchLed.State = Led.LedState.red;
+                                                pd1LatchLed.State = Led.LedState.Red;
                                             }
                                             if ((ilatch & pd2Interlock) != 0)
                                             {
-                                                pd2LatchLed.State = Led.LedState.green;
+                                                pd2LatchLed.State = Led.LedState.Green;
                                             }
                                             else
                                             {
-                                                pd2LatchLed.State = Led.LedState.red;
+                                                pd2LatchLed.State = Led.LedState.Red;
                                             }
                                             break;
                                         case "SSP":
@@ -1510,7 +1510,7 @@ namespace MonacoGui
                                     case "F":
                                     case "W":
                                         // If there is no fault text, we want to disable the Acknowledge Faults button
-                                        faultAcknowledgeButton.Enabled = (faultsText.Text != "SYSTEM OK" && !(dataLogger.connectionMode == DataLogger.ConnectionModes.slave));
+                                        faultAcknowledgeButton.Enabled = (faultsText.Text != "SYSTEM OK" && !(dataLogger.connectionMode == DataLogger.ConnectionModes.XmlRemote));
                                         break;
                                     // A valid L entry has already been through the first switch,
                                     // which cached its name, so this lookup normally hits
@@ -1572,16 +1572,16 @@ namespace MonacoGui
                             // unchecked.
                             if (Math.Abs(baseplateSetPoint - baseplateTemp) < 0.2)
                             {
-                                baseplateServoLed.State = Led.LedState.green;
+                                baseplateServoLed.State = Led.LedState.Green;
                             }
                             else
                             {
-                                baseplateServoLed.State = Led.LedState.red;
+                                baseplateServoLed.State = Led.LedState.Red;
                             }
                         }
                         else
                         {
-                            baseplateServoLed.State = Led.LedState.blue;
+                            baseplateServoLed.State = Led.LedState.Blue;
                         }
                         if (dsllenCheckBox.Checked)
                         {
@@ -1592,32 +1592,32 @@ namespace MonacoGui
                             // the test, so the LED shows red.
                             if (Math.Abs(seedServoSetPoint - ratio) / seedServoSetPoint < 0.05)
                             {
-                                seedServoLed.State = Led.LedState.green;
+                                seedServoLed.State = Led.LedState.Green;
                             }
                             else
                             {
-                                seedServoLed.State = Led.LedState.red;
+                                seedServoLed.State = Led.LedState.Red;
                             }
                         }
                         else
                         {
-                            seedServoLed.State = Led.LedState.blue;
+                            seedServoLed.State = Led.LedState.Blue;
                         }
                         if (d3llenCheckBox.Checked)
                         {
                             // Same 5% relative rule, with pd3v against diode3ServoSetPoint.
                             if (Math.Abs(diode3ServoSetPoint - pd3v) / diode3ServoSetPoint < 0.05)
                             {
-                                diode3ServoLed.State = Led.LedState.green;
+                                diode3ServoLed.State = Led.LedState.Green;
                             }
                             else
                             {
-                                diode3ServoLed.State = Led.LedState.red;
+                                diode3ServoLed.State = Led.LedState.Red;
                             }
                         }
                         else
                         {
-                            diode3ServoLed.State = Led.LedState.blue;
+                            diode3ServoLed.State = Led.LedState.Blue;
                         }
                         // This records the batch timestamp, not the timestamp of any single entry.
                         lastDataDisplayed = paramsList.timeStamp;
@@ -1645,7 +1645,7 @@ namespace MonacoGui
                         // stay on screen, and the steps after the loop (rep-rate combo, servo
                         // LEDs, lastDataDisplayed, reconnect clear, details reset) do not run for
                         // this batch. The error is only logged.
-                        dataLogger.DebugText(NotificationDetails.Level.StdErr, "MonacoGuiForm.OnNewData: " + ex.ToString());
+                        dataLogger.DebugText(NotificationDetails.Level.ERROR, "MonacoGuiForm.OnNewData: " + ex.ToString());
                     }
                 }
             }

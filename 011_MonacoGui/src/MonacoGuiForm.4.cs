@@ -406,7 +406,7 @@ namespace MonacoGui {
                     // parameter name.
                     f.SelectParam(detailsListView.SelectedItems[0].SubItems[0].Text);
                     f.Show();
-                    AddForm(f, FormLocation.TopLeft);
+                    AddForm(f, FormLocation.Right);
                 }
                 else {
                     MessageBox.Show(this, "Please select an item and then press the graph button", "Show Graph", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -419,7 +419,7 @@ namespace MonacoGui {
                 f.MdiParent = MdiParent;
                 f.Icon = Icon;
                 f.Show();
-                AddForm(f, FormLocation.TopLeft);
+                AddForm(f, FormLocation.Right);
             }
         }
 
@@ -434,11 +434,11 @@ namespace MonacoGui {
             // The selected parameter is drawn in red. The second trace goes on the left axis and
             // the third on the right axis.
             f.SelectParam("SHGT", Color.Red);
-            f.AddParam("SHGST", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam("SHGD", Color.Blue, TimeGraphControl.Axis.Right);
+            f.AddParam("SHGST", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam("SHGD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
 
         }
 
@@ -450,11 +450,11 @@ namespace MonacoGui {
 
 
             f.SelectParam("DST", Color.Red);
-            f.AddParam("DSST", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam("DSTD", Color.Blue, TimeGraphControl.Axis.Right);
+            f.AddParam("DSST", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam("DSTD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
 
         }
 
@@ -465,11 +465,11 @@ namespace MonacoGui {
             f.Icon = Icon;
 
             f.SelectParam("D1T", Color.Red);
-            f.AddParam("D1ST", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam("D1TD", Color.Blue, TimeGraphControl.Axis.Right);
+            f.AddParam("D1ST", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam("D1TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
 
         }
 
@@ -480,11 +480,11 @@ namespace MonacoGui {
             f.Icon = Icon;
 
             f.SelectParam("D2T", Color.Red);
-            f.AddParam("D2ST", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam("D2TD", Color.Blue, TimeGraphControl.Axis.Right);
+            f.AddParam("D2ST", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam("D2TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
         }
 
         private void strTempGraphButton_Click(object sender, EventArgs e) {
@@ -498,17 +498,17 @@ namespace MonacoGui {
             // three traces.
             if (useCfbgCommand) {
                 f.SelectParam("CFBGT", Color.Red);
-                f.AddParam("CFBGST", Color.Green, TimeGraphControl.Axis.Left);
-                f.AddParam("CFBGTD", Color.Blue, TimeGraphControl.Axis.Right);
+                f.AddParam("CFBGST", Color.Green, TimeGraphControl.Axis.Primary);
+                f.AddParam("CFBGTD", Color.Blue, TimeGraphControl.Axis.Secondary);
             }
             else {
                 f.SelectParam("STRT", Color.Red);
-                f.AddParam("STRST", Color.Green, TimeGraphControl.Axis.Left);
-                f.AddParam("STRTD", Color.Blue, TimeGraphControl.Axis.Right);
+                f.AddParam("STRST", Color.Green, TimeGraphControl.Axis.Primary);
+                f.AddParam("STRTD", Color.Blue, TimeGraphControl.Axis.Secondary);
             }
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
 
         }
 
@@ -520,11 +520,11 @@ namespace MonacoGui {
             f.Icon = Icon;
 
             f.SelectParam("STR2T", Color.Red);
-            f.AddParam("STR2ST", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam("STR2TD", Color.Blue, TimeGraphControl.Axis.Right);
+            f.AddParam("STR2ST", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam("STR2TD", Color.Blue, TimeGraphControl.Axis.Secondary);
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
 
         }
 
@@ -537,11 +537,11 @@ namespace MonacoGui {
 
             // All three current traces share the left axis.
             f.SelectParam("DSC", Color.Red);
-            f.AddParam("DSSC", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam("DSRC", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam("DSSC", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam("DSRC", Color.Blue, TimeGraphControl.Axis.Primary);
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
 
         }
 
@@ -553,11 +553,11 @@ namespace MonacoGui {
             f.Icon = Icon;
 
             f.SelectParam("D1C", Color.Red);
-            f.AddParam("D1SC", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam("D1RC", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam("D1SC", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam("D1RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
         }
 
         private void diode2CurrentGraphButton_Click(object sender, EventArgs e) {
@@ -568,11 +568,11 @@ namespace MonacoGui {
             f.Icon = Icon;
 
             f.SelectParam("D2C", Color.Red);
-            f.AddParam("D2SC", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam("D2RC", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam("D2SC", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam("D2RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
         }
 
         private void diode3CurrentGraphButton_Click(object sender, EventArgs e) {
@@ -583,11 +583,11 @@ namespace MonacoGui {
             f.Icon = Icon;
 
             f.SelectParam("D3C", Color.Red);
-            f.AddParam("D3SC", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam("D3RC", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam("D3SC", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam("D3RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
         }
 
         private void diodeAllCurrentGraphButton_Click(object sender, EventArgs e) {
@@ -606,27 +606,27 @@ namespace MonacoGui {
             f.AddGraph();
             f.AddGraph();
 
-            f.AddParam(0, "DSC", Color.Red, TimeGraphControl.Axis.Left);
-            f.AddParam(0, "DSSC", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam(0, "DSRC", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam(0, "DSC", Color.Red, TimeGraphControl.Axis.Primary);
+            f.AddParam(0, "DSSC", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam(0, "DSRC", Color.Blue, TimeGraphControl.Axis.Primary);
 
-            f.AddParam(1, "D1C", Color.Red, TimeGraphControl.Axis.Left);
-            f.AddParam(1, "D1SC", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam(1, "D1RC", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam(1, "D1C", Color.Red, TimeGraphControl.Axis.Primary);
+            f.AddParam(1, "D1SC", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam(1, "D1RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
-            f.AddParam(2, "D2C", Color.Red, TimeGraphControl.Axis.Left);
-            f.AddParam(2, "D2SC", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam(2, "D2RC", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam(2, "D2C", Color.Red, TimeGraphControl.Axis.Primary);
+            f.AddParam(2, "D2SC", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam(2, "D2RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
-            f.AddParam(3, "D3C", Color.Red, TimeGraphControl.Axis.Left);
-            f.AddParam(3, "D3SC", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam(3, "D3RC", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam(3, "D3C", Color.Red, TimeGraphControl.Axis.Primary);
+            f.AddParam(3, "D3SC", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam(3, "D3RC", Color.Blue, TimeGraphControl.Axis.Primary);
 
             // This is called only after all four graphs have their traces.
             f.ReadFromDatabase();
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
         }
 
         private void chillerGraphButton_Click(object sender, EventArgs e) {
@@ -637,10 +637,10 @@ namespace MonacoGui {
 
 
             f.SelectParam("CHT", Color.Red);
-            f.AddParam("CHST", Color.Green, TimeGraphControl.Axis.Left);
+            f.AddParam("CHST", Color.Green, TimeGraphControl.Axis.Primary);
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
 
         }
 
@@ -652,11 +652,11 @@ namespace MonacoGui {
 
 
             f.SelectParam("C", Color.Red);
-            f.AddParam("SC", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam("SC", Color.Blue, TimeGraphControl.Axis.Primary);
 
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
         }
 
         private void baseplateGraphButton_Click(object sender, EventArgs e) {
@@ -667,11 +667,11 @@ namespace MonacoGui {
 
 
             f.SelectParam("BT", Color.Red);
-            f.AddParam("BT2", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam("BT2", Color.Blue, TimeGraphControl.Axis.Primary);
 
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
 
         }
 
@@ -685,14 +685,14 @@ namespace MonacoGui {
             // This graph uses the same two traces as the baseplate graph plus three more, all on
             // the left axis.
             f.SelectParam("BT", Color.Red);
-            f.AddParam("BT2", Color.Blue, TimeGraphControl.Axis.Left);
-            f.AddParam("BST", Color.Teal, TimeGraphControl.Axis.Left);
-            f.AddParam("CHT", Color.Green, TimeGraphControl.Axis.Left);
-            f.AddParam("CHST", Color.Purple, TimeGraphControl.Axis.Left);
+            f.AddParam("BT2", Color.Blue, TimeGraphControl.Axis.Primary);
+            f.AddParam("BST", Color.Teal, TimeGraphControl.Axis.Primary);
+            f.AddParam("CHT", Color.Green, TimeGraphControl.Axis.Primary);
+            f.AddParam("CHST", Color.Purple, TimeGraphControl.Axis.Primary);
 
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
 
         }
 
@@ -705,12 +705,12 @@ namespace MonacoGui {
 
             // The third trace is drawn on the right axis.
             f.SelectParam("PDSV", Color.Red);
-            f.AddParam("DSLLSV", Color.Blue, TimeGraphControl.Axis.Left);
-            f.AddParam("DSC", Color.Green, TimeGraphControl.Axis.Right);
+            f.AddParam("DSLLSV", Color.Blue, TimeGraphControl.Axis.Primary);
+            f.AddParam("DSC", Color.Green, TimeGraphControl.Axis.Secondary);
 
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
         }
 
         private void diode3ServoButton_Click(object sender, EventArgs e) {
@@ -721,12 +721,12 @@ namespace MonacoGui {
 
 
             f.SelectParam("PD3V", Color.Red);
-            f.AddParam("D3LLSV", Color.Blue, TimeGraphControl.Axis.Left);
-            f.AddParam("D3C", Color.Green, TimeGraphControl.Axis.Right);
+            f.AddParam("D3LLSV", Color.Blue, TimeGraphControl.Axis.Primary);
+            f.AddParam("D3C", Color.Green, TimeGraphControl.Axis.Secondary);
 
 
             f.Show();
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
         }
 
         private void humidityGraphButton_Click(object sender, EventArgs e) {
@@ -737,16 +737,16 @@ namespace MonacoGui {
 
 
             f.SelectParam("RELH", Color.Red);
-            f.AddParam("HHL", Color.Blue, TimeGraphControl.Axis.Left);
+            f.AddParam("HHL", Color.Blue, TimeGraphControl.Axis.Primary);
 
             f.Show();
 
-            AddForm(f, FormLocation.TopLeft);
+            AddForm(f, FormLocation.Right);
         }
 
         private void pulsingButton_Click(object sender, EventArgs e) {
             // Pulsing cannot be switched from this button when the product is MONACO_LPS.
-            if (dataLogger.productID != SqlCeWrapper.Products.MONACO_LPS) {
+            if (dataLogger.productID != SqlCeWrapper.Products.Monaco_LPS) {
                 // The direction is taken from the button caption. EnablePulsing sets the caption
                 // to "Switch On" or "Switch Off", and the two must stay in step.
                 if (pulsingButton.Text == "Switch On") {
@@ -777,7 +777,7 @@ namespace MonacoGui {
                             if (dataLogger.iSerial.GetParam("?PC", out pulsingState)) {
                                 if (pulsingState == 1) {
                                     // It's enabled
-                                    pulsingLed.State = Led.LedState.ON;
+                                    pulsingLed.State = Led.LedState.Green;
                                     pulsingText.Text = "On";
                                     pulsingButton.Text = "Switch Off";
                                     
@@ -802,7 +802,7 @@ namespace MonacoGui {
                             if (dataLogger.iSerial.GetParam("?PC", out pulsingState)) {
                                 if (pulsingState == 0) {
                                     // It's disabled
-                                    pulsingLed.State = Led.LedState.OFF;
+                                    pulsingLed.State = Led.LedState.Off;
                                     pulsingText.Text = "Off";
                                     pulsingButton.Text = "Switch On";
 

@@ -10,7 +10,7 @@ namespace MonacoGui {
 		// SHG Servo related functions
 		private void shgLed_Click(object sender, EventArgs e) {
 			// Below customer level and above, clicks on the servo LED do nothing.
-			if (accessLevel > AccessLevel.CUSTOMER) {
+			if (accessLevel > AccessLevel.Customer) {
 				int stat = 0;
 				// A servo that is OFF or ALARMED is switched on. Any other status switches it off.
 				if (shgServoStatus == OFF || shgServoStatus == ALARMED)
@@ -22,7 +22,7 @@ namespace MonacoGui {
 					String msg = "Could not change the SHG Servo Status";
 					if (reply != "") {
 						// The raw command text is shown only at service level or above.
-						if (accessLevel >= AccessLevel.SERVICE)
+						if (accessLevel >= AccessLevel.Service)
 							msg += "\r\n\r\nThe command sent to the laser was:\r\n" + cmd + "=" + stat.ToString();
 						msg += "\r\n\r\nThe laser replied with:\r\n" + reply;
 					}
@@ -31,7 +31,7 @@ namespace MonacoGui {
 					// ignored), the GUI is at service level or above, and the laser's ?ACCESS
 					// reads back as customer. Because of short-circuiting, ?ACCESS is queried only
 					// when the earlier tests pass.
-					if (reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.SERVICE && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.CUSTOMER)
+					if (reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.Service && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.Customer)
 						msg += "\r\n\r\nThe GUI is in service mode but the laser is in customer mode\r\nThis command may require the laser to be in service mode";
 					MessageBox.Show(this, msg, "Stretcher Servo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
@@ -49,7 +49,7 @@ namespace MonacoGui {
 						// accepted SHGO=1 with an empty reply.
 						shgOptimizing = ON;
 						shgOptimizeButton.Text = "Cancel";
-						shgLed.State = Led.LedState.On;
+						shgLed.State = Led.LedState.Green;
 						shgText3.Text = "Optimizing";
 					} else
 						MessageBox.Show(this, "Could not start SHG optimizer.\r\nLaser replied with:\r\n\"" + reply + "\"", "Optimize SHG", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -66,7 +66,7 @@ namespace MonacoGui {
 
 		// Diode (Seed) Temperature Servo related functions
 		private void diodeSeedTempLed_Click(object sender, EventArgs e) {
-			if (accessLevel > AccessLevel.CUSTOMER) {
+			if (accessLevel > AccessLevel.Customer) {
 				int stat = OFF;
 				// Same toggle rule as the SHG servo: OFF or ALARMED requests ON, anything else
 				// requests OFF.
@@ -76,12 +76,12 @@ namespace MonacoGui {
 				if (!dataLogger.SetParam(cmd, stat, out reply) || reply != "") {
 					String msg = "Could not change the Seed Diode Servo Status";
 					if (reply != "") {
-						if (accessLevel >= AccessLevel.SERVICE)
+						if (accessLevel >= AccessLevel.Service)
 							msg += "\r\n\r\nThe command sent to the laser was:\r\n" + cmd + "=" + stat.ToString();
 						msg += "\r\n\r\nThe laser replied with:\r\n" + reply;
 					}
 					int access;
-					if (reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.SERVICE && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.CUSTOMER)
+					if (reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.Service && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.Customer)
 						msg += "\r\n\r\nThe GUI is in service mode but the laser is in customer mode\r\nThis command may require the laser to be in service mode";
 					MessageBox.Show(this, msg, "Stretcher Servo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
@@ -90,7 +90,7 @@ namespace MonacoGui {
 
 		// Diode 1 Temperature Servo related functions
 		private void diode1TempLed_Click(object sender, EventArgs e) {
-			if (accessLevel > AccessLevel.CUSTOMER) {
+			if (accessLevel > AccessLevel.Customer) {
 				int stat = OFF;
 				if (diode1ServoStatus == OFF || diode1ServoStatus == ALARMED)
 					stat = ON;
@@ -98,12 +98,12 @@ namespace MonacoGui {
 				if (!dataLogger.SetParam(cmd, stat, out reply) || reply != "") {
 					String msg = "Could not change the Diode 1 Servo Status";
 					if (reply != "") {
-						if (accessLevel >= AccessLevel.SERVICE)
+						if (accessLevel >= AccessLevel.Service)
 							msg += "\r\n\r\nThe command sent to the laser was:\r\n" + cmd + "=" + stat.ToString();
 						msg += "\r\n\r\nThe laser replied with:\r\n" + reply;
 					}
 					int access;
-					if (reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.SERVICE && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.CUSTOMER)
+					if (reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.Service && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.Customer)
 						msg += "\r\n\r\nThe GUI is in service mode but the laser is in customer mode\r\nThis command may require the laser to be in service mode";
 					MessageBox.Show(this, msg, "Stretcher Servo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
@@ -112,7 +112,7 @@ namespace MonacoGui {
 
 		// Diode 2 Temperature Servo related functions
 		private void diode2TempLed_Click(object sender, EventArgs e) {
-			if (accessLevel > AccessLevel.CUSTOMER) {
+			if (accessLevel > AccessLevel.Customer) {
 				int stat = OFF;
 				if (diode2ServoStatus == OFF || diode2ServoStatus == ALARMED)
 					stat = ON;
@@ -120,12 +120,12 @@ namespace MonacoGui {
 				if (!dataLogger.SetParam(cmd, stat, out reply) || reply != "") {
 					String msg = "Could not change the Diode 2 Servo Status";
 					if (reply != "") {
-						if (accessLevel >= AccessLevel.SERVICE)
+						if (accessLevel >= AccessLevel.Service)
 							msg += "\r\n\r\nThe command sent to the laser was:\r\n" + cmd + "=" + stat.ToString();
 						msg += "\r\n\r\nThe laser replied with:\r\n" + reply;
 					}
 					int access;
-					if (reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.SERVICE && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.CUSTOMER)
+					if (reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.Service && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.Customer)
 						msg += "\r\n\r\nThe GUI is in service mode but the laser is in customer mode\r\nThis command may require the laser to be in service mode";
 					MessageBox.Show(this, msg, "Stretcher Servo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
@@ -133,7 +133,7 @@ namespace MonacoGui {
 		}
 
 		private void strTempLed_Click(object sender, EventArgs e) {
-			if (accessLevel > AccessLevel.CUSTOMER) {
+			if (accessLevel > AccessLevel.Customer) {
 				int stat = OFF;
 				if (strServoStatus == OFF || strServoStatus == ALARMED)
 					stat = ON;
@@ -145,12 +145,12 @@ namespace MonacoGui {
 				if (!dataLogger.SetParam(cmd, stat, out reply) || reply != "") {
 					String msg = "Could not change the Stretcher Servo Status";
 					if (reply != "") {
-						if (accessLevel >= AccessLevel.SERVICE)
+						if (accessLevel >= AccessLevel.Service)
 							msg += "\r\n\r\nThe command sent to the laser was:\r\n" + cmd + "=" + stat.ToString();
 						msg += "\r\n\r\nThe laser replied with:\r\n" + reply;
 					}
 					int access;
-					if ( reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.SERVICE && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.CUSTOMER )
+					if ( reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.Service && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.Customer )
 						msg += "\r\n\r\nThe GUI is in service mode but the laser is in customer mode\r\nThis command may require the laser to be in service mode";
 					MessageBox.Show(this, msg, "Stretcher Servo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
@@ -158,7 +158,7 @@ namespace MonacoGui {
 		}
 
 		private void str2TempLed_Click(object sender, EventArgs e) {
-			if (accessLevel > AccessLevel.CUSTOMER) {
+			if (accessLevel > AccessLevel.Customer) {
 				int stat = OFF;
 				if (str2ServoStatus == OFF || str2ServoStatus == ALARMED)
 					stat = ON;
@@ -166,12 +166,12 @@ namespace MonacoGui {
 				if (!dataLogger.SetParam(cmd, stat, out reply) || reply != "") {
 					String msg = "Could not change the Stretcher 2 Servo Status";
 					if (reply != "") {
-						if (accessLevel >= AccessLevel.SERVICE)
+						if (accessLevel >= AccessLevel.Service)
 							msg += "\r\n\r\nThe command sent to the laser was:\r\n" + cmd + "=" + stat.ToString();
 						msg += "\r\n\r\nThe laser replied with:\r\n" + reply;
 					}
 					int access;
-					if (reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.SERVICE && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.CUSTOMER)
+					if (reply.ToLower().StartsWith("error, bad command") && accessLevel >= AccessLevel.Service && dataLogger.iSerial.GetParam("?ACCESS", out access) && access == (int)AccessLevel.Customer)
 						msg += "\r\n\r\nThe GUI is in service mode but the laser is in customer mode\r\nThis command may require the laser to be in service mode";
 					MessageBox.Show(this, msg, "Stretcher Servo", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				}
@@ -544,7 +544,7 @@ namespace MonacoGui {
 			bool readStatesError = false;
 			// Only service level and above may pick a partial target state. "D3", and any user
 			// below service level, keep newState at 1.
-			if ( accessLevel >= AccessLevel.SERVICE && targetStateComboBox.Text != "D3" )
+			if ( accessLevel >= AccessLevel.Service && targetStateComboBox.Text != "D3" )
 				switch ( targetStateComboBox.Text ) {
 					case "Seed":
 						// State numbers come from stateCodes as read from the laser. A missing
@@ -629,7 +629,7 @@ namespace MonacoGui {
 		}
 
 		private void internalPowerText_DoubleClick( object sender, EventArgs e ) {
-			if ( accessLevel > AccessLevel.CUSTOMER ) {
+			if ( accessLevel > AccessLevel.Customer ) {
 				// The graph is available only above customer level. It plots "UP" here and "UE"
 				// for pulse energy, in red, placed below this form.
 				TimeGraphForm graphform = new TimeGraphForm( this ) { MdiParent = this.MdiParent, Icon = this.Icon };
@@ -640,7 +640,7 @@ namespace MonacoGui {
 		}
 
 		private void pulseEnergyText_DoubleClick( object sender, EventArgs e ) {
-			if ( accessLevel > AccessLevel.CUSTOMER ) {
+			if ( accessLevel > AccessLevel.Customer ) {
 				TimeGraphForm graphform = new TimeGraphForm( this ) { MdiParent = this.MdiParent, Icon = this.Icon };
 				graphform.SelectParam( "UE", System.Drawing.Color.Red );
 				graphform.Show();

@@ -37,15 +37,15 @@ namespace MonacoGui
 			timeGraphForm.AddGraph();
 			// Graph 0 is already there from the constructor, and the four AddGraph calls above add
 			// indices 1 to 4. Every AddParam index must stay within 0 to 4.
-			timeGraphForm.AddParam(0, "PDSV", Color.Red, TimeGraphControl.Axis.Left);
-			timeGraphForm.AddParam(1, "PD1V", Color.Red, TimeGraphControl.Axis.Left);
-			timeGraphForm.AddParam(1, "PD1LVL", Color.Green, TimeGraphControl.Axis.Left);
-			timeGraphForm.AddParam(1, "PD1GAIN", Color.Blue, TimeGraphControl.Axis.Right);
-			timeGraphForm.AddParam(2, "PD2V", Color.Red, TimeGraphControl.Axis.Left);
-			timeGraphForm.AddParam(2, "PD2LVL", Color.Green, TimeGraphControl.Axis.Left);
-			timeGraphForm.AddParam(2, "PD2GAIN", Color.Blue, TimeGraphControl.Axis.Right);
-			timeGraphForm.AddParam(3, "PD3V", Color.Red, TimeGraphControl.Axis.Left);
-			timeGraphForm.AddParam(4, "PD4V", Color.Red, TimeGraphControl.Axis.Left);
+			timeGraphForm.AddParam(0, "PDSV", Color.Red, TimeGraphControl.Axis.Primary);
+			timeGraphForm.AddParam(1, "PD1V", Color.Red, TimeGraphControl.Axis.Primary);
+			timeGraphForm.AddParam(1, "PD1LVL", Color.Green, TimeGraphControl.Axis.Primary);
+			timeGraphForm.AddParam(1, "PD1GAIN", Color.Blue, TimeGraphControl.Axis.Secondary);
+			timeGraphForm.AddParam(2, "PD2V", Color.Red, TimeGraphControl.Axis.Primary);
+			timeGraphForm.AddParam(2, "PD2LVL", Color.Green, TimeGraphControl.Axis.Primary);
+			timeGraphForm.AddParam(2, "PD2GAIN", Color.Blue, TimeGraphControl.Axis.Secondary);
+			timeGraphForm.AddParam(3, "PD3V", Color.Red, TimeGraphControl.Axis.Primary);
+			timeGraphForm.AddParam(4, "PD4V", Color.Red, TimeGraphControl.Axis.Primary);
 			// ReadFromDatabase is called only after every parameter has been added. The
 			// single-diode buttons below never call it.
 			timeGraphForm.ReadFromDatabase();
@@ -69,8 +69,8 @@ namespace MonacoGui
 			pd1TimeGraphForm.MdiParent = this.MdiParent;
 			pd1TimeGraphForm.Icon = this.Icon;
 			pd1TimeGraphForm.SelectParam("PD1V", Color.Red);
-			pd1TimeGraphForm.AddParam("PD1LVL", Color.Blue, TimeGraphControl.Axis.Left);
-			pd1TimeGraphForm.AddParam("PD1GAIN", Color.Green, TimeGraphControl.Axis.Right);
+			pd1TimeGraphForm.AddParam("PD1LVL", Color.Blue, TimeGraphControl.Axis.Primary);
+			pd1TimeGraphForm.AddParam("PD1GAIN", Color.Green, TimeGraphControl.Axis.Secondary);
 			pd1TimeGraphForm.Show();
 			AddForm(pd1TimeGraphForm, FormLocation.Tile);
 		}
@@ -82,8 +82,8 @@ namespace MonacoGui
 			pd2TimeGraphForm.MdiParent = this.MdiParent;
 			pd2TimeGraphForm.Icon = this.Icon;
 			pd2TimeGraphForm.SelectParam("PD2V", Color.Red);
-			pd2TimeGraphForm.AddParam("PD2LVL", Color.Blue, TimeGraphControl.Axis.Left);
-			pd2TimeGraphForm.AddParam("PD2GAIN", Color.Green, TimeGraphControl.Axis.Right);
+			pd2TimeGraphForm.AddParam("PD2LVL", Color.Blue, TimeGraphControl.Axis.Primary);
+			pd2TimeGraphForm.AddParam("PD2GAIN", Color.Green, TimeGraphControl.Axis.Secondary);
 			pd2TimeGraphForm.Show();
 			AddForm(pd2TimeGraphForm, FormLocation.Tile);
 		}
@@ -446,7 +446,7 @@ namespace MonacoGui
 		private void pdEnableLed_Click(int diodeMask)
 		{
 			// Only engineers are allowed to change it
-			if( accessLevel >= AccessLevels.Engineer && dataLogger.connectionMode != DataLogger.ConnectionModes.Emulated )
+			if( accessLevel >= AccessLevel.Engineering && dataLogger.connectionMode != DataLogger.ConnectionModes.Simulation )
 			{
 				// -1 marks a register as not read. The write below happens only if all three
 				// registers were read.

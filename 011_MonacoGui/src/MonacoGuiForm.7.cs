@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Threading;
 using DraveLia;
 using BaseGui;
-using BaseGui.Properties;
+using AviaNextGui;
 using Excel = Microsoft.Office.Interop.Excel;
 
 
@@ -98,7 +98,7 @@ namespace MonacoGui {
       }
 
       private void shiftSpecificButton_Click(object sender, System.EventArgs e) {
-         if (seedListView.SelectedIndices.Count > 0 && dataLogger.connectionMode != DataLogger.ConnectionModes.Offline) {
+         if (seedListView.SelectedIndices.Count > 0 && dataLogger.connectionMode != DataLogger.ConnectionModes.File) {
             // The selected row index is 0-based, so row 4 sends "SSP=5".
             int num = seedListView.SelectedIndices[0] + 1;
             UseWaitCursor = true;
@@ -168,9 +168,9 @@ namespace MonacoGui {
             }
             // Down is disabled at spot 1 and up at the last list row, so the ±1 shifts stay within
             // the list.
-            shiftDownButton.Enabled = spotNumber > 1 && dataLogger.connectionMode != DataLogger.ConnectionModes.Offline;
-            shiftSpecificButton.Enabled = dataLogger.connectionMode != DataLogger.ConnectionModes.Offline;
-            shiftUpButton.Enabled = spotNumber < seedListView.Items.Count && dataLogger.connectionMode != DataLogger.ConnectionModes.Offline;
+            shiftDownButton.Enabled = spotNumber > 1 && dataLogger.connectionMode != DataLogger.ConnectionModes.File;
+            shiftSpecificButton.Enabled = dataLogger.connectionMode != DataLogger.ConnectionModes.File;
+            shiftUpButton.Enabled = spotNumber < seedListView.Items.Count && dataLogger.connectionMode != DataLogger.ConnectionModes.File;
             seedListView.Update();
          }
       }
@@ -184,7 +184,7 @@ namespace MonacoGui {
       }
 
       private void d3llenCheckBox_CheckedChanged(object sender, System.EventArgs e) {
-         SetParam("Enable Diode 3 Servo", "D3LLEN", "D3LLEN", dsllenCheckBox);
+         SetParam("Enable Diode 3 Servo", "D3LLEN", "D3LLEN", d3llenCheckBox);
       }
 
 		#region Windows Form Designer generated code

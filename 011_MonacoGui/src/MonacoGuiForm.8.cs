@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using Config;
-using GuiTabs.AppsTab;
 using BaseGui;
-using MonacoConfig;
-using DraveLia.Synchronization;
 using DraveLia;
 using CommsLibrary;
 

@@ -89,6 +89,14 @@ namespace MonacoGui
         const int pd2Interlock = 64;
 
         /// <summary>
+        /// Servo status values the LED clicks compare with and send (xxSS=0/1), and the optimizer
+        /// state of SHGO.
+        /// </summary>
+        const int OFF = 0;
+        const int ON = 1;
+        const int ALARMED = 5;
+
+        /// <summary>
         /// When these are passed to Trim, leading and trailing code numbers, separators and line
         /// endings come off a fault line, e.g. "#12 - Overheat\r\n" becomes "Overheat". A
         /// description that itself ends in a digit loses it too, so "Diode 2" becomes "Diode".

@@ -110,7 +110,7 @@ namespace MonacoGui
                     }
                 }
             }
-            graphControl.SetPoints(x, y1, GraphControl.LineStyle.Normal, Color.Red, "Pulse Width");
+            graphControl.SetPoints(x, y1, GraphControl.LineStyle.Lines, Color.Red, "Pulse Width");
             graphControl.SetArea();
             graphControl.Invalidate();
         }

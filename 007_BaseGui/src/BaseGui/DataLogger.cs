@@ -54,7 +54,11 @@ namespace BaseGui
         public event PowerMeterConnectionDelegate powerMeterConnectionEvent;
 
         public ConnectionModes connectionMode = ConnectionModes.Ethernet;
-        public ISerial iSerial;
+        /// <summary>
+        /// The link to the laser. Before the first Connect it is an unopened port, so the windows
+        /// that ask iSerial.connected while they are built or before connecting read false.
+        /// </summary>
+        public ISerial iSerial = new IpPort();
         public IpPort ipPort;
         public XmlPort xmlPort;
         public LaserSerialPort serialPort;
