@@ -176,15 +176,15 @@ namespace MonacoGui {
       }
 
       private void btenCheckBox_CheckedChanged(object sender, System.EventArgs e) {
-         SetParam("Enable Baseplate Servo", "BTEN", "BTEN", btenCheckBox);
+         if (!onNewDataRunning) SetParam("Enable Baseplate Servo", "BTEN", "BTEN", btenCheckBox);
       }
 
       private void dsllenCheckBox_CheckedChanged(object sender, System.EventArgs e) {
-         SetParam("Enable Seed Servo", "DSLLEN", "DSLLEN", dsllenCheckBox);
+         if (!onNewDataRunning) SetParam("Enable Seed Servo", "DSLLEN", "DSLLEN", dsllenCheckBox);
       }
 
       private void d3llenCheckBox_CheckedChanged(object sender, System.EventArgs e) {
-         SetParam("Enable Diode 3 Servo", "D3LLEN", "D3LLEN", d3llenCheckBox);
+         if (!onNewDataRunning) SetParam("Enable Diode 3 Servo", "D3LLEN", "D3LLEN", d3llenCheckBox);
       }
 
 		#region Windows Form Designer generated code
