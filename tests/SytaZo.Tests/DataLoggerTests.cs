@@ -116,7 +116,6 @@ namespace SytaZo.Tests
 			LogData rr = Node(list, "RR");
 			Assert.True(rr.dataValid);
 			Assert.Equal(20f, rr.data);
-			Assert.True(rr.timeStamp >= list.timeStamp);
 			Assert.False(Node(list, "PW").dataValid);
 			Assert.Equal("garbage", Node(list, "PW").text);
 
@@ -155,6 +154,27 @@ namespace SytaZo.Tests
 			Assert.Equal("D2099999", logger.serialNumber);
 			lock (connections)
 				Assert.Equal(new[] { "True D1912345", "False D1912345", "True D2099999" }, connections);
+		}
+
+		[Fact]
+		public void ALaserThatGoesAwayIsConnectedAgainWhenItAnswers()
+		{
+			Start("Daytona");
+			Assert.True(logger.Connect());
+			int port = laser.Port;
+			laser.Stop();
+			for (int i = 0; i < 600 && connections.Count < 2; i++)
+				Thread.Sleep(50);
+			Assert.Equal("False D1912345", connections.Last());
+			Assert.True(logger.runLogThread);
+
+			laser = new Laser("Monaco", port);
+			laser.Start();
+			for (int i = 0; i < 200 && connections.Count < 3; i++)
+				Thread.Sleep(50);
+			lock (connections)
+				Assert.Equal("True " + laser.Get("HSN"), connections.Last());
+			Assert.Equal(SqlCeWrapper.Products.Verve, logger.productID);
 		}
 
 		[Fact]

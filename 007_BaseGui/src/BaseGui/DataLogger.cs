@@ -100,6 +100,10 @@ namespace BaseGui
         /// Counts the polling threads started; a thread stops when a newer one has started.
         /// </summary>
         int logGeneration;
+        /// <summary>
+        /// Whether the last connectionEvent told of a connected laser.
+        /// </summary>
+        bool linkUp;
 
         /// <summary>
         /// Opens the link, identifies the laser and starts polling. Raises connectionEvent with
@@ -119,6 +123,7 @@ namespace BaseGui
             ConnectPowerMeter();
             LoadParams();
             runLogThread = true;
+            linkUp = true;
             int generation = ++logGeneration;
             Thread logThread = new Thread(() => LogThread(generation));
             logThread.IsBackground = true;
@@ -135,6 +140,8 @@ namespace BaseGui
             // The polling thread is not waited for: it may be waiting for the window's thread,
             // which may be the one calling here. It stops at its next check.
             runLogThread = false;
+            reconnect = false;
+            linkUp = false;
             if (powerMeter != null)
                 powerMeter.Close();
             ClosePort();
@@ -346,6 +353,12 @@ namespace BaseGui
                 DateTime roundStart = DateTime.Now;
                 if (reconnect)
                     Reconnect();
+                if (reconnect)
+                {
+                    // No laser answers yet: try again after a round's time.
+                    Wait(roundStart);
+                    continue;
+                }
                 if (rereadParams)
                     LoadParams();
                 if (forceReadEprom)
@@ -367,11 +380,10 @@ namespace BaseGui
                     break;
                 if (!iSerial.connected)
                 {
-                    // The link was lost.
-                    runLogThread = false;
-                    ClosePort();
-                    RaiseConnection(false);
-                    break;
+                    // The link was lost (the laser was switched off or another one attached):
+                    // connect again as soon as a laser answers.
+                    reconnect = true;
+                    continue;
                 }
                 sqlCe.AddData(systemID, paramsList);
                 try
@@ -385,30 +397,37 @@ namespace BaseGui
                     DebugText(NotificationDetails.Level.ERROR, "DataLogger: newDataEvent: " + e.Message);
                 }
 
-                int wait = roundInterval - (int)(DateTime.Now - roundStart).TotalMilliseconds;
-                for (; runLogThread && wait > 0 && !reconnect; wait -= 50)
-                    Thread.Sleep(50);
+                Wait(roundStart);
             }
+        }
+
+        void Wait(DateTime roundStart)
+        {
+            int wait = roundInterval - (int)(DateTime.Now - roundStart).TotalMilliseconds;
+            for (; runLogThread && wait > 0 && !reconnect; wait -= 50)
+                Thread.Sleep(50);
         }
 
         /// <summary>
         /// Another laser is attached: close the link, open it again, identify the laser and load
-        /// its parameters, raising connectionEvent false and then true.
+        /// its parameters, raising connectionEvent false and then true. While no laser answers,
+        /// reconnect stays set and the next round tries again.
         /// </summary>
         void Reconnect()
         {
             ClosePort();
-            RaiseConnection(false);
+            if (linkUp)
+                RaiseConnection(false);
+            linkUp = false;
             if (OpenPort() && Identify())
             {
                 LoadParams();
                 reconnect = false;
+                linkUp = true;
                 RaiseConnection(true);
             }
             else
             {
-                reconnect = false;
-                runLogThread = false;
                 ClosePort();
             }
         }
