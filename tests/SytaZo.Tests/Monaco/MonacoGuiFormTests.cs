@@ -166,7 +166,7 @@ namespace SytaZo.Tests.Monaco
 			Assert.True(Find<Button>("systemStopButton").Enabled);
 
 			Click("faultAcknowledgeButton");
-			Assert.Equal(new[] { "FACK=1", "?F" }, laser.Commands.SkipWhile(c => c != "FACK=1").Take(2));
+			Assert.Equal(new[] { "FACK=1" }, Sets);
 			BaseGuiFormTests.Pump(() => Find<Label>("faultsText").Text == "SYSTEM OK");
 		}
 
@@ -211,9 +211,8 @@ namespace SytaZo.Tests.Monaco
 			Spin("powerPercentUpDown", 55.5m);
 			Assert.Equal(new[] { "STRT=31.50", "PW=350", "RL=55.50" }, Sets);
 			Assert.Contains("?PWS", laser.Commands);
-			Assert.Equal("31.50", laser.Get("STRST"));
-			BaseGuiFormTests.Pump(() => Find<Label>("strTempText1").Text == "31.50 °C");
-			Assert.Equal(350, Find<NumericUpDown>("pulseWidthUpDown").Value);
+			Assert.Equal(new[] { "31.50", "350" }, new[] { laser.Get("STRST"), laser.Get("PWS") });
+			BaseGuiFormTests.Pump(() => Find<Label>("strTempText1").Text == "31.50 °C" && Find<NumericUpDown>("pulseWidthUpDown").Value == 350);
 
 			// External modulation needs RL at 0 first, and then leaves the energy box to the laser.
 			laser.ClearCommands();
@@ -333,7 +332,7 @@ namespace SytaZo.Tests.Monaco
 			laser.Set("SSP", "1");
 			Open(AccessLevel.Service);
 			ListView spots = Find<ListView>("seedListView");
-			BaseGuiFormTests.Pump(() => spots.Items.Count == 3 && spots.Items[0].BackColor == Color.DarkSeaGreen);
+			BaseGuiFormTests.Pump(() => spots.Items.Count == 3 && spots.Items[0].BackColor == Color.DarkSeaGreen && Find<Button>("shiftUpButton").Enabled);
 			Assert.Equal(new[] { "2", "21.00", "6", "Used" }, spots.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 
 			Click("shiftUpButton");
