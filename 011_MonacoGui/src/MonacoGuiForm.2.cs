@@ -405,7 +405,7 @@ namespace MonacoGui
         {
             bool connected = dataLogger.iSerial.connected;
             bool notDemoMode = (dataLogger.connectionMode != DataLogger.ConnectionModes.Demo);
-            bool userLogLevel = (accessLevel >= AccessLevel.Customer);
+            bool userLogLevel = (accessLevel >= AccessLevel.Service);
             bool supervisorLogLevel = (accessLevel >= AccessLevel.Service);
             bool notSimulMode = (dataLogger.connectionMode != DataLogger.ConnectionModes.Simulation);
             bool netPortMode = (dataLogger.connectionMode == DataLogger.ConnectionModes.Ethernet) ||
