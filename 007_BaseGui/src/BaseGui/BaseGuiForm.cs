@@ -73,6 +73,7 @@ namespace BaseGui
         List<Form> addedForms = new List<Form>();
         bool shutterOpen;
         bool closingDone;
+        bool closeMdiParent;
 
         public BaseGuiForm()
         {
@@ -708,6 +709,8 @@ namespace BaseGui
             if (closingDone)
                 return;
             e.Cancel = true;
+            // When the wrapper is closing, it closes again once this window has shut down.
+            closeMdiParent = e.CloseReason == CloseReason.MdiFormClosing;
             shutdownTimerCount = 0;
             shutdownTimer.Start();
         }
@@ -721,7 +724,10 @@ namespace BaseGui
             if (dataLogger.runLogThread)
                 dataLogger.Disconnect();
             closingDone = true;
+            Form parent = closeMdiParent ? MdiParent : null;
             Close();
+            if (parent != null)
+                parent.Close();
         }
 
         #endregion
