@@ -926,6 +926,10 @@ namespace AviaGuiLib
 							{
 								crystalListView.Items[spotNumber - 1].SubItems[2].Text = "Good";
 							}
+							else if (data.data == 1)
+							{
+								crystalListView.Items[spotNumber - 1].SubItems[2].Text = "Bad";
+							}
 							else if (data.data == 2)
 							{
 								crystalListView.Items[spotNumber - 1].SubItems[2].Text = "Used";

@@ -566,9 +566,8 @@ namespace AviaGuiLib {
                 quickStartFileName = (Directory.GetCurrentDirectory() + @"\doc\AVIA_QuickStart.chm");
                 if (!File.Exists(quickStartFileName)) {
                     Assembly assembly = Assembly.GetExecutingAssembly();
-                    // This cuts the assembly path just before the DLL name. If the loaded file has
-                    // a different name, IndexOf returns -1 and Substring throws.
-                    quickStartFileName = assembly.Location.Substring(0, assembly.Location.IndexOf("AviaGuiLib.dll")) + @"docs\AVIA_QuickStart.chm";
+                    // This cuts the assembly path just before the assembly's file name.
+                    quickStartFileName = assembly.Location.Substring(0, assembly.Location.IndexOf(Path.GetFileName(assembly.Location))) + @"docs\AVIA_QuickStart.chm";
                     if (!File.Exists(quickStartFileName)) {
                         quickStartFileName = @"\program files\contoso\contoso gui\docs\AVIA_QuickStart.chm";
                     }
