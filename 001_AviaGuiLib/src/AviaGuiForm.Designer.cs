@@ -11,7 +11,7 @@ namespace AviaGuiLib
         /// <summary>
         /// Creates and places the window's controls on its tabs. The crystal and user EEPROM tabs
         /// are filled here and shown by OnConnection for the models that have them, at indexes 4
-        /// and 6: Status, Servos, Settings, Details, Crystal, Prompt, User EEPROM, Tools, About.
+        /// and 6: Status, Servos, Settings, Details, Crystal, Prompt, User EPROM, Tools, About.
         /// The servo tab is at index 1 (servosButton) and the tab holding the details list is
         /// titled "Details" (graphButton_Click). The base's shared controls are placed here, not
         /// created.
@@ -252,7 +252,7 @@ namespace AviaGuiLib
             this.groupBox2.Location = new System.Drawing.Point(6, 130);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(215, 56);
-            this.groupBox2.TabIndex = 1;
+            this.groupBox2.TabIndex = 3;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Diodes";
             // 
@@ -261,7 +261,7 @@ namespace AviaGuiLib
             this.diodesText.AutoSize = true;
             this.diodesText.Location = new System.Drawing.Point(42, 28);
             this.diodesText.Name = "diodesText";
-            this.diodesText.TabIndex = 0;
+            this.diodesText.TabIndex = 1;
             this.diodesText.Text = "";
             // 
             // diodesLed
@@ -270,7 +270,7 @@ namespace AviaGuiLib
             this.diodesLed.State = DraveLia.Led.LedState.Off;
             this.diodesLed.Name = "diodesLed";
             this.diodesLed.Size = new System.Drawing.Size(30, 30);
-            this.diodesLed.TabIndex = 1;
+            this.diodesLed.TabIndex = 0;
             this.diodesLed.TabStop = false;
             // 
             // groupBox3
@@ -313,7 +313,7 @@ namespace AviaGuiLib
             this.laserRod1Text1.AutoSize = true;
             this.laserRod1Text1.Location = new System.Drawing.Point(42, 19);
             this.laserRod1Text1.Name = "laserRod1Text1";
-            this.laserRod1Text1.TabIndex = 0;
+            this.laserRod1Text1.TabIndex = 1;
             this.laserRod1Text1.Text = "";
             // 
             // laserRod1Led
@@ -322,7 +322,7 @@ namespace AviaGuiLib
             this.laserRod1Led.State = DraveLia.Led.LedState.Off;
             this.laserRod1Led.Name = "laserRod1Led";
             this.laserRod1Led.Size = new System.Drawing.Size(30, 30);
-            this.laserRod1Led.TabIndex = 1;
+            this.laserRod1Led.TabIndex = 0;
             this.laserRod1Led.TabStop = false;
             // 
             // groupBox5
@@ -333,7 +333,7 @@ namespace AviaGuiLib
             this.groupBox5.Location = new System.Drawing.Point(227, 130);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(215, 56);
-            this.groupBox5.TabIndex = 3;
+            this.groupBox5.TabIndex = 4;
             this.groupBox5.TabStop = false;
             this.groupBox5.Text = "Pulsing";
             // 
@@ -342,7 +342,7 @@ namespace AviaGuiLib
             this.pulsingButton.Location = new System.Drawing.Point(142, 23);
             this.pulsingButton.Name = "pulsingButton";
             this.pulsingButton.Size = new System.Drawing.Size(67, 23);
-            this.pulsingButton.TabIndex = 0;
+            this.pulsingButton.TabIndex = 2;
             this.pulsingButton.Text = "Switch On";
             this.pulsingButton.UseVisualStyleBackColor = true;
             this.pulsingButton.Click += new System.EventHandler(this.pulsingButton_Click);
@@ -361,7 +361,7 @@ namespace AviaGuiLib
             this.pulsingLed.State = DraveLia.Led.LedState.Off;
             this.pulsingLed.Name = "pulsingLed";
             this.pulsingLed.Size = new System.Drawing.Size(30, 30);
-            this.pulsingLed.TabIndex = 2;
+            this.pulsingLed.TabIndex = 0;
             this.pulsingLed.TabStop = false;
             // 
             // laserRod1Text2
@@ -390,7 +390,7 @@ namespace AviaGuiLib
             this.laserRod2Text2.AutoSize = true;
             this.laserRod2Text2.Location = new System.Drawing.Point(42, 37);
             this.laserRod2Text2.Name = "laserRod2Text2";
-            this.laserRod2Text2.TabIndex = 0;
+            this.laserRod2Text2.TabIndex = 2;
             this.laserRod2Text2.Text = "";
             // 
             // laserRod2Text1
@@ -407,7 +407,7 @@ namespace AviaGuiLib
             this.laserRod2Led.State = DraveLia.Led.LedState.Off;
             this.laserRod2Led.Name = "laserRod2Led";
             this.laserRod2Led.Size = new System.Drawing.Size(30, 30);
-            this.laserRod2Led.TabIndex = 2;
+            this.laserRod2Led.TabIndex = 0;
             this.laserRod2Led.TabStop = false;
             // 
             // groupBox7
@@ -429,7 +429,7 @@ namespace AviaGuiLib
             this.shgOptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.shgOptimizeButton.Name = "shgOptimizeButton";
             this.shgOptimizeButton.Size = new System.Drawing.Size(75, 22);
-            this.shgOptimizeButton.TabIndex = 0;
+            this.shgOptimizeButton.TabIndex = 3;
             this.shgOptimizeButton.Text = "Optimize";
             this.shgOptimizeButton.UseVisualStyleBackColor = true;
             this.shgOptimizeButton.Click += new System.EventHandler(this.shgOptimizeButton_Click);
@@ -439,7 +439,7 @@ namespace AviaGuiLib
             this.shgText2.AutoSize = true;
             this.shgText2.Location = new System.Drawing.Point(42, 37);
             this.shgText2.Name = "shgText2";
-            this.shgText2.TabIndex = 1;
+            this.shgText2.TabIndex = 2;
             this.shgText2.Text = "";
             // 
             // shgText1
@@ -447,7 +447,7 @@ namespace AviaGuiLib
             this.shgText1.AutoSize = true;
             this.shgText1.Location = new System.Drawing.Point(42, 19);
             this.shgText1.Name = "shgText1";
-            this.shgText1.TabIndex = 2;
+            this.shgText1.TabIndex = 1;
             this.shgText1.Text = "";
             // 
             // shgLed
@@ -456,7 +456,7 @@ namespace AviaGuiLib
             this.shgLed.State = DraveLia.Led.LedState.Off;
             this.shgLed.Name = "shgLed";
             this.shgLed.Size = new System.Drawing.Size(30, 30);
-            this.shgLed.TabIndex = 3;
+            this.shgLed.TabIndex = 0;
             this.shgLed.TabStop = false;
             // 
             // thgFhgGroupBox
@@ -478,7 +478,7 @@ namespace AviaGuiLib
             this.thgFhgOptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.thgFhgOptimizeButton.Name = "thgFhgOptimizeButton";
             this.thgFhgOptimizeButton.Size = new System.Drawing.Size(75, 22);
-            this.thgFhgOptimizeButton.TabIndex = 0;
+            this.thgFhgOptimizeButton.TabIndex = 3;
             this.thgFhgOptimizeButton.Text = "Optimize";
             this.thgFhgOptimizeButton.UseVisualStyleBackColor = true;
             this.thgFhgOptimizeButton.Click += new System.EventHandler(this.thgFhgOptimizeButton_Click);
@@ -488,7 +488,7 @@ namespace AviaGuiLib
             this.thgFhgText2.AutoSize = true;
             this.thgFhgText2.Location = new System.Drawing.Point(42, 37);
             this.thgFhgText2.Name = "thgFhgText2";
-            this.thgFhgText2.TabIndex = 1;
+            this.thgFhgText2.TabIndex = 2;
             this.thgFhgText2.Text = "";
             // 
             // thgFhgText1
@@ -496,7 +496,7 @@ namespace AviaGuiLib
             this.thgFhgText1.AutoSize = true;
             this.thgFhgText1.Location = new System.Drawing.Point(42, 19);
             this.thgFhgText1.Name = "thgFhgText1";
-            this.thgFhgText1.TabIndex = 2;
+            this.thgFhgText1.TabIndex = 1;
             this.thgFhgText1.Text = "";
             // 
             // thgFhgLed
@@ -505,7 +505,7 @@ namespace AviaGuiLib
             this.thgFhgLed.State = DraveLia.Led.LedState.Off;
             this.thgFhgLed.Name = "thgFhgLed";
             this.thgFhgLed.Size = new System.Drawing.Size(30, 30);
-            this.thgFhgLed.TabIndex = 3;
+            this.thgFhgLed.TabIndex = 0;
             this.thgFhgLed.TabStop = false;
             // 
             // groupBox9
@@ -515,7 +515,7 @@ namespace AviaGuiLib
             this.groupBox9.Location = new System.Drawing.Point(6, 254);
             this.groupBox9.Name = "groupBox9";
             this.groupBox9.Size = new System.Drawing.Size(436, 72);
-            this.groupBox9.TabIndex = 4;
+            this.groupBox9.TabIndex = 6;
             this.groupBox9.TabStop = false;
             this.groupBox9.Text = "System Faults";
             // 
@@ -547,7 +547,7 @@ namespace AviaGuiLib
             this.groupBox11.Location = new System.Drawing.Point(6, 346);
             this.groupBox11.Name = "groupBox11";
             this.groupBox11.Size = new System.Drawing.Size(419, 62);
-            this.groupBox11.TabIndex = 4;
+            this.groupBox11.TabIndex = 5;
             this.groupBox11.TabStop = false;
             this.groupBox11.Text = "Diode 1 Temperature Servo";
             // 
@@ -556,7 +556,7 @@ namespace AviaGuiLib
             this.diode1OptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.diode1OptimizeButton.Name = "diode1OptimizeButton";
             this.diode1OptimizeButton.Size = new System.Drawing.Size(75, 22);
-            this.diode1OptimizeButton.TabIndex = 0;
+            this.diode1OptimizeButton.TabIndex = 3;
             this.diode1OptimizeButton.Text = "Optimize";
             this.diode1OptimizeButton.UseVisualStyleBackColor = true;
             this.diode1OptimizeButton.Click += new System.EventHandler(this.diode1OptimizeButton_Click);
@@ -566,7 +566,7 @@ namespace AviaGuiLib
             this.diode1Text2.AutoSize = true;
             this.diode1Text2.Location = new System.Drawing.Point(42, 37);
             this.diode1Text2.Name = "diode1Text2";
-            this.diode1Text2.TabIndex = 1;
+            this.diode1Text2.TabIndex = 2;
             this.diode1Text2.Text = "";
             // 
             // diode1Text1
@@ -574,7 +574,7 @@ namespace AviaGuiLib
             this.diode1Text1.AutoSize = true;
             this.diode1Text1.Location = new System.Drawing.Point(42, 19);
             this.diode1Text1.Name = "diode1Text1";
-            this.diode1Text1.TabIndex = 2;
+            this.diode1Text1.TabIndex = 1;
             this.diode1Text1.Text = "";
             // 
             // diode1Led
@@ -583,7 +583,7 @@ namespace AviaGuiLib
             this.diode1Led.State = DraveLia.Led.LedState.Off;
             this.diode1Led.Name = "diode1Led";
             this.diode1Led.Size = new System.Drawing.Size(30, 30);
-            this.diode1Led.TabIndex = 3;
+            this.diode1Led.TabIndex = 0;
             this.diode1Led.TabStop = false;
             // 
             // groupBox12
@@ -596,7 +596,7 @@ namespace AviaGuiLib
             this.groupBox12.Location = new System.Drawing.Point(6, 414);
             this.groupBox12.Name = "groupBox12";
             this.groupBox12.Size = new System.Drawing.Size(419, 62);
-            this.groupBox12.TabIndex = 5;
+            this.groupBox12.TabIndex = 6;
             this.groupBox12.TabStop = false;
             this.groupBox12.Text = "Diode 2 Temperature Servo";
             // 
@@ -605,7 +605,7 @@ namespace AviaGuiLib
             this.diode2OptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.diode2OptimizeButton.Name = "diode2OptimizeButton";
             this.diode2OptimizeButton.Size = new System.Drawing.Size(75, 22);
-            this.diode2OptimizeButton.TabIndex = 0;
+            this.diode2OptimizeButton.TabIndex = 3;
             this.diode2OptimizeButton.Text = "Optimize";
             this.diode2OptimizeButton.UseVisualStyleBackColor = true;
             this.diode2OptimizeButton.Click += new System.EventHandler(this.diode2OptimizeButton_Click);
@@ -615,7 +615,7 @@ namespace AviaGuiLib
             this.diode2Text2.AutoSize = true;
             this.diode2Text2.Location = new System.Drawing.Point(42, 37);
             this.diode2Text2.Name = "diode2Text2";
-            this.diode2Text2.TabIndex = 1;
+            this.diode2Text2.TabIndex = 2;
             this.diode2Text2.Text = "";
             // 
             // diode2Text1
@@ -623,7 +623,7 @@ namespace AviaGuiLib
             this.diode2Text1.AutoSize = true;
             this.diode2Text1.Location = new System.Drawing.Point(42, 19);
             this.diode2Text1.Name = "diode2Text1";
-            this.diode2Text1.TabIndex = 2;
+            this.diode2Text1.TabIndex = 1;
             this.diode2Text1.Text = "";
             // 
             // diode2Led
@@ -632,7 +632,7 @@ namespace AviaGuiLib
             this.diode2Led.State = DraveLia.Led.LedState.Off;
             this.diode2Led.Name = "diode2Led";
             this.diode2Led.Size = new System.Drawing.Size(30, 30);
-            this.diode2Led.TabIndex = 3;
+            this.diode2Led.TabIndex = 0;
             this.diode2Led.TabStop = false;
             // 
             // groupBox13
@@ -645,7 +645,7 @@ namespace AviaGuiLib
             this.groupBox13.Location = new System.Drawing.Point(6, 482);
             this.groupBox13.Name = "groupBox13";
             this.groupBox13.Size = new System.Drawing.Size(419, 62);
-            this.groupBox13.TabIndex = 6;
+            this.groupBox13.TabIndex = 7;
             this.groupBox13.TabStop = false;
             this.groupBox13.Text = "Diode 3 Temperature Servo";
             // 
@@ -654,7 +654,7 @@ namespace AviaGuiLib
             this.diode3OptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.diode3OptimizeButton.Name = "diode3OptimizeButton";
             this.diode3OptimizeButton.Size = new System.Drawing.Size(75, 22);
-            this.diode3OptimizeButton.TabIndex = 0;
+            this.diode3OptimizeButton.TabIndex = 3;
             this.diode3OptimizeButton.Text = "Optimize";
             this.diode3OptimizeButton.UseVisualStyleBackColor = true;
             this.diode3OptimizeButton.Click += new System.EventHandler(this.diode3OptimizeButton_Click);
@@ -664,7 +664,7 @@ namespace AviaGuiLib
             this.diode3Text2.AutoSize = true;
             this.diode3Text2.Location = new System.Drawing.Point(42, 37);
             this.diode3Text2.Name = "diode3Text2";
-            this.diode3Text2.TabIndex = 1;
+            this.diode3Text2.TabIndex = 2;
             this.diode3Text2.Text = "";
             // 
             // diode3Text1
@@ -672,7 +672,7 @@ namespace AviaGuiLib
             this.diode3Text1.AutoSize = true;
             this.diode3Text1.Location = new System.Drawing.Point(42, 19);
             this.diode3Text1.Name = "diode3Text1";
-            this.diode3Text1.TabIndex = 2;
+            this.diode3Text1.TabIndex = 1;
             this.diode3Text1.Text = "";
             // 
             // diode3Led
@@ -681,7 +681,7 @@ namespace AviaGuiLib
             this.diode3Led.State = DraveLia.Led.LedState.Off;
             this.diode3Led.Name = "diode3Led";
             this.diode3Led.Size = new System.Drawing.Size(30, 30);
-            this.diode3Led.TabIndex = 3;
+            this.diode3Led.TabIndex = 0;
             this.diode3Led.TabStop = false;
             // 
             // groupBox14
@@ -694,7 +694,7 @@ namespace AviaGuiLib
             this.groupBox14.Location = new System.Drawing.Point(6, 550);
             this.groupBox14.Name = "groupBox14";
             this.groupBox14.Size = new System.Drawing.Size(419, 62);
-            this.groupBox14.TabIndex = 7;
+            this.groupBox14.TabIndex = 8;
             this.groupBox14.TabStop = false;
             this.groupBox14.Text = "Diode 4 Temperature Servo";
             // 
@@ -703,7 +703,7 @@ namespace AviaGuiLib
             this.diode4OptimizeButton.Location = new System.Drawing.Point(338, 12);
             this.diode4OptimizeButton.Name = "diode4OptimizeButton";
             this.diode4OptimizeButton.Size = new System.Drawing.Size(75, 22);
-            this.diode4OptimizeButton.TabIndex = 0;
+            this.diode4OptimizeButton.TabIndex = 3;
             this.diode4OptimizeButton.Text = "Optimize";
             this.diode4OptimizeButton.UseVisualStyleBackColor = true;
             this.diode4OptimizeButton.Click += new System.EventHandler(this.diode4OptimizeButton_Click);
@@ -713,7 +713,7 @@ namespace AviaGuiLib
             this.diode4Text2.AutoSize = true;
             this.diode4Text2.Location = new System.Drawing.Point(42, 37);
             this.diode4Text2.Name = "diode4Text2";
-            this.diode4Text2.TabIndex = 1;
+            this.diode4Text2.TabIndex = 2;
             this.diode4Text2.Text = "";
             // 
             // diode4Text1
@@ -721,7 +721,7 @@ namespace AviaGuiLib
             this.diode4Text1.AutoSize = true;
             this.diode4Text1.Location = new System.Drawing.Point(42, 19);
             this.diode4Text1.Name = "diode4Text1";
-            this.diode4Text1.TabIndex = 2;
+            this.diode4Text1.TabIndex = 1;
             this.diode4Text1.Text = "";
             // 
             // diode4Led
@@ -730,7 +730,7 @@ namespace AviaGuiLib
             this.diode4Led.State = DraveLia.Led.LedState.Off;
             this.diode4Led.Name = "diode4Led";
             this.diode4Led.Size = new System.Drawing.Size(30, 30);
-            this.diode4Led.TabIndex = 3;
+            this.diode4Led.TabIndex = 0;
             this.diode4Led.TabStop = false;
             // 
             // controlModeComboBox
@@ -739,7 +739,7 @@ namespace AviaGuiLib
             this.controlModeComboBox.Location = new System.Drawing.Point(130, 71);
             this.controlModeComboBox.Name = "controlModeComboBox";
             this.controlModeComboBox.Size = new System.Drawing.Size(150, 21);
-            this.controlModeComboBox.TabIndex = 0;
+            this.controlModeComboBox.TabIndex = 5;
             this.controlModeComboBox.SelectedIndexChanged += new System.EventHandler(this.controlModeComboBox_SelectedIndexChanged);
             // 
             // label14
@@ -747,7 +747,7 @@ namespace AviaGuiLib
             this.label14.AutoSize = true;
             this.label14.Location = new System.Drawing.Point(6, 74);
             this.label14.Name = "label14";
-            this.label14.TabIndex = 1;
+            this.label14.TabIndex = 4;
             this.label14.Text = "Pulse Control Mode";
             // 
             // label13
@@ -755,7 +755,7 @@ namespace AviaGuiLib
             this.label13.AutoSize = true;
             this.label13.Location = new System.Drawing.Point(6, 100);
             this.label13.Name = "label13";
-            this.label13.TabIndex = 2;
+            this.label13.TabIndex = 6;
             this.label13.Text = "Burst Pulses";
             // 
             // triggerModeComboBox
@@ -772,7 +772,7 @@ namespace AviaGuiLib
             this.label12.AutoSize = true;
             this.label12.Location = new System.Drawing.Point(6, 48);
             this.label12.Name = "label12";
-            this.label12.TabIndex = 4;
+            this.label12.TabIndex = 2;
             this.label12.Text = "Trigger Mode";
             // 
             // pulseModeComboBox
@@ -781,7 +781,7 @@ namespace AviaGuiLib
             this.pulseModeComboBox.Location = new System.Drawing.Point(130, 19);
             this.pulseModeComboBox.Name = "pulseModeComboBox";
             this.pulseModeComboBox.Size = new System.Drawing.Size(150, 21);
-            this.pulseModeComboBox.TabIndex = 5;
+            this.pulseModeComboBox.TabIndex = 1;
             this.pulseModeComboBox.SelectedIndexChanged += new System.EventHandler(this.pulseModeComboBox_SelectedIndexChanged);
             // 
             // label11
@@ -789,7 +789,7 @@ namespace AviaGuiLib
             this.label11.AutoSize = true;
             this.label11.Location = new System.Drawing.Point(6, 22);
             this.label11.Name = "label11";
-            this.label11.TabIndex = 6;
+            this.label11.TabIndex = 0;
             this.label11.Text = "Pulse Mode";
             // 
             // tabControl
@@ -892,7 +892,7 @@ namespace AviaGuiLib
             this.servosText.Location = new System.Drawing.Point(42, 19);
             this.servosText.Name = "servosText";
             this.servosText.Size = new System.Drawing.Size(307, 30);
-            this.servosText.TabIndex = 0;
+            this.servosText.TabIndex = 1;
             this.servosText.Text = "";
             // 
             // servosLed
@@ -901,7 +901,7 @@ namespace AviaGuiLib
             this.servosLed.State = DraveLia.Led.LedState.Off;
             this.servosLed.Name = "servosLed";
             this.servosLed.Size = new System.Drawing.Size(30, 30);
-            this.servosLed.TabIndex = 1;
+            this.servosLed.TabIndex = 0;
             this.servosLed.TabStop = false;
             // 
             // servosButton
@@ -1026,7 +1026,7 @@ namespace AviaGuiLib
             this.groupBox8.Location = new System.Drawing.Point(6, 68);
             this.groupBox8.Name = "groupBox8";
             this.groupBox8.Size = new System.Drawing.Size(215, 56);
-            this.groupBox8.TabIndex = 6;
+            this.groupBox8.TabIndex = 1;
             this.groupBox8.TabStop = false;
             this.groupBox8.Text = "Key-switch";
             // 
@@ -1040,7 +1040,7 @@ namespace AviaGuiLib
             this.groupBox16.Location = new System.Drawing.Point(6, 278);
             this.groupBox16.Name = "groupBox16";
             this.groupBox16.Size = new System.Drawing.Size(419, 62);
-            this.groupBox16.TabIndex = 8;
+            this.groupBox16.TabIndex = 4;
             this.groupBox16.TabStop = false;
             this.groupBox16.Text = "PosiLock";
             // 
@@ -1049,7 +1049,7 @@ namespace AviaGuiLib
             this.posiLockGraphButton.Location = new System.Drawing.Point(338, 36);
             this.posiLockGraphButton.Name = "posiLockGraphButton";
             this.posiLockGraphButton.Size = new System.Drawing.Size(75, 22);
-            this.posiLockGraphButton.TabIndex = 0;
+            this.posiLockGraphButton.TabIndex = 4;
             this.posiLockGraphButton.Text = "Graph";
             this.posiLockGraphButton.UseVisualStyleBackColor = true;
             this.posiLockGraphButton.Click += new System.EventHandler(this.posiLockGraphButton_Click);
@@ -1059,7 +1059,7 @@ namespace AviaGuiLib
             this.posiLockCalibrateButton.Location = new System.Drawing.Point(338, 12);
             this.posiLockCalibrateButton.Name = "posiLockCalibrateButton";
             this.posiLockCalibrateButton.Size = new System.Drawing.Size(75, 22);
-            this.posiLockCalibrateButton.TabIndex = 1;
+            this.posiLockCalibrateButton.TabIndex = 3;
             this.posiLockCalibrateButton.Text = "Calibrate";
             this.posiLockCalibrateButton.UseVisualStyleBackColor = true;
             this.posiLockCalibrateButton.Click += new System.EventHandler(this.posiLockCalibrateButton_Click);
@@ -1077,7 +1077,7 @@ namespace AviaGuiLib
             this.posiLockText1.AutoSize = true;
             this.posiLockText1.Location = new System.Drawing.Point(42, 19);
             this.posiLockText1.Name = "posiLockText1";
-            this.posiLockText1.TabIndex = 3;
+            this.posiLockText1.TabIndex = 1;
             this.posiLockText1.Text = "";
             // 
             // posiLockLed
@@ -1086,7 +1086,7 @@ namespace AviaGuiLib
             this.posiLockLed.State = DraveLia.Led.LedState.Off;
             this.posiLockLed.Name = "posiLockLed";
             this.posiLockLed.Size = new System.Drawing.Size(30, 30);
-            this.posiLockLed.TabIndex = 4;
+            this.posiLockLed.TabIndex = 0;
             this.posiLockLed.TabStop = false;
             this.posiLockLed.Click += new System.EventHandler(this.posiLockLed_Click);
             // 
@@ -1117,7 +1117,7 @@ namespace AviaGuiLib
             this.currentUpDown.Location = new System.Drawing.Point(356, 45);
             this.currentUpDown.Name = "currentUpDown";
             this.currentUpDown.Size = new System.Drawing.Size(74, 20);
-            this.currentUpDown.TabIndex = 0;
+            this.currentUpDown.TabIndex = 5;
             this.currentUpDown.ValueChanged += new System.EventHandler(this.currentUpDown_ValueChanged);
             this.currentUpDown.MouseDown += new System.Windows.Forms.MouseEventHandler(this.currentUpDown_MouseDown);
             this.currentUpDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.currentUpDown_MouseUp);
@@ -1127,7 +1127,7 @@ namespace AviaGuiLib
             this.label3.AutoSize = true;
             this.label3.Location = new System.Drawing.Point(220, 47);
             this.label3.Name = "label3";
-            this.label3.TabIndex = 1;
+            this.label3.TabIndex = 4;
             this.label3.Text = "Current";
             // 
             // internalPowerText
@@ -1135,7 +1135,7 @@ namespace AviaGuiLib
             this.internalPowerText.AutoSize = true;
             this.internalPowerText.Location = new System.Drawing.Point(6, 21);
             this.internalPowerText.Name = "internalPowerText";
-            this.internalPowerText.TabIndex = 2;
+            this.internalPowerText.TabIndex = 0;
             this.internalPowerText.Text = "";
             // 
             // label1
@@ -1143,7 +1143,7 @@ namespace AviaGuiLib
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(220, 21);
             this.label1.Name = "label1";
-            this.label1.TabIndex = 3;
+            this.label1.TabIndex = 1;
             this.label1.Text = "Rep. Rate (kHz)";
             // 
             // repRateUpDown
@@ -1152,7 +1152,7 @@ namespace AviaGuiLib
             this.repRateUpDown.Location = new System.Drawing.Point(356, 19);
             this.repRateUpDown.Name = "repRateUpDown";
             this.repRateUpDown.Size = new System.Drawing.Size(74, 20);
-            this.repRateUpDown.TabIndex = 4;
+            this.repRateUpDown.TabIndex = 2;
             this.repRateUpDown.ValueChanged += new System.EventHandler(this.repRateUpDown_ValueChanged);
             this.repRateUpDown.MouseDown += new System.Windows.Forms.MouseEventHandler(this.repRateUpDown_MouseDown);
             this.repRateUpDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.repRateUpDown_MouseUp);
@@ -1162,7 +1162,7 @@ namespace AviaGuiLib
             this.thermaTrackText.AutoSize = true;
             this.thermaTrackText.Location = new System.Drawing.Point(6, 101);
             this.thermaTrackText.Name = "thermaTrackText";
-            this.thermaTrackText.TabIndex = 5;
+            this.thermaTrackText.TabIndex = 7;
             this.thermaTrackText.Text = "";
             // 
             // pulseEnergyText
@@ -1170,7 +1170,7 @@ namespace AviaGuiLib
             this.pulseEnergyText.AutoSize = true;
             this.pulseEnergyText.Location = new System.Drawing.Point(6, 47);
             this.pulseEnergyText.Name = "pulseEnergyText";
-            this.pulseEnergyText.TabIndex = 6;
+            this.pulseEnergyText.TabIndex = 3;
             this.pulseEnergyText.Text = "";
             // 
             // thermaTrackOptimizeButton
@@ -1178,7 +1178,7 @@ namespace AviaGuiLib
             this.thermaTrackOptimizeButton.Location = new System.Drawing.Point(355, 96);
             this.thermaTrackOptimizeButton.Name = "thermaTrackOptimizeButton";
             this.thermaTrackOptimizeButton.Size = new System.Drawing.Size(75, 23);
-            this.thermaTrackOptimizeButton.TabIndex = 7;
+            this.thermaTrackOptimizeButton.TabIndex = 8;
             this.thermaTrackOptimizeButton.Text = "Optimize";
             this.thermaTrackOptimizeButton.UseVisualStyleBackColor = true;
             this.thermaTrackOptimizeButton.Click += new System.EventHandler(this.thermaTrackOptimizeButton_Click);
@@ -1188,7 +1188,7 @@ namespace AviaGuiLib
             this.currentText.AutoSize = true;
             this.currentText.Location = new System.Drawing.Point(220, 73);
             this.currentText.Name = "currentText";
-            this.currentText.TabIndex = 8;
+            this.currentText.TabIndex = 6;
             this.currentText.Text = "";
             // 
             // pulsesUpDown
@@ -1244,7 +1244,7 @@ namespace AviaGuiLib
             this.thermEqGroupBox.Location = new System.Drawing.Point(6, 216);
             this.thermEqGroupBox.Name = "thermEqGroupBox";
             this.thermEqGroupBox.Size = new System.Drawing.Size(436, 242);
-            this.thermEqGroupBox.TabIndex = 1;
+            this.thermEqGroupBox.TabIndex = 2;
             this.thermEqGroupBox.TabStop = false;
             this.thermEqGroupBox.Text = "ThermEQ";
             // 
@@ -1257,14 +1257,14 @@ namespace AviaGuiLib
             this.dt2UpDown.Location = new System.Drawing.Point(220, 91);
             this.dt2UpDown.Name = "dt2UpDown";
             this.dt2UpDown.Size = new System.Drawing.Size(80, 20);
-            this.dt2UpDown.TabIndex = 0;
+            this.dt2UpDown.TabIndex = 10;
             // 
             // label5
             // 
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(6, 94);
             this.label5.Name = "label5";
-            this.label5.TabIndex = 1;
+            this.label5.TabIndex = 9;
             this.label5.Text = "Delay Time 2 (us)";
             // 
             // dt1UpDown
@@ -1276,14 +1276,14 @@ namespace AviaGuiLib
             this.dt1UpDown.Location = new System.Drawing.Point(220, 67);
             this.dt1UpDown.Name = "dt1UpDown";
             this.dt1UpDown.Size = new System.Drawing.Size(80, 20);
-            this.dt1UpDown.TabIndex = 2;
+            this.dt1UpDown.TabIndex = 7;
             // 
             // label4
             // 
             this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(6, 70);
             this.label4.Name = "label4";
-            this.label4.TabIndex = 3;
+            this.label4.TabIndex = 6;
             this.label4.Text = "Delay Time 1 (us)";
             // 
             // toMinUpDown
@@ -1302,7 +1302,7 @@ namespace AviaGuiLib
             this.toMinLabel.AutoSize = true;
             this.toMinLabel.Location = new System.Drawing.Point(6, 46);
             this.toMinLabel.Name = "toMinLabel";
-            this.toMinLabel.TabIndex = 5;
+            this.toMinLabel.TabIndex = 3;
             this.toMinLabel.Text = "Min RF Off Time (us)";
             // 
             // toMaxUpDown
@@ -1314,14 +1314,14 @@ namespace AviaGuiLib
             this.toMaxUpDown.Location = new System.Drawing.Point(220, 19);
             this.toMaxUpDown.Name = "toMaxUpDown";
             this.toMaxUpDown.Size = new System.Drawing.Size(80, 20);
-            this.toMaxUpDown.TabIndex = 6;
+            this.toMaxUpDown.TabIndex = 1;
             // 
             // toMaxLabel2
             // 
             this.toMaxLabel2.AutoSize = true;
             this.toMaxLabel2.Location = new System.Drawing.Point(310, 22);
             this.toMaxLabel2.Name = "toMaxLabel2";
-            this.toMaxLabel2.TabIndex = 7;
+            this.toMaxLabel2.TabIndex = 2;
             this.toMaxLabel2.Text = "(TOMAX)";
             // 
             // toMaxLabel
@@ -1329,7 +1329,7 @@ namespace AviaGuiLib
             this.toMaxLabel.AutoSize = true;
             this.toMaxLabel.Location = new System.Drawing.Point(6, 22);
             this.toMaxLabel.Name = "toMaxLabel";
-            this.toMaxLabel.TabIndex = 8;
+            this.toMaxLabel.TabIndex = 0;
             this.toMaxLabel.Text = "Max RF On Time (us)";
             // 
             // dto2UpDown
@@ -1341,14 +1341,14 @@ namespace AviaGuiLib
             this.dto2UpDown.Location = new System.Drawing.Point(220, 139);
             this.dto2UpDown.Name = "dto2UpDown";
             this.dto2UpDown.Size = new System.Drawing.Size(80, 20);
-            this.dto2UpDown.TabIndex = 9;
+            this.dto2UpDown.TabIndex = 16;
             // 
             // label9
             // 
             this.label9.AutoSize = true;
             this.label9.Location = new System.Drawing.Point(6, 142);
             this.label9.Name = "label9";
-            this.label9.TabIndex = 10;
+            this.label9.TabIndex = 15;
             this.label9.Text = "Delay Time Offset 2 (us)";
             this.label9.Click += new System.EventHandler(this.label9_Click);
             // 
@@ -1361,7 +1361,7 @@ namespace AviaGuiLib
             this.dto1UpDown.Location = new System.Drawing.Point(220, 115);
             this.dto1UpDown.Name = "dto1UpDown";
             this.dto1UpDown.Size = new System.Drawing.Size(80, 20);
-            this.dto1UpDown.TabIndex = 11;
+            this.dto1UpDown.TabIndex = 13;
             // 
             // label8
             // 
@@ -1376,7 +1376,7 @@ namespace AviaGuiLib
             this.label23.AutoSize = true;
             this.label23.Location = new System.Drawing.Point(310, 190);
             this.label23.Name = "label23";
-            this.label23.TabIndex = 13;
+            this.label23.TabIndex = 23;
             this.label23.Text = "(RS2)";
             // 
             // label21
@@ -1384,7 +1384,7 @@ namespace AviaGuiLib
             this.label21.AutoSize = true;
             this.label21.Location = new System.Drawing.Point(310, 166);
             this.label21.Name = "label21";
-            this.label21.TabIndex = 14;
+            this.label21.TabIndex = 20;
             this.label21.Text = "(RS1)";
             // 
             // label19
@@ -1392,7 +1392,7 @@ namespace AviaGuiLib
             this.label19.AutoSize = true;
             this.label19.Location = new System.Drawing.Point(310, 142);
             this.label19.Name = "label19";
-            this.label19.TabIndex = 15;
+            this.label19.TabIndex = 17;
             this.label19.Text = "(DTO2)";
             // 
             // label18
@@ -1400,7 +1400,7 @@ namespace AviaGuiLib
             this.label18.AutoSize = true;
             this.label18.Location = new System.Drawing.Point(310, 118);
             this.label18.Name = "label18";
-            this.label18.TabIndex = 16;
+            this.label18.TabIndex = 14;
             this.label18.Text = "(DTO1)";
             // 
             // label17
@@ -1408,7 +1408,7 @@ namespace AviaGuiLib
             this.label17.AutoSize = true;
             this.label17.Location = new System.Drawing.Point(310, 94);
             this.label17.Name = "label17";
-            this.label17.TabIndex = 17;
+            this.label17.TabIndex = 11;
             this.label17.Text = "(DT2)";
             // 
             // label16
@@ -1416,7 +1416,7 @@ namespace AviaGuiLib
             this.label16.AutoSize = true;
             this.label16.Location = new System.Drawing.Point(310, 70);
             this.label16.Name = "label16";
-            this.label16.TabIndex = 18;
+            this.label16.TabIndex = 8;
             this.label16.Text = "(DT1)";
             // 
             // toMinLabel2
@@ -1424,7 +1424,7 @@ namespace AviaGuiLib
             this.toMinLabel2.AutoSize = true;
             this.toMinLabel2.Location = new System.Drawing.Point(310, 46);
             this.toMinLabel2.Name = "toMinLabel2";
-            this.toMinLabel2.TabIndex = 19;
+            this.toMinLabel2.TabIndex = 5;
             this.toMinLabel2.Text = "(TOMIN)";
             // 
             // rs2UpDown
@@ -1436,7 +1436,7 @@ namespace AviaGuiLib
             this.rs2UpDown.Location = new System.Drawing.Point(220, 187);
             this.rs2UpDown.Name = "rs2UpDown";
             this.rs2UpDown.Size = new System.Drawing.Size(80, 20);
-            this.rs2UpDown.TabIndex = 20;
+            this.rs2UpDown.TabIndex = 22;
             // 
             // label22
             // 
@@ -1455,14 +1455,14 @@ namespace AviaGuiLib
             this.rs1UpDown.Location = new System.Drawing.Point(220, 163);
             this.rs1UpDown.Name = "rs1UpDown";
             this.rs1UpDown.Size = new System.Drawing.Size(80, 20);
-            this.rs1UpDown.TabIndex = 22;
+            this.rs1UpDown.TabIndex = 19;
             // 
             // label20
             // 
             this.label20.AutoSize = true;
             this.label20.Location = new System.Drawing.Point(6, 166);
             this.label20.Name = "label20";
-            this.label20.TabIndex = 23;
+            this.label20.TabIndex = 18;
             this.label20.Text = "RF Slope 1 (%)";
             // 
             // rtoUpDown
@@ -1474,14 +1474,14 @@ namespace AviaGuiLib
             this.rtoUpDown.Location = new System.Drawing.Point(220, 211);
             this.rtoUpDown.Name = "rtoUpDown";
             this.rtoUpDown.Size = new System.Drawing.Size(80, 20);
-            this.rtoUpDown.TabIndex = 24;
+            this.rtoUpDown.TabIndex = 25;
             // 
             // label25
             // 
             this.label25.AutoSize = true;
             this.label25.Location = new System.Drawing.Point(6, 214);
             this.label25.Name = "label25";
-            this.label25.TabIndex = 25;
+            this.label25.TabIndex = 24;
             this.label25.Text = "RF Ramp Time (us)";
             // 
             // label24
@@ -1512,7 +1512,7 @@ namespace AviaGuiLib
             this.label27.AutoSize = true;
             this.label27.Location = new System.Drawing.Point(191, 89);
             this.label27.Name = "label27";
-            this.label27.TabIndex = 0;
+            this.label27.TabIndex = 1;
             this.label27.Text = "AVIA laser control software";
             // 
             // shiftUpButton
@@ -1521,7 +1521,7 @@ namespace AviaGuiLib
             this.shiftUpButton.Location = new System.Drawing.Point(255, 445);
             this.shiftUpButton.Name = "shiftUpButton";
             this.shiftUpButton.Size = new System.Drawing.Size(120, 30);
-            this.shiftUpButton.TabIndex = 0;
+            this.shiftUpButton.TabIndex = 3;
             this.shiftUpButton.Text = "Shift Up";
             this.shiftUpButton.UseVisualStyleBackColor = true;
             this.toolTip.SetToolTip(this.shiftUpButton, "Shift to the next spot");
@@ -1533,7 +1533,7 @@ namespace AviaGuiLib
             this.shiftSpecificButton.Location = new System.Drawing.Point(129, 445);
             this.shiftSpecificButton.Name = "shiftSpecificButton";
             this.shiftSpecificButton.Size = new System.Drawing.Size(120, 30);
-            this.shiftSpecificButton.TabIndex = 1;
+            this.shiftSpecificButton.TabIndex = 2;
             this.shiftSpecificButton.Text = "Shift to Selected";
             this.shiftSpecificButton.UseVisualStyleBackColor = true;
             this.toolTip.SetToolTip(this.shiftSpecificButton, "Shift to the selected spot");
@@ -1545,7 +1545,7 @@ namespace AviaGuiLib
             this.shiftDownButton.Location = new System.Drawing.Point(3, 445);
             this.shiftDownButton.Name = "shiftDownButton";
             this.shiftDownButton.Size = new System.Drawing.Size(120, 30);
-            this.shiftDownButton.TabIndex = 2;
+            this.shiftDownButton.TabIndex = 1;
             this.shiftDownButton.Text = "Shift Down";
             this.shiftDownButton.UseVisualStyleBackColor = true;
             this.toolTip.SetToolTip(this.shiftDownButton, "Shift to the previous spot");
@@ -1560,7 +1560,7 @@ namespace AviaGuiLib
             this.crystalListView.MultiSelect = false;
             this.crystalListView.Name = "crystalListView";
             this.crystalListView.Size = new System.Drawing.Size(442, 436);
-            this.crystalListView.TabIndex = 3;
+            this.crystalListView.TabIndex = 0;
             this.crystalListView.View = System.Windows.Forms.View.Details;
             this.crystalListView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.crystalListView_KeyPress);
             // 
@@ -1574,7 +1574,7 @@ namespace AviaGuiLib
             this.groupBox19.Location = new System.Drawing.Point(6, 138);
             this.groupBox19.Name = "groupBox19";
             this.groupBox19.Size = new System.Drawing.Size(436, 72);
-            this.groupBox19.TabIndex = 2;
+            this.groupBox19.TabIndex = 1;
             this.groupBox19.TabStop = false;
             this.groupBox19.Text = "Pulse Energy Control";
             // 
@@ -1596,7 +1596,7 @@ namespace AviaGuiLib
             this.pulseEnergyControlUpDown.Location = new System.Drawing.Point(356, 19);
             this.pulseEnergyControlUpDown.Name = "pulseEnergyControlUpDown";
             this.pulseEnergyControlUpDown.Size = new System.Drawing.Size(74, 20);
-            this.pulseEnergyControlUpDown.TabIndex = 1;
+            this.pulseEnergyControlUpDown.TabIndex = 2;
             this.pulseEnergyControlUpDown.ValueChanged += new System.EventHandler(this.pulseEnergyControlUpDown_ValueChanged);
             this.pulseEnergyControlUpDown.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pulseEnergyControlUpDown_MouseDown);
             this.pulseEnergyControlUpDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pulseEnergyControlUpDown_MouseUp);
@@ -1606,7 +1606,7 @@ namespace AviaGuiLib
             this.label30.AutoSize = true;
             this.label30.Location = new System.Drawing.Point(220, 21);
             this.label30.Name = "label30";
-            this.label30.TabIndex = 2;
+            this.label30.TabIndex = 1;
             this.label30.Text = "RF On Time (%)";
             // 
             // pulseEnergyText2
@@ -1614,7 +1614,7 @@ namespace AviaGuiLib
             this.pulseEnergyText2.AutoSize = true;
             this.pulseEnergyText2.Location = new System.Drawing.Point(220, 47);
             this.pulseEnergyText2.Name = "pulseEnergyText2";
-            this.pulseEnergyText2.TabIndex = 3;
+            this.pulseEnergyText2.TabIndex = 4;
             this.pulseEnergyText2.Text = "";
             // 
             // internalPowerText2
@@ -1622,7 +1622,7 @@ namespace AviaGuiLib
             this.internalPowerText2.AutoSize = true;
             this.internalPowerText2.Location = new System.Drawing.Point(6, 47);
             this.internalPowerText2.Name = "internalPowerText2";
-            this.internalPowerText2.TabIndex = 4;
+            this.internalPowerText2.TabIndex = 3;
             this.internalPowerText2.Text = "";
             // 
             // tabPage8
@@ -1653,7 +1653,7 @@ namespace AviaGuiLib
             this.quickStartButton.Location = new System.Drawing.Point(189, 263);
             this.quickStartButton.Name = "quickStartButton";
             this.quickStartButton.Size = new System.Drawing.Size(180, 50);
-            this.quickStartButton.TabIndex = 1;
+            this.quickStartButton.TabIndex = 2;
             this.quickStartButton.Text = "AVIA QuickStart Guide";
             this.quickStartButton.UseVisualStyleBackColor = true;
             this.quickStartButton.Click += new System.EventHandler(this.quickStartButton_Click);
@@ -1663,7 +1663,7 @@ namespace AviaGuiLib
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(191, 25);
             this.label2.Name = "label2";
-            this.label2.TabIndex = 2;
+            this.label2.TabIndex = 0;
             this.label2.Text = "AVIA GUI";
             // 
             // userEpromTabPage
@@ -1723,7 +1723,7 @@ namespace AviaGuiLib
             this.userEpromUpdatedLabel.AutoSize = true;
             this.userEpromUpdatedLabel.Location = new System.Drawing.Point(165, 450);
             this.userEpromUpdatedLabel.Name = "userEpromUpdatedLabel";
-            this.userEpromUpdatedLabel.TabIndex = 2;
+            this.userEpromUpdatedLabel.TabIndex = 3;
             this.userEpromUpdatedLabel.Text = "";
             // 
             // editButton
@@ -1732,7 +1732,7 @@ namespace AviaGuiLib
             this.editButton.Location = new System.Drawing.Point(84, 445);
             this.editButton.Name = "editButton";
             this.editButton.Size = new System.Drawing.Size(75, 23);
-            this.editButton.TabIndex = 3;
+            this.editButton.TabIndex = 2;
             this.editButton.Text = "Edit";
             this.editButton.UseVisualStyleBackColor = true;
             this.editButton.Click += new System.EventHandler(this.userEpromEditButton_Click);
@@ -1762,7 +1762,7 @@ namespace AviaGuiLib
             this.changeSerialNumberButton.Location = new System.Drawing.Point(189, 59);
             this.changeSerialNumberButton.Name = "changeSerialNumberButton";
             this.changeSerialNumberButton.Size = new System.Drawing.Size(180, 50);
-            this.changeSerialNumberButton.TabIndex = 2;
+            this.changeSerialNumberButton.TabIndex = 3;
             this.changeSerialNumberButton.Text = "Change Serial";
             this.changeSerialNumberButton.UseVisualStyleBackColor = true;
             this.changeSerialNumberButton.Click += new System.EventHandler(this.changeSerialNumberButton_Click);
@@ -1772,7 +1772,7 @@ namespace AviaGuiLib
             this.setupAviaFlexCrystal.Location = new System.Drawing.Point(3, 115);
             this.setupAviaFlexCrystal.Name = "setupAviaFlexCrystal";
             this.setupAviaFlexCrystal.Size = new System.Drawing.Size(180, 50);
-            this.setupAviaFlexCrystal.TabIndex = 3;
+            this.setupAviaFlexCrystal.TabIndex = 4;
             this.setupAviaFlexCrystal.Text = "Setup AVIA-FLEX Crystal";
             this.setupAviaFlexCrystal.UseVisualStyleBackColor = true;
             this.setupAviaFlexCrystal.Click += new System.EventHandler(this.setupAviaFlexCrystal_Click);
@@ -1791,7 +1791,7 @@ namespace AviaGuiLib
             this.powerCalibrationButton.Location = new System.Drawing.Point(3, 59);
             this.powerCalibrationButton.Name = "powerCalibrationButton";
             this.powerCalibrationButton.Size = new System.Drawing.Size(180, 50);
-            this.powerCalibrationButton.TabIndex = 4;
+            this.powerCalibrationButton.TabIndex = 2;
             this.powerCalibrationButton.Text = "Power Calibration";
             this.powerCalibrationButton.UseVisualStyleBackColor = true;
             this.powerCalibrationButton.Click += new System.EventHandler(this.powerCalibrationButton_Click);
