@@ -839,6 +839,7 @@ namespace DaytonaGui
             this.fbgTempLed.TabIndex = 0;
             this.fbgTempLed.TabStop = false;
             this.toolTip.SetToolTip(this.fbgTempLed, "Click to open or close servo");
+            this.fbgTempLed.Click += new System.EventHandler(this.fbgTempLed_Click);
             // 
             // seedTemperatureGroupBox
             // 

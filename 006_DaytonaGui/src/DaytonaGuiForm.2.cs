@@ -191,7 +191,9 @@ namespace DaytonaGui
 			sdpwvUpDownMouseDown = false;
 			sdparvUpDownMouseDown = false;
 			sdpwrvUpDownMouseDown = false;
+			onNewDataRunning = true;
 			pulseLevelingCheckBox.Checked = false;
+			onNewDataRunning = false;
 			pulseLevelingCheckBox.Enabled = false;
 		}
 

@@ -465,9 +465,9 @@ namespace DaytonaGui
         private void sdcbvUpDown_MouseUp(object sender, MouseEventArgs e)
         {
             sdcbvUpDownMouseDown = false;
-            if (sdpbvUpDown.Enabled)
+            if (sdcbvUpDown.Enabled)
             {
-                dataLogger.SetParam("SDCBV", "SDCBVS", sdpbvUpDown.Value, "F3");
+                dataLogger.SetParam("SDCBV", "SDCBVS", sdcbvUpDown.Value, "F3");
             }
         }
 
@@ -786,7 +786,7 @@ namespace DaytonaGui
                     // The value is read back after the write so the list shows what the laser
                     // actually stored rather than what was typed.
                     dataLogger.iSerial.SendCommand(sCmd);
-                    dataLogger.iSerial.GetParam("?" + sCmd, out sValue);
+                    dataLogger.iSerial.GetParam("?" + sCmd.Split('=')[0], out sValue);
                     userEpromListView.Items[userEpromListView.SelectedIndices[0]].SubItems[1].Text = sValue;
                 }
             }
@@ -923,6 +923,7 @@ namespace DaytonaGui
                 {
                     if (!dataLogger.iSerial.GetParam("?SIE", out iStatus))
                     {
+                        iStatus = -1;
                         Thread.Sleep(10);
                     }
                     if (iStatus != -1)
@@ -933,6 +934,7 @@ namespace DaytonaGui
                 {
                     if (!dataLogger.iSerial.GetParam("?SICS", out iEnables))
                     {
+                        iEnables = -1;
                         Thread.Sleep(10);
                     }
                     if (iEnables != -1)
@@ -943,6 +945,7 @@ namespace DaytonaGui
                 {
                     if (!dataLogger.iSerial.GetParam("?SILS", out iLatches))
                     {
+                        iLatches = -1;
                         Thread.Sleep(10);
                     }
                     if (iLatches != -1)
@@ -983,6 +986,7 @@ namespace DaytonaGui
                     {
                         if (!dataLogger.iSerial.GetParam("?SILS", out iLatches))
                         {
+                            iLatches = -1;
                             Thread.Sleep(10);
                         }
                         if (iLatches != -1)

@@ -49,7 +49,7 @@ namespace DaytonaGui
         {
             if (accessLevel >= AccessLevel.Service)
             {
-                if (seedDiodeTempServoStatus == 0)
+                if (fbgServoStatus == 0)
                     dataLogger.SetParam("FBG1SS", 1);
                 else
                     dataLogger.SetParam("FBG1SS", 0);

@@ -1132,7 +1132,7 @@ namespace DaytonaGui
                             if (success)
                             {
                                 // Reached only if the SDPARV step succeeded.
-                                success &= dataLogger.SetParam("SDPWRV", "SDPA=WRVS", sdpwrvUpDown.Value, "F3");
+                                success &= dataLogger.SetParam("SDPWRV", "SDPWRVS", sdpwrvUpDown.Value, "F3");
                             }
 
                             if (success)
