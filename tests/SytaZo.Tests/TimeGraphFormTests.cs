@@ -85,7 +85,7 @@ namespace SytaZo.Tests
 			laser.Set("K", "7");
 			BaseGuiFormTests.Pump(() => key.y.Last() == 7);
 			Assert.Equal(key.x.Count, key.x.Distinct().Count());
-			Assert.True(graph.timeGraphControl[0].xMax >= key.x.Last());
+			BaseGuiFormTests.Pump(() => graph.timeGraphControl[0].xMax >= key.x.Last());
 		}
 
 		[Fact]
