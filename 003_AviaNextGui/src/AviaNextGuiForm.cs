@@ -67,6 +67,7 @@ namespace AviaNextGui
                 {
                     case SqlCeWrapper.Products.LD32:
                     case SqlCeWrapper.Products.LD41:
+                    case SqlCeWrapper.Products.AtlasMx:
                         twoDiodesInstalled = false;
                         break;
 
