@@ -502,12 +502,14 @@ namespace SytaZo.Tests.AviaNext
 			Assert.False(Find<Button>("shiftUpButton").Enabled);
 		}
 
-		[Fact]
-		public void TheCrystalMapOrdersTheSpotsByColumnFromHeadVersion0392()
+		[Theory]
+		[InlineData("0.391.0", "1,0")]
+		[InlineData("0.392.0", "0,1")]
+		public void TheCrystalMapOrdersTheSpotsByColumnFromHeadVersion0392(string head, string secondSpot)
 		{
-			laser.Set("SV", "PS:0.391.0,HD:0.391.0,FP:2.14");
+			laser.Set("SV", "PS:" + head + ",HD:" + head + ",FP:2.14");
 			CrystalMapForm2 map = OpenCrystalMap();
-			Assert.Equal("1,0", SecondSpotPosition(map));
+			Assert.Equal(secondSpot, SecondSpotPosition(map));
 			map.Close();
 			Assert.True(Find<Button>("crystalMapButton").Enabled);
 		}
