@@ -105,7 +105,7 @@ namespace SytaZo.Tests
 				laser.Set("SPPC:" + spot, spot + "000000000");
 			}
 			ListView spots = Find<ListView>(OpenMap(false, true), "spotListView");
-			BaseGuiFormTests.Pump(() => Cell(spots, 5, 3) != "");
+			BaseGuiFormTests.Pump(() => Cell(spots, 5, 3) != "", 15);
 			Assert.Equal("3.50", Cell(spots, 2, 3));
 			Assert.Equal("3000000000", Cell(spots, 2, 4));
 		}

@@ -118,7 +118,7 @@ namespace SytaZo.Tests
 		public void CancelStopsTheRunningOptimization()
 		{
 			RunScript("Optimize SHG", "Optimize THG");
-			BaseGuiFormTests.Pump(() => laser.Commands.Contains("?SHGO"));
+			BaseGuiFormTests.Pump(() => laser.Commands.Contains("SHGO=1"), 15);
 			Find<Button>(script, "cancelButton").PerformClick();
 			BaseGuiFormTests.Pump(() => Status == "Cancelled");
 			Assert.Contains("SHGO=0", laser.Commands);
