@@ -302,6 +302,10 @@ namespace HighlightGui
 			this.blogButton.Location = new System.Drawing.Point(3, 320);
 			this.blogButton.TabIndex = 4;
 			// 
+			// graphButton
+			// 
+			this.graphButton.Click += new System.EventHandler(this.baseGraphButton_Click);
+			// 
 			// HighlightGuiForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);

@@ -148,6 +148,9 @@ namespace SytaZo.Tests
 			Pump(() => Find<Label>(form, "faultsText").Text == "12&40");
 			Assert.Equal(Led.LedState.Red, Find<Led>(form, "faultsLed").State);
 			Assert.Equal("Key Off", Find<Label>(form, "keySwitchText").Text);
+			// The laser's text is shown as it came: '&' is no mnemonic marker.
+			foreach (string label in new[] { "faultsText", "keySwitchText", "shutterText", "connectionText1", "connectionText2" })
+				Assert.False(Find<Label>(form, label).UseMnemonic, label);
 		}
 
 		[Fact]
@@ -180,10 +183,52 @@ namespace SytaZo.Tests
 			ListViewItem hsn = details.Items.Cast<ListViewItem>().Single(i => i.Text == "HSN");
 			Assert.Equal(laser.Get("HSN"), hsn.SubItems[2].Text);
 
-			Find<TextBox>(form, "detailsSearchTextBox").Text = "serial";
-			Assert.Equal(new[] { "HSN" }, details.Items.Cast<ListViewItem>().Select(i => i.Text));
-			Find<TextBox>(form, "detailsSearchTextBox").Text = "";
+			TextBox search = Find<TextBox>(form, "detailsSearchTextBox");
+			TabPage page = (TabPage)details.Parent;
+			((TabControl)page.Parent).SelectedTab = page;
+			form.Width += 100;
+			Application.DoEvents();
+			Assert.True(page.ClientRectangle.Contains(search.Bounds), search.Bounds + " in " + page.ClientRectangle);
+			Assert.True(page.ClientRectangle.Contains(details.Bounds), details.Bounds + " in " + page.ClientRectangle);
+			Assert.Equal(page.ClientSize.Width - 3, search.Right);
+
+			search.Text = "LM";
+			Assert.Equal(new[] { "LM" }, details.Items.Cast<ListViewItem>().Select(i => i.Text));
+			search.Text = "";
 			Assert.Equal(form.dataLogger.paramsList.Count, details.Items.Count);
+		}
+
+		[Fact]
+		public void GraphOpensTheSelectedDetailOnTheDetailsTabAndElseThePicker()
+		{
+			Open(new VerdiGuiForm());
+			laser.Set("F", "7");
+			ListView details = Find<ListView>(form, "detailsListView");
+			Pump(() => details.Items.Cast<ListViewItem>().Any(i => i.Text == "F"));
+			TabPage page = (TabPage)details.Parent;
+			TabControl tabs = (TabControl)page.Parent;
+			Button graph = Find<Button>(form, "graphButton");
+
+			tabs.SelectedTab = page;
+			using (DialogCloser closer = new DialogCloser())
+			{
+				graph.PerformClick();
+				Assert.Contains("Please select an item", closer.All);
+			}
+			Assert.Empty(Application.OpenForms.OfType<TimeGraphForm>());
+			details.Items.Cast<ListViewItem>().Single(i => i.Text == "F").Selected = true;
+			graph.PerformClick();
+			TimeGraphForm faults = Application.OpenForms.OfType<TimeGraphForm>().Single();
+			TimeGraphControl.Series trace = faults.timeGraphControl[0].seriesList.Single();
+			laser.Set("F", "9");
+			Pump(() => trace.y.Count > 0 && trace.y.Last() == 9);
+
+			tabs.SelectedIndex = 0;
+			graph.PerformClick();
+			TimeGraphForm picker = Application.OpenForms.OfType<TimeGraphForm>().Single(g => g != faults);
+			Assert.True(picker.Controls.Find("paramComboBox", true).Single().Visible);
+			faults.Close();
+			picker.Close();
 		}
 
 		[Fact]

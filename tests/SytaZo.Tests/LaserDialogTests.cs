@@ -266,5 +266,22 @@ namespace SytaZo.Tests
 			Assert.DoesNotContain(laser.Commands, c => c.StartsWith("PW="));
 			Assert.True(laser.Commands.IndexOf("CFG") > laser.Commands.IndexOf("RR=2000"));
 		}
+
+		[Fact]
+		public void TheConfigurationToolShowsARefusalBesideRefreshWhichReadsAgain()
+		{
+			laser.Refuse("?CFG");
+			ConfigurationToolForm tool = Open(new ConfigurationToolForm(form));
+			Label status = Find<Label>(tool, "statusLabel");
+			Button refresh = Find<Button>(tool, "refreshButton");
+			Assert.StartsWith("The laser gave no configuration: Error", status.Text);
+			Assert.False(status.Bounds.IntersectsWith(refresh.Bounds), status.Bounds + " " + refresh.Bounds);
+
+			laser.Refuse("?CFG", null);
+			laser.Set("CFG", "RR=1000\r\nPW=20");
+			refresh.PerformClick();
+			Assert.Equal(2, Find<DataGridView>(tool, "settingsGridView").Rows.Count);
+			Assert.Equal("2 settings", status.Text);
+		}
 	}
 }

@@ -106,6 +106,12 @@ namespace BaseGui
             this.shutterText.Name = "shutterText";
             this.faultsText.Name = "faultsText";
             this.faultsText.Size = new System.Drawing.Size(220, 33);
+            // These show the laser's text as it came: an '&' is no mnemonic marker.
+            this.connectionText1.UseMnemonic = false;
+            this.connectionText2.UseMnemonic = false;
+            this.keySwitchText.UseMnemonic = false;
+            this.shutterText.UseMnemonic = false;
+            this.faultsText.UseMnemonic = false;
             this.externalPowerText.AutoSize = true;
             this.externalPowerText.Name = "externalPowerText";
             this.versionLabel.AutoSize = true;

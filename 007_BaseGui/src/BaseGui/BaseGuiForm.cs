@@ -168,6 +168,10 @@ namespace BaseGui
             shutterButton.Location = new Point(272, 23);
             externalPowerText.Location = new Point(6, 250);
 
+            TabControl tabs = new TabControl();
+            tabs.SetBounds(0, 0, ClientSize.Width, 475);
+            tabs.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+
             TabPage statusPage = new TabPage("Status");
             statusPage.Controls.Add(Group("Connection to Laser", 6, connectionButton, connectionText1, connectionText2, connectionLed));
             statusPage.Controls.Add(Group("Key Switch", 68, keySwitchText, keySwitchLed));
@@ -178,9 +182,12 @@ namespace BaseGui
             statusPage.Controls.Add(externalPowerText);
 
             TabPage detailsPage = new TabPage("Details");
-            detailsSearchTextBox.Location = new Point(263, 3);
+            // The page takes its size in the tab control first, so that the box and the list lie
+            // inside it and their anchors keep them there.
+            detailsPage.Size = tabs.DisplayRectangle.Size;
+            detailsSearchTextBox.Location = new Point(detailsPage.Width - detailsSearchTextBox.Width - 3, 3);
             detailsSearchTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            detailsListView.Location = new Point(3, 29);
+            detailsListView.SetBounds(3, 29, detailsPage.Width - 6, detailsPage.Height - 32);
             detailsListView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             detailsPage.Controls.Add(detailsSearchTextBox);
             detailsPage.Controls.Add(detailsListView);
@@ -201,11 +208,9 @@ namespace BaseGui
             aboutPage.Controls.AddRange(new Control[] { aboutTabPictureBox, versionLabel, copyrightLabel, webPageButton,
                 emailAuthorButton, guiManualButton, laserManualButton, blogButton });
 
-            TabControl tabs = new TabControl();
-            tabs.SetBounds(0, 0, ClientSize.Width, 475);
-            tabs.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             tabs.TabPages.AddRange(new TabPage[] { statusPage, detailsPage, promptPage, aboutPage });
             Controls.Add(tabs);
+            graphButton.Click += new EventHandler(baseGraphButton_Click);
 
             ResumeLayout();
         }
@@ -513,6 +518,29 @@ namespace BaseGui
                 forms[i].WindowState = FormWindowState.Normal;
                 forms[i].SetBounds(area.Left + (i % columns) * width, area.Top + (i / columns) * height, width, height);
             }
+        }
+
+        /// <summary>
+        /// Graph in the windows that have no graph handler of their own: on the Details tab it
+        /// opens on the selected row's parameter, on any other tab with no parameter chosen.
+        /// </summary>
+        protected void baseGraphButton_Click(object sender, EventArgs e)
+        {
+            TabPage details = detailsListView.Parent as TabPage;
+            TabControl tabs = details != null ? details.Parent as TabControl : null;
+            bool onDetails = tabs != null && tabs.SelectedTab == details;
+            if (onDetails && detailsListView.SelectedItems.Count == 0)
+            {
+                MessageBox.Show(this, "Please select an item and then press the graph button", "Show Graph", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            TimeGraphForm graph = new TimeGraphForm(this);
+            graph.MdiParent = MdiParent;
+            graph.Icon = Icon;
+            if (onDetails)
+                graph.SelectParam(detailsListView.SelectedItems[0].SubItems[0].Text);
+            graph.Show();
+            AddForm(graph, FormLocation.Right);
         }
 
         void excelExportButton_Click(object sender, EventArgs e)

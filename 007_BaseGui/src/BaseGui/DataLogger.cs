@@ -55,10 +55,11 @@ namespace BaseGui
 
         public ConnectionModes connectionMode = ConnectionModes.Ethernet;
         /// <summary>
-        /// The link to the laser. Before the first Connect it is an unopened port, so the windows
-        /// that ask iSerial.connected while they are built or before connecting read false.
+        /// The link to the laser. Before the first Connect it is the unopened ipPort, so the windows
+        /// that ask iSerial.connected while they are built or before connecting read false, and a
+        /// terminal opened on it then answers once Connect has opened it.
         /// </summary>
-        public ISerial iSerial = new IpPort();
+        public ISerial iSerial;
         public IpPort ipPort = new IpPort();
         public XmlPort xmlPort = new XmlPort();
         public LaserSerialPort serialPort;
@@ -104,6 +105,11 @@ namespace BaseGui
         /// Whether the last connectionEvent told of a connected laser.
         /// </summary>
         bool linkUp;
+
+        public DataLogger()
+        {
+            iSerial = ipPort;
+        }
 
         /// <summary>
         /// Opens the link, identifies the laser and starts polling. Raises connectionEvent with

@@ -132,6 +132,16 @@ namespace SytaZo.Tests.Highlight
 		}
 
 		[Fact]
+		public void GraphOnTheStatusTabOpensTheParameterPicker()
+		{
+			Open();
+			Find<Button>(form, "graphButton").PerformClick();
+			TimeGraphForm graph = Application.OpenForms.OfType<TimeGraphForm>().Single();
+			Assert.True(graph.Controls.Find("paramComboBox", true).Single().Visible);
+			graph.Close();
+		}
+
+		[Fact]
 		public void FaultsAreShownWithTheirNamesAskedOnce()
 		{
 			laser.Set("FNAME:12", "12 - Over temperature");

@@ -105,6 +105,24 @@ namespace SytaZo.Tests.Start
 		}
 
 		[Fact]
+		public void ACommandWindowOpenedBeforeConnectAnswersOnceConnected()
+		{
+			Registry.SetValue(DataLogger.regKey, "GuiType", "VerdiGuiForm");
+			main = new MainForm();
+			VerdiGuiForm gui = main.MdiChildren.OfType<VerdiGuiForm>().Single();
+			main.Show();
+			gui.dataLogger.ipPort.port = laser.Port;
+			Menu("viewCommandMenuItem").PerformClick();
+			DraveLia.TerminalControl terminal = main.MdiChildren.OfType<DraveLia.TerminalForm>().Single().textBox;
+			((Button)gui.Controls.Find("connectionButton", true).Single()).PerformClick();
+
+			System.Reflection.MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+			foreach (char key in "?HSN\r")
+				keyPress.Invoke(terminal, new object[] { new KeyPressEventArgs(key) });
+			Assert.Contains("?HSN " + laser.Get("HSN"), terminal.Text);
+		}
+
+		[Fact]
 		public void AHyperNxLaserGetsItsWindowInTheWrapperToo()
 		{
 			Registry.SetValue(DataLogger.regKey, "GuiType", "HyperNxGuiForm");
