@@ -584,6 +584,19 @@ namespace DaytonaGui
             }
         }
 
+        private void epromToolButton_Click(object sender, EventArgs e)
+        {
+            // show the user EPROM tab in its designer place, between Prompt and Tools
+            if (!tabControl.TabPages.Contains(userEpromTabPage))
+            {
+                tabControl.TabPages.Insert(10, userEpromTabPage);
+                // Mono keeps the selected index, now the new page's, without showing the page or
+                // raising SelectedIndexChanged: Tools is chosen again so that choosing the page does both.
+                tabControl.SelectedTab = toolsTabPage;
+            }
+            tabControl.SelectedTab = userEpromTabPage;
+        }
+
         private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Reads the memory only on the first visit to the tab, or after a failed read, so the

@@ -654,6 +654,7 @@ namespace DaytonaGui
             // epromToolButton
             //
             this.epromToolButton.Location = new System.Drawing.Point(89, 20);
+            this.epromToolButton.Click += new System.EventHandler(this.epromToolButton_Click);
             //
             // versionLabel
             //

@@ -472,13 +472,14 @@ namespace SytaZo.Tests
 				laser.Set("WFL:" + i, (i + 0.5).ToString(System.Globalization.CultureInfo.InvariantCulture));
 			}
 			Open(AccessLevel.Service);
-			// The window takes the tab away when it opens and nothing brings it back; the test puts
-			// it back, and choosing it reads the memory.
+			// The tab is hidden until Tools > EPROM tool shows it between Prompt and Tools and chooses it,
+			// which reads the memory.
 			TabControl tabs = Find<TabControl>("tabControl");
-			TabPage page = (TabPage)typeof(DaytonaGuiForm).GetField("userEpromTabPage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-			Assert.False(tabs.TabPages.Contains(page));
-			tabs.TabPages.Add(page);
-			tabs.SelectedTab = page;
+			Assert.DoesNotContain("User EPROM", tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+			Click("epromToolButton");
+			Assert.Equal("User EPROM", tabs.SelectedTab.Text);
+			Assert.Equal("Prompt", tabs.TabPages[tabs.SelectedIndex - 1].Text);
+			Assert.Equal("Tools", tabs.TabPages[tabs.SelectedIndex + 1].Text);
 
 			ListView list = Find<ListView>("userEpromListView");
 			Assert.Equal(26, list.Items.Count);
@@ -504,6 +505,10 @@ namespace SytaZo.Tests
 				Click("editButton");
 			Assert.Equal("abcdefgh", laser.Get("WCL:2"));
 			Assert.Equal("abcdefgh", list.Items[10].SubItems[1].Text);
+
+			int count = tabs.TabPages.Count;
+			Click("epromToolButton");
+			Assert.Equal(count, tabs.TabPages.Count);
 		}
 
 		/// <summary>A float as the laser sends it in a lookup table row: 'x' and its bytes in hex.</summary>
