@@ -249,9 +249,9 @@ namespace HighlightGui
 				row = rowDictionary["LaserModule PSoC"];
 				versionsListView.AddSubItem(row, 1 + columnOffset, laserPSoCversion);
 				versionsListView.AddSubItem(row, 2 + columnOffset, buildDateTime.ToShortDateString());
-				// When filling a later column, the cell turns red if it differs from the cell one
-				// column to its left.
-				if (columnOffset > 0 && versionsListView.GetSubItem(row, columnOffset - 1) != laserPSoCversion)
+				// When filling the after-upgrade column, the cell turns red if it differs from the
+				// version before the upgrade (column 1).
+				if (columnOffset > 0 && versionsListView.GetSubItem(row, 1) != laserPSoCversion)
 				{
 					versionsListView.Items[row].UseItemStyleForSubItems = false;
 					versionsListView.Items[row].SubItems[1 + columnOffset].BackColor = Color.Red;
@@ -261,7 +261,7 @@ namespace HighlightGui
 				row = rowDictionary["Control PSoC"];
 				versionsListView.AddSubItem(row, 1 + columnOffset, controlPSoCversion);
 				versionsListView.AddSubItem(row, 2 + columnOffset, buildDateTime.ToShortDateString());
-				if (columnOffset > 0 && versionsListView.GetSubItem(row, columnOffset - 1) != controlPSoCversion)
+				if (columnOffset > 0 && versionsListView.GetSubItem(row, 1) != controlPSoCversion)
 				{
 					versionsListView.Items[row].UseItemStyleForSubItems = false;
 					versionsListView.Items[row].SubItems[1 + columnOffset].BackColor = Color.Red;
@@ -271,7 +271,7 @@ namespace HighlightGui
 				row = rowDictionary["Updater"];
 				versionsListView.AddSubItem(row, 1 + columnOffset, updaterVersion);
 				versionsListView.AddSubItem(row, 2 + columnOffset, buildDateTime.ToShortDateString());
-				if (columnOffset > 0 && versionsListView.GetSubItem(row, columnOffset - 1) != updaterVersion)
+				if (columnOffset > 0 && versionsListView.GetSubItem(row, 1) != updaterVersion)
 				{
 					versionsListView.Items[row].UseItemStyleForSubItems = false;
 					versionsListView.Items[row].SubItems[1 + columnOffset].BackColor = Color.Red;
@@ -285,7 +285,7 @@ namespace HighlightGui
 				{
 					versionsListView.AddSubItem(row, 2 + columnOffset, buildDateTime.ToShortDateString());
 				}
-				if (columnOffset > 0 && versionsListView.GetSubItem(row, columnOffset - 1) != webVersion && webVersion != "")
+				if (columnOffset > 0 && versionsListView.GetSubItem(row, 1) != webVersion && webVersion != "")
 				{
 					versionsListView.Items[row].UseItemStyleForSubItems = false;
 					versionsListView.Items[row].SubItems[1 + columnOffset].BackColor = Color.Red;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -257,7 +258,7 @@ namespace SytaZo.Tests.Highlight
 		}
 
 		[Fact]
-		public void APackageIsUploadedAndReadBackThenFlashedAndTheVersionsAreReadAgain()
+		public void APackageIsUploadedAndReadBackThenFlashedAndTheVersionsAreReadAgainWithOnlyTheChangedOnesInRed()
 		{
 			StartFtpServer();
 			string package = Path.Combine(root, "Highlight_v1.5.0.zip");
@@ -267,11 +268,16 @@ namespace SytaZo.Tests.Highlight
 			{
 				zip.AddEntry("BuildNotes.txt", "Building: Highlight_v1.5.0");
 				zip.AddEntry("Highlight_v1.5.0/app.bin", firmware);
-				zip.AddEntry("Web_v1.5.0/www/index.html", page);
+				zip.AddEntry("HighlightLaserPSoC_v1.0.130/laser.bin", firmware);
+				zip.AddEntry("Web_v0.1.6003.11/www/index.html", page);
 				zip.Save(package);
 			}
 			// The laser's side: the restart answers ?CB_UPDATE_STAT, the flash brings the new
-			// versions, and each ?UPDATE_STAT moves the update on.
+			// versions (of the head firmware and the LaserModule PSoC; the Web version stays), and
+			// each ?UPDATE_STAT moves the update on.
+			string notes = "Build Date and Time: 2014-12-03 05:54:29:\r\nHighlight_v{0}\r\nHighlightControlPSoC_v1.0.124\r\n" +
+				"HighlightLaserPSoC_v{1}\r\nUpdater_v0.1.6003.11\r\nWeb_v0.1.6003.11";
+			laser.Set("PACKAGE,CLG5182", string.Format(notes, "1.4.2", "1.0.124"));
 			Queue<string> updateStates = new Queue<string>(new[] { "Updating Control Board 10%", "Updating Control Board 90%",
 				"Updating Laserhead Bus 1/2", "Updating Laserhead Bus 2/2", "Update of PSoC Device(s) Complete" });
 			laser.CommandReceived += command =>
@@ -279,7 +285,10 @@ namespace SytaZo.Tests.Highlight
 				if (command.StartsWith("UPDATE,"))
 					laser.Set("CB_UPDATE_STAT", "Done");
 				else if (command.StartsWith("UPDATE_FW,"))
-					laser.Set("SV", "HD:1.5.0,CB:1.0.124,LH:1.0.124,RT:1.0.3,BL:1.1,IM:2.3,OS:4.1");
+				{
+					laser.Set("SV", "HD:1.5.0,CB:1.0.124,LH:1.0.130,RT:1.0.3,BL:1.1,IM:2.3,OS:4.1");
+					laser.Set("PACKAGE,CLG5182", string.Format(notes, "1.5.0", "1.0.130"));
+				}
 				else if (command == "?UPDATE_STAT" && updateStates.Count > 0)
 					laser.Set("UPDATE_STAT", updateStates.Dequeue());
 			};
@@ -299,11 +308,13 @@ namespace SytaZo.Tests.Highlight
 				MyListView versions = Find<MyListView>(dialog, "versionsListView");
 				Assert.Equal(new[] { "Head Firmware", "1.4.2", "1.5.0" },
 					new[] { versions.GetSubItem(0, 0), versions.GetSubItem(0, 1), versions.GetSubItem(0, 5) });
+				Assert.Equal(new[] { "Head Firmware", "LaserModule PSoC" }, versions.Items.Cast<ListViewItem>()
+					.Where(item => item.SubItems.Count > 5 && item.SubItems[5].BackColor == Color.Red).Select(item => item.Text));
 			});
 
 			string update = Path.Combine(root, "ftp", "update");
 			Assert.Equal(firmware, File.ReadAllBytes(Path.Combine(update, "Highlight_v1.5.0", "app.bin")));
-			Assert.Equal(page, File.ReadAllBytes(Path.Combine(update, "Web_v1.5.0", "www", "index.html")));
+			Assert.Equal(page, File.ReadAllBytes(Path.Combine(update, "Web_v0.1.6003.11", "www", "index.html")));
 			Assert.False(File.Exists(Path.Combine(update, "BuildNotes.txt")));
 			List<string> commands = laser.Commands;
 			int reset = commands.FindIndex(c => c.StartsWith("UPDATE,"));
