@@ -589,7 +589,7 @@ namespace DaytonaGui
             // show the user EPROM tab in its designer place, between Prompt and Tools
             if (!tabControl.TabPages.Contains(userEpromTabPage))
             {
-                tabControl.TabPages.Insert(10, userEpromTabPage);
+                tabControl.TabPages.Insert(tabControl.TabPages.IndexOf(toolsTabPage), userEpromTabPage);
                 // Mono keeps the selected index, now the new page's, without showing the page or
                 // raising SelectedIndexChanged: Tools is chosen again so that choosing the page does both.
                 tabControl.SelectedTab = toolsTabPage;

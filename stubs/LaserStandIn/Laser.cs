@@ -69,7 +69,9 @@ namespace LaserStandIn
     {
       { "SHGT", new[] { "SHGST" } }, { "THGT", new[] { "THGST" } }, { "FHGT", new[] { "FHGST" } },
       { "C", new[] { "SC", "CPT" } }, { "CHT", new[] { "CHST" } }, { "PW", new[] { "PWS" } },
-      { "STRT", new[] { "STRST" } },
+      { "STRT", new[] { "STRST" } }, { "STR2T", new[] { "STR2ST" } }, { "CFBGT", new[] { "CFBGST" } },
+      { "CPT", new[] { "SCPT" } }, { "D1T", new[] { "D1ST" } }, { "D2T", new[] { "D2ST" } }, { "D3T", new[] { "D3ST" } },
+      { "DST", new[] { "DSST" } }, { "FBG1T", new[] { "FBG1ST" } },
     };
 
     static readonly CRC8 crc = new CRC8();
@@ -538,13 +540,13 @@ namespace LaserStandIn
       return "";
     }
 
-    /// <summary>The names a GUI reads a set back from: the table, D1C→D1SC, SDxxV→SDxxVS, EELOC:n→EE:n.</summary>
+    /// <summary>The names a GUI reads a set back from: the table, D1C→D1SC (DSC→DSSC), SDxxV→SDxxVS, EELOC:n→EE:n.</summary>
     static IEnumerable<string> Readbacks(string name)
     {
       if (ReadbackTable.TryGetValue(name, out string[] names))
         return names;
       Match m;
-      if ((m = Regex.Match(name, @"^D(\d)C$", RegexOptions.IgnoreCase)).Success)
+      if ((m = Regex.Match(name, @"^D(\d|S)C$", RegexOptions.IgnoreCase)).Success)
         return new[] { "D" + m.Groups[1].Value + "SC" };
       if (Regex.IsMatch(name, @"^SD\w+V$", RegexOptions.IgnoreCase))
         return new[] { name + "S" };

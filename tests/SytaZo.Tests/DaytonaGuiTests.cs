@@ -274,6 +274,7 @@ namespace SytaZo.Tests
 		public void SetPointsGoOutOnMouseUpAndARefusalIsShownAndUndone()
 		{
 			laser.Set("PLVL", "0");
+			laser.Set("SCPT", "50");
 			Open(AccessLevel.Service);
 			CheckBox leveling = Find<CheckBox>("pulseLevelingCheckBox");
 			Pump(() => leveling.Enabled);
@@ -284,10 +285,11 @@ namespace SytaZo.Tests
 			Spin("powerAmpCurrentSetUpDown", 5.5m);
 			Spin("chillerTempSetUpDown", 21.5m);
 			Spin("sdcbvUpDown", 1.25m);
+			Find<NumericUpDown>("currentPercentUpDown").Value = 75m;
 			leveling.Checked = true;
 
 			List<string> commands = laser.Commands;
-			foreach (string sent in new[] { "RR=5000", "PW=12.5", "C=5.5", "CHT=21.50", "SDCBV=1.250", "PLVL=1" })
+			foreach (string sent in new[] { "RR=5000", "PW=12.5", "C=5.5", "CHT=21.50", "SDCBV=1.250", "CPT=75.00", "PLVL=1" })
 				Assert.True(commands.Count(c => c == sent) == 1, sent + " sent " + commands.Count(c => c == sent) + " times");
 			Assert.Equal("5.5", laser.Get("SC"));
 			Assert.Equal("21.50", laser.Get("CHST"));
@@ -305,6 +307,7 @@ namespace SytaZo.Tests
 			}
 			Pump(() => pulseWidth.Value == 12.5m);
 			Assert.Equal("12.5", laser.Get("PW"));
+			Assert.Equal(75m, Find<NumericUpDown>("currentPercentUpDown").Value);
 
 			// Disconnecting clears the boxes; that is no edit, so nothing is sent or reported.
 			Pump(() => leveling.Checked);
@@ -314,6 +317,18 @@ namespace SytaZo.Tests
 				Assert.False(leveling.Checked);
 				Assert.Empty(closer.Seen);
 			}
+		}
+
+		[Fact]
+		public void ShutterFollowsTheLaser()
+		{
+			laser.Set("S", "1");
+			Open();
+			Pump(() => Find<Label>("shutterText").Text == "Open");
+			Assert.Equal(Led.LedState.Yellow, Find<Led>("shutterLed").State);
+			laser.Set("S", "0");
+			Pump(() => Find<Label>("shutterText").Text == "Closed");
+			Assert.Equal(Led.LedState.Off, Find<Led>("shutterLed").State);
 		}
 
 		[Fact]

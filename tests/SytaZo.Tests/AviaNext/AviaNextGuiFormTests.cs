@@ -569,16 +569,24 @@ namespace SytaZo.Tests.AviaNext
 		[Fact]
 		public void TimeZoneAndPowerCalibrationOpenAsDialogs()
 		{
+			laser.Set("EE:16", "1.05");
+			laser.Set("EE:17", "0.50");
 			Open();
 			form.accessLevel = AccessLevel.Service;
 			using (DialogCloser closer = new DialogCloser(DialogResult.Cancel))
 			{
 				Click("timezoneToolButton");
-				Click("powerCalibrationToolButton");
-				Assert.Equal(2, closer.Seen.Count);
-				Assert.Contains("time zone", closer.Seen[0]);
-				Assert.Contains("One-Point Power Calibration", closer.Seen[1]);
+				Assert.Contains("time zone", closer.All);
 			}
+			// The calibration finds its two EEPROM locations among the polled parameters.
+			string[] calibration = null;
+			using (new Avia.Dialogs().On<PowerCalibrationForm>(f =>
+			{
+				calibration = new[] { Find<TextBox>(f, "oldSlopeTextBox").Text, Find<TextBox>(f, "oldOffsetTextBox").Text, Find<Button>(f, "calibrateButton").Enabled.ToString() };
+				f.Close();
+			}))
+				Click("powerCalibrationToolButton");
+			Assert.Equal(new[] { "1.05", "0.50", "True" }, calibration);
 		}
 
 		[Fact]
@@ -599,6 +607,20 @@ namespace SytaZo.Tests.AviaNext
 			form.accessLevel = AccessLevel.Customer;
 			Raise(Find<Label>("thermaTrackText"), "OnDoubleClick", EventArgs.Empty);
 			Assert.Equal("Therma track", Application.OpenForms.OfType<TimeGraphForm>().Single().timeGraphControl[0].seriesList[0].description);
+		}
+
+		[Fact]
+		public void TheThermaTrackWindowFollowsTheLasersPosition()
+		{
+			Open();
+			form.accessLevel = AccessLevel.Service;
+			Click("thermaTrackToolButton");
+			ThermaTrackForm tool = Application.OpenForms.OfType<ThermaTrackForm>().Single();
+			Func<string, List<double>> points = name => (List<double>)typeof(ThermaTrackForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tool);
+			laser.Set("MDP", "7500");
+			// The Latest marker, the ThermaTrack graph and the power samples all move to 75 %.
+			BaseGuiFormTests.Pump(() => points("latestX")[0] == 75 && points("thermaTrackY").LastOrDefault() == 75 && points("x").LastOrDefault() == 75);
+			tool.Close();
 		}
 
 		[Fact]

@@ -388,9 +388,13 @@ namespace SytaZo.Tests.Monaco
 			NumericUpDown angle = Find<NumericUpDown>("angleUpDown", rotation);
 			Assert.Equal(15, angle.Value);
 			Assert.Equal(20, angle.Maximum);
+			TextBox actual = Find<TextBox>("actualTextBox", rotation);
+			BaseGuiFormTests.Pump(() => actual.Text == "15.000");
+			Assert.Equal(new[] { 10m, 20m }, new[] { Find<NumericUpDown>("minUpDown", rotation).Value, Find<NumericUpDown>("maxUpDown", rotation).Value });
 			angle.Value = 16;
 			Assert.Equal("16", laser.Get("MPWA"));
 			Assert.Equal("0.01", laser.Get("MPWADELTA"));
+			BaseGuiFormTests.Pump(() => actual.Text == "16.000");
 		}
 
 		[Fact]
