@@ -465,6 +465,44 @@ namespace SytaZo.Tests.AviaNext
 		}
 
 		[Fact]
+		public void QueuedThgRunsAfterShgEndsAndTheButtonsStartAgain()
+		{
+			Open();
+			NextRound();
+			using (DialogCloser closer = new DialogCloser())
+			{
+				Click("shgOptimizeButton");
+				Click("thgFhgOptimizeButton");
+				Assert.Equal(2, closer.Seen.Count);
+			}
+			Assert.Equal("1", laser.Get("DOP"));
+			NextRound();
+			laser.Set("DOP", "0");
+			BaseGuiFormTests.Pump(() => laser.Get("SHGO") == "1");
+			Assert.Equal("0", laser.Get("THGO"));
+
+			// SHG runs (SHGO reads 1) and ends (0): the queued THG starts, then ends too.
+			NextRound();
+			NextRound();
+			laser.Set("SHGO", "0");
+			BaseGuiFormTests.Pump(() => laser.Get("THGO") == "1");
+			NextRound();
+			NextRound();
+			laser.Set("THGO", "0");
+			NextRound();
+			NextRound();
+			Assert.Equal(new[] { "Optimize", "Optimize", "Optimize" }, new[] { "thermaTrackOptimizeButton", "shgOptimizeButton", "thgFhgOptimizeButton" }.Select(b => Find<Button>(b).Text));
+
+			laser.ClearCommands();
+			using (DialogCloser closer = new DialogCloser(DialogResult.Cancel))
+			{
+				Click("shgOptimizeButton");
+				Assert.Contains("optimize the temperature of the SHG crystal", closer.All);
+			}
+			Assert.Empty(SetCommands());
+		}
+
+		[Fact]
 		public void ServoLedsToggleTheirServoAboveTheCustomerLevelOnly()
 		{
 			laser.Set("THGSS", "5");
