@@ -227,6 +227,14 @@ namespace SytaZo
                 case SqlCeWrapper.Products.Quantum_X_A:
                 case SqlCeWrapper.Products.AviaX200:
                 case SqlCeWrapper.Products.Avia:
+                case SqlCeWrapper.Products.PulsedDiode:
+                case SqlCeWrapper.Products.Avia_V:
+                case SqlCeWrapper.Products.Avia_FHG:
+                case SqlCeWrapper.Products.Daytona_A:
+                case SqlCeWrapper.Products.Daytona_VIR:
+                case SqlCeWrapper.Products.QB_E:
+                case SqlCeWrapper.Products.QB_E_FHG:
+                case SqlCeWrapper.Products.QB:
                     if (newGuiType != "AviaGuiForm")
                     {
                         newGuiType = "AviaGuiForm";

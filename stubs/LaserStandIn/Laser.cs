@@ -100,7 +100,7 @@ namespace LaserStandIn
     /// <summary>The password ACCESS accepts; null accepts any.</summary>
     public string AccessPassword { get; set; }
 
-    /// <param name="product">A preset name (Presets.All): Avia, AviaNext, AviaMx, Verdi, Daytona,
+    /// <param name="product">A preset name (Presets.All): Avia, AviaV, AviaNext, AviaMx, Verdi, Daytona,
     /// Monaco, HyperNx, Highlight, PowerMeter.</param>
     /// <param name="port">TCP port; 0 picks a free one.</param>
     public Laser(string product, int port = 0)

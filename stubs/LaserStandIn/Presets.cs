@@ -105,6 +105,12 @@ namespace LaserStandIn
       //         ?HV              prompt          extra starting values
       new Preset("Avia",       "Avia 355-7",     /* Avia */      "A0712345", "7.610",
                  "HD:AE.3",       "AVIA>"),
+      new Preset("AviaV",      "Avia Laser V 355", /* Avia_V */ "A1012345", "7.610",
+                 "HD:AE.3",       "AVIA>",
+                 "SP=1|SPH:1=10|SPS:1=0|SPH:2=20|SPS:2=0|SPH:3=30|SPS:3=0|SPH:4=40|SPS:4=0|THGCO=0" +
+                 "|WLL:1=10|WLL:2=20|WLL:3=30|WLL:4=40|WLL:5=50|WLL:6=60|WLL:7=70|WLL:8=80" +
+                 "|WCL:1=user1|WCL:2=user2|WCL:3=user3|WCL:4=user4|WCL:5=user5|WCL:6=user6|WCL:7=user7|WCL:8=user8" +
+                 "|WFL:1=1.5|WFL:2=2.5|WFL:3=3.5|WFL:4=4.5|WFL:5=5.5|WFL:6=6.5|WFL:7=7.5|WFL:8=8.5"),
       new Preset("AviaNext",   "AtlasNx 355-20", /* AtlasNx */   "N1412345", "PS:1.180.2,HD:1.180.2,FP:2.14",
                  "HD:AE.3",       "AVIANX>"),
       new Preset("AviaMx",     "AtlasMx 532-50", /* AtlasMx */   "M1612345", "PS:1.20.4,HD:1.20.4,FP:2.10",

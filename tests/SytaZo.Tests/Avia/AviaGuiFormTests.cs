@@ -222,42 +222,6 @@ namespace SytaZo.Tests.Avia
 		}
 
 		[Fact]
-		public void CrystalSpotsAreListedAndShiftedAtTheMinimumInterval()
-		{
-			laser.Set("SP", "2");
-			for (int i = 1; i <= 4; i++)
-			{
-				laser.Set("SPH:" + i, (10 * i).ToString());
-				laser.Set("SPS:" + i, (i - 1).ToString());
-			}
-			var shifts = new System.Collections.Generic.List<DateTime>();
-			laser.CommandReceived += c => { if (c.StartsWith("SP=")) lock (shifts) shifts.Add(DateTime.Now); };
-			Open();
-			As(Products.Avia_V);
-			MyListView spots = Field<MyListView>("crystalListView");
-			BaseGuiFormTests.Pump(() => spots.Items.Count == 4 && spots.Items[3].SubItems[2].Text != ""
-				&& spots.Items[1].BackColor == Color.DarkSeaGreen);
-			Assert.Equal(new[] { "10 Good", "20 Bad", "30 Used", "40 Unknown" },
-				spots.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text));
-			Assert.Contains("?SPH:5", laser.Commands);
-
-			Click("shiftUpButton");
-			Assert.Equal("3", laser.Get("SP"));
-			Assert.Equal(Color.DarkSeaGreen, spots.Items[2].BackColor);
-			Click("shiftDownButton");
-			Assert.Equal("2", laser.Get("SP"));
-			Field<TabControl>("tabControl").SelectedTab = Field<TabPage>("crystalTabPage");
-			Application.DoEvents();
-			spots.Items[0].Selected = true;
-			Click("shiftSpecificButton");
-			BaseGuiFormTests.Pump(() => laser.Get("SP") == "1" && spots.Items[0].BackColor == Color.DarkSeaGreen, 10);
-			Assert.False(Field<Button>("shiftDownButton").Enabled);
-			Assert.Equal(3, shifts.Count);
-			Assert.True((shifts[1] - shifts[0]).TotalMilliseconds > 4900);
-			Assert.True((shifts[2] - shifts[1]).TotalMilliseconds > 4900);
-		}
-
-		[Fact]
 		public void PosiLockLedTogglesTheLockOfTheHarmonicInstalled()
 		{
 			laser.Set("THGCO", "1");
@@ -362,6 +326,56 @@ namespace SytaZo.Tests.Avia
 			Click("setupAviaFlexCrystal");
 			Assert.True(Field<Form>("setupCrystalForm").IsDisposed);
 			Assert.Empty(laser.Commands.Where(c => c == "?SV" || c == "?HSV"));
+		}
+	}
+
+	/// <summary>The Avia window on a stand-in reporting an "Avia Laser V" model.</summary>
+	public class AviaLaserVTests : AviaWindow
+	{
+		public AviaLaserVTests() : base("AviaV") { }
+
+		[Fact]
+		public void CrystalSpotsAreListedAndShiftedAtTheMinimumInterval()
+		{
+			laser.Set("SP", "2");
+			for (int i = 1; i <= 4; i++)
+			{
+				laser.Set("SPH:" + i, (10 * i).ToString());
+				laser.Set("SPS:" + i, (i - 1).ToString());
+			}
+			var shifts = new System.Collections.Generic.List<DateTime>();
+			laser.CommandReceived += c => { if (c.StartsWith("SP=")) lock (shifts) shifts.Add(DateTime.Now); };
+			Open();
+			// The start's own mapping: the model text picks the product, the product the window,
+			// and the window's OnConnection the product's tabs, diode 2 and PosiLock.
+			Assert.Equal(Products.Avia_V, form.dataLogger.productID);
+			Assert.Equal("AviaGuiForm", typeof(SytaZo.MainForm).Assembly.GetType("SytaZo.Program")
+				.GetMethod("GuiType", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { Products.Avia_V }));
+			TabControl tabs = Field<TabControl>("tabControl");
+			Assert.Equal(4, tabs.TabPages.IndexOf(Field<TabPage>("crystalTabPage")));
+			Assert.Equal(6, tabs.TabPages.IndexOf(Field<TabPage>("userEpromTabPage")));
+			Assert.True(Field<Button>("posiLockCalibrateButton").Enabled);
+			MyListView spots = Field<MyListView>("crystalListView");
+			BaseGuiFormTests.Pump(() => spots.Items.Count == 4 && spots.Items[3].SubItems[2].Text != ""
+				&& spots.Items[1].BackColor == Color.DarkSeaGreen);
+			Assert.Equal(new[] { "10 Good", "20 Bad", "30 Used", "40 Unknown" },
+				spots.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text));
+			Assert.Contains("?SPH:5", laser.Commands);
+
+			Click("shiftUpButton");
+			Assert.Equal("3", laser.Get("SP"));
+			Assert.Equal(Color.DarkSeaGreen, spots.Items[2].BackColor);
+			Click("shiftDownButton");
+			Assert.Equal("2", laser.Get("SP"));
+			tabs.SelectedTab = Field<TabPage>("crystalTabPage");
+			Application.DoEvents();
+			spots.Items[0].Selected = true;
+			Click("shiftSpecificButton");
+			BaseGuiFormTests.Pump(() => laser.Get("SP") == "1" && spots.Items[0].BackColor == Color.DarkSeaGreen, 10);
+			Assert.False(Field<Button>("shiftDownButton").Enabled);
+			Assert.Equal(3, shifts.Count);
+			Assert.True((shifts[1] - shifts[0]).TotalMilliseconds > 4900);
+			Assert.True((shifts[2] - shifts[1]).TotalMilliseconds > 4900);
 		}
 	}
 }

@@ -92,6 +92,7 @@ namespace SytaZo.Tests.Start
 		[Theory]
 		[InlineData("Daytona", "DaytonaGuiForm")]
 		[InlineData("Avia", "AviaGuiForm")]
+		[InlineData("AviaV", "AviaGuiForm")]
 		[InlineData("AviaNext", "AviaNextGuiForm")]
 		[InlineData("AviaMx", "AviaMxGuiForm")]
 		[InlineData("Verdi", "VerdiGuiForm")]
