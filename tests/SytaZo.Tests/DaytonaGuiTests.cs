@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -670,31 +668,15 @@ namespace SytaZo.Tests
 			Button webPage = Find<Button>("laserWebpageButton");
 			Assert.False(webPage.Enabled);
 
-			// On the upgraded XML link the button opens http://<address>. Process.Start of a URL
-			// first runs a program of that name from PATH, so one put there records the call
-			// instead of a browser opening.
+			// On the upgraded XML link the button opens http://<address>.
 			form.dataLogger.Disconnect();
 			Registry.SetValue(DataLogger.regKey, "ConnectionMode", (int)DataLogger.ConnectionModes.XmlUpgraded);
 			form.dataLogger.xmlPort = new XmlPort { port = laser.Port };
 			Connect();
-			string bin = Path.Combine(Path.GetTempPath(), "DaytonaGuiTests" + Guid.NewGuid().ToString("N"));
-			string opened = Path.Combine(bin, "opened");
-			Directory.CreateDirectory(Path.Combine(bin, "http:"));
-			string browser = Path.Combine(Path.Combine(bin, "http:"), "127.0.0.1");
-			File.WriteAllText(browser, "#!/bin/sh\necho \"$0\" > '" + opened + "'\n");
-			Process.Start("chmod", "+x '" + browser + "'").WaitForExit();
-			string path = Environment.GetEnvironmentVariable("PATH");
-			Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
-			try
+			using (OpenedWebAddress web = new OpenedWebAddress())
 			{
 				Click(webPage);
-				Pump(() => File.Exists(opened) && File.ReadAllText(opened).Trim() != "");
-				Assert.Equal(bin + "/http://127.0.0.1", File.ReadAllText(opened).Trim());
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("PATH", path);
-				Directory.Delete(bin, true);
+				Assert.Equal("http://127.0.0.1", web.Address());
 			}
 		}
 	}

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using BaseGui;
@@ -25,30 +23,11 @@ namespace SytaZo.Tests
 	/// </summary>
 	public class UpgradeFormTests : IDisposable
 	{
-		/// <summary>
-		/// An FTP server that lets any user name and password in with all rights: the tests
-		/// check where the package arrives, not the laser's FTP account.
-		/// </summary>
-		const string FtpServerScript =
-			"import sys\n" +
-			"from pyftpdlib.authorizers import DummyAuthorizer\n" +
-			"from pyftpdlib.handlers import FTPHandler\n" +
-			"from pyftpdlib.servers import FTPServer\n" +
-			"class AnyUser(DummyAuthorizer):\n" +
-			"    def validate_authentication(self, username, password, handler): pass\n" +
-			"    def get_home_dir(self, username): return sys.argv[1]\n" +
-			"    def has_perm(self, username, perm, path=None): return True\n" +
-			"    def get_perms(self, username): return 'elradfmwMT'\n" +
-			"    def get_msg_login(self, username): return 'Welcome'\n" +
-			"    def get_msg_quit(self, username): return 'Goodbye'\n" +
-			"FTPHandler.authorizer = AnyUser()\n" +
-			"FTPServer(('127.0.0.1', 21), FTPHandler).serve_forever()\n";
-
 		readonly Laser laser;
 		readonly string root = Path.Combine(Path.GetTempPath(), "UpgradeFormTests" + Guid.NewGuid().ToString("N"));
 		readonly string packages;
 		readonly string updateFolder;
-		Process ftpServer;
+		FtpServer ftpServer;
 		VerdiGuiForm host;
 		ToradexUpgradeForm form;
 
@@ -74,37 +53,8 @@ namespace SytaZo.Tests
 			}
 			laser.Stop();
 			if (ftpServer != null)
-			{
-				ftpServer.Kill();
-				ftpServer.WaitForExit();
-			}
+				ftpServer.Dispose();
 			Directory.Delete(root, true);
-		}
-
-		void StartFtpServer()
-		{
-			string script = Path.Combine(root, "ftpserver.py");
-			File.WriteAllText(script, FtpServerScript);
-			ProcessStartInfo info = new ProcessStartInfo("/usr/bin/python3");
-			info.Arguments = "\"" + script + "\" \"" + Path.Combine(root, "ftp") + "\"";
-			info.UseShellExecute = false;
-			info.RedirectStandardOutput = true;
-			info.RedirectStandardError = true;
-			ftpServer = Process.Start(info);
-			ftpServer.BeginOutputReadLine();
-			ftpServer.BeginErrorReadLine();
-			BaseGuiFormTests.Pump(() =>
-			{
-				try
-				{
-					using (new TcpClient("127.0.0.1", 21))
-						return true;
-				}
-				catch (SocketException)
-				{
-					return false;
-				}
-			});
 		}
 
 		static T Find<T>(Control parent, string name) where T : Control
@@ -150,7 +100,7 @@ namespace SytaZo.Tests
 		[Fact]
 		public void APackageIsSentByFtpAndTheVersionsAreReadAgain()
 		{
-			StartFtpServer();
+			ftpServer = new FtpServer(Path.Combine(root, "ftp"));
 			Open();
 			byte[] package = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
 			ChoosePackage("Monaco_1.600.0.zip", package);
@@ -176,7 +126,7 @@ namespace SytaZo.Tests
 		[Fact]
 		public void AWrongPackageOrABusyLaserIsRefusedAndNothingIsSent()
 		{
-			StartFtpServer();
+			ftpServer = new FtpServer(Path.Combine(root, "ftp"));
 			Open();
 			Button upgrade = Find<Button>(form, "upgradeButton");
 			using (DialogCloser closer = new DialogCloser())

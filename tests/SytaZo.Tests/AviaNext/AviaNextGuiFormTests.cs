@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -690,26 +689,11 @@ namespace SytaZo.Tests.AviaNext
 		[Fact]
 		public void TheLaserWebPageOpensTheLasersAddress()
 		{
-			// Mono starts a URL as a program found on PATH ("http:" a folder, "127.0.0.1" in it)
-			// before it tries a browser, so a script there tells what was opened.
-			string folder = Path.Combine(Path.GetTempPath(), "AviaNextWebPage" + Guid.NewGuid().ToString("N"));
-			string opened = Path.Combine(folder, "opened");
-			Directory.CreateDirectory(Path.Combine(folder, "http:"));
-			File.WriteAllText(Path.Combine(folder, "http:", "127.0.0.1"), "#!/bin/sh\necho \"$0\" > '" + opened + "'\n");
-			System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("chmod", "+x '" + Path.Combine(folder, "http:", "127.0.0.1") + "'") { UseShellExecute = false }).WaitForExit();
-			string path = Environment.GetEnvironmentVariable("PATH");
-			Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
-			try
+			using (OpenedWebAddress web = new OpenedWebAddress())
 			{
 				Open();
 				Click("laserWebpageButton");
-				BaseGuiFormTests.Pump(() => File.Exists(opened));
-				Assert.Equal(folder + "/http://127.0.0.1", File.ReadAllText(opened).Trim());
-			}
-			finally
-			{
-				Environment.SetEnvironmentVariable("PATH", path);
-				Directory.Delete(folder, true);
+				Assert.Equal("http://127.0.0.1", web.Address());
 			}
 		}
 	}

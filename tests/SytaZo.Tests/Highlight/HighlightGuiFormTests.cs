@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
@@ -26,24 +24,9 @@ namespace SytaZo.Tests.Highlight
 	/// </summary>
 	public class HighlightGuiFormTests : IDisposable
 	{
-		const string FtpServerScript =
-			"import sys\n" +
-			"from pyftpdlib.authorizers import DummyAuthorizer\n" +
-			"from pyftpdlib.handlers import FTPHandler\n" +
-			"from pyftpdlib.servers import FTPServer\n" +
-			"class AnyUser(DummyAuthorizer):\n" +
-			"    def validate_authentication(self, username, password, handler): pass\n" +
-			"    def get_home_dir(self, username): return sys.argv[1]\n" +
-			"    def has_perm(self, username, perm, path=None): return True\n" +
-			"    def get_perms(self, username): return 'elradfmwMT'\n" +
-			"    def get_msg_login(self, username): return 'Welcome'\n" +
-			"    def get_msg_quit(self, username): return 'Goodbye'\n" +
-			"FTPHandler.authorizer = AnyUser()\n" +
-			"FTPServer(('127.0.0.1', 21), FTPHandler).serve_forever()\n";
-
 		readonly Laser laser;
 		readonly string root = Path.Combine(Path.GetTempPath(), "HighlightGuiFormTests" + Guid.NewGuid().ToString("N"));
-		Process ftpServer;
+		FtpServer ftpServer;
 		HighlightGuiForm form;
 
 		public HighlightGuiFormTests()
@@ -65,10 +48,7 @@ namespace SytaZo.Tests.Highlight
 			}
 			laser.Stop();
 			if (ftpServer != null)
-			{
-				ftpServer.Kill();
-				ftpServer.WaitForExit();
-			}
+				ftpServer.Dispose();
 			Directory.Delete(root, true);
 		}
 
@@ -179,32 +159,6 @@ namespace SytaZo.Tests.Highlight
 			}
 		}
 
-		void StartFtpServer()
-		{
-			string script = Path.Combine(root, "ftpserver.py");
-			File.WriteAllText(script, FtpServerScript);
-			ProcessStartInfo info = new ProcessStartInfo("/usr/bin/python3");
-			info.Arguments = "\"" + script + "\" \"" + Path.Combine(root, "ftp") + "\"";
-			info.UseShellExecute = false;
-			info.RedirectStandardOutput = true;
-			info.RedirectStandardError = true;
-			ftpServer = Process.Start(info);
-			ftpServer.BeginOutputReadLine();
-			ftpServer.BeginErrorReadLine();
-			BaseGuiFormTests.Pump(() =>
-			{
-				try
-				{
-					using (new TcpClient("127.0.0.1", 21))
-						return true;
-				}
-				catch (SocketException)
-				{
-					return false;
-				}
-			});
-		}
-
 		/// <summary>
 		/// Clicks "Software upgrade" and, once its modal dialog is open, runs body on it and
 		/// closes it when no upgrade runs.
@@ -270,7 +224,7 @@ namespace SytaZo.Tests.Highlight
 		[Fact]
 		public void APackageIsUploadedAndReadBackThenFlashedAndTheVersionsAreReadAgainWithOnlyTheChangedOnesInRed()
 		{
-			StartFtpServer();
+			ftpServer = new FtpServer(Path.Combine(root, "ftp"));
 			string package = Path.Combine(root, "Highlight_v1.5.0.zip");
 			byte[] firmware = Enumerable.Range(0, 5000).Select(i => (byte)(i * 7)).ToArray();
 			byte[] page = System.Text.Encoding.ASCII.GetBytes("<html></html>");
