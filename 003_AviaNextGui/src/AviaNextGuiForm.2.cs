@@ -405,28 +405,15 @@ namespace AviaNextGui
                                     break;
                                 case "SHGO":
                                     shgOptimizing = (int)node.Value.data;
-                                    // The queue's state moves as in the DOP case below.
                                     if (shgOptimizing == 1)
                                     {
                                         shgOptimizeButton.Text = "Cancel";
-                                        if (shgOptimization == optimizationStatus.Starting || shgOptimization == optimizationStatus.Idle)
-                                        {
-                                            shgOptimization = optimizationStatus.Running;
-                                        }
                                     }
                                     else
                                     {
                                         shgOptimizeButton.Text = "Optimize";
-                                        if (shgOptimization == optimizationStatus.Cancelling)
-                                        {
-                                            shgOptimization = optimizationStatus.Idle;
-                                        }
-                                        else if (shgOptimization == optimizationStatus.Running)
-                                        {
-                                            shgOptimization = optimizationStatus.Idle;
-                                            StartNextOptimization();
-                                        }
                                     }
+                                    OptimizationReported(ref shgOptimization, shgOptimizing == 1);
                                     shgOptimizeButton.Enabled = dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote;
                                     DisplayShgServoStatus();
                                     break;
@@ -457,28 +444,21 @@ namespace AviaNextGui
                                 case "THGO":
                                 case "FHGO":
                                     thgFhgOptimizing = (int)node.Value.data;
-                                    // THGO moves the THG state and FHGO the FHG state, as SHGO does.
-                                    ref optimizationStatus crystalOptimization = ref (node.Value.param == "THGO" ? ref thgOptimization : ref fhgOptimization);
                                     if (thgFhgOptimizing == 1)
                                     {
                                         thgFhgOptimizeButton.Text = "Cancel";
-                                        if (crystalOptimization == optimizationStatus.Starting || crystalOptimization == optimizationStatus.Idle)
-                                        {
-                                            crystalOptimization = optimizationStatus.Running;
-                                        }
                                     }
                                     else
                                     {
                                         thgFhgOptimizeButton.Text = "Optimize";
-                                        if (crystalOptimization == optimizationStatus.Cancelling)
-                                        {
-                                            crystalOptimization = optimizationStatus.Idle;
-                                        }
-                                        else if (crystalOptimization == optimizationStatus.Running)
-                                        {
-                                            crystalOptimization = optimizationStatus.Idle;
-                                            StartNextOptimization();
-                                        }
+                                    }
+                                    if (node.Value.param == "THGO")
+                                    {
+                                        OptimizationReported(ref thgOptimization, thgFhgOptimizing == 1);
+                                    }
+                                    else
+                                    {
+                                        OptimizationReported(ref fhgOptimization, thgFhgOptimizing == 1);
                                     }
                                     thgFhgOptimizeButton.Enabled = dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote;
                                     DisplayThgFhgServoStatus();

@@ -251,6 +251,24 @@ namespace AviaNextGui
 		}
 
 		/// <summary>
+		/// Moves a crystal optimization's queue state on the laser's SHGO, THGO or FHGO report, as
+		/// the DOP report moves ThermaTrack's: running while Starting or Idle → Running; stopped
+		/// while Cancelling → Idle, while Running → Idle and the next pending one starts.
+		/// </summary>
+		private void OptimizationReported( ref optimizationStatus optimization, bool running )
+		{
+			if( running && ( optimization == optimizationStatus.Starting || optimization == optimizationStatus.Idle ) )
+				optimization = optimizationStatus.Running;
+			else if( !running && optimization == optimizationStatus.Cancelling )
+				optimization = optimizationStatus.Idle;
+			else if( !running && optimization == optimizationStatus.Running )
+			{
+				optimization = optimizationStatus.Idle;
+				StartNextOptimization();
+			}
+		}
+
+		/// <summary>
 		/// Every optimization is cancelled, including ones that are only pending, so a failure to
 		/// start one drops the whole queue.
 		/// </summary>
