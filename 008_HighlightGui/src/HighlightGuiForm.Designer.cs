@@ -6,7 +6,8 @@ namespace HighlightGui
 
 		/// <summary>
 		/// Places the shared controls the base creates (connection, faults, details, prompt and
-		/// about) on the tabs, beside the parameter list and the two tool buttons of this window.
+		/// about) on the tabs, beside the parameter list and the two tool buttons of this window, and the
+		/// base's bottom row of tool buttons.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -302,8 +303,12 @@ namespace HighlightGui
 			this.blogButton.Location = new System.Drawing.Point(3, 320);
 			this.blogButton.TabIndex = 4;
 			// 
-			// graphButton
+			// the bottom row of tool buttons, placed here as in the other product windows
 			// 
+			System.Windows.Forms.Button[] toolButtons = { this.graphButton, this.commandPromptButton, this.excelExportButton,
+				this.lockoutButton, this.scriptButton, this.settingsButton, this.tileFormsButton };
+			for (int i = 0; i < toolButtons.Length; i++)
+				toolButtons[i].Location = new System.Drawing.Point(20 + 52 * i, 485);
 			this.graphButton.Click += new System.EventHandler(this.baseGraphButton_Click);
 			// 
 			// HighlightGuiForm

@@ -392,16 +392,19 @@ namespace BaseGui
                     continue;
                 }
                 sqlCe.AddData(systemID, paramsList);
-                try
-                {
-                    if (newDataEvent != null)
-                        newDataEvent(paramsList);
-                }
-                catch (Exception e)
-                {
-                    // A window that closes during the round can no longer take the data.
-                    DebugText(NotificationDetails.Level.ERROR, "DataLogger: newDataEvent: " + e.Message);
-                }
+                NewDataDelegate handlers = newDataEvent;
+                if (handlers != null)
+                    foreach (NewDataDelegate handler in handlers.GetInvocationList())
+                        try
+                        {
+                            handler(paramsList);
+                        }
+                        catch (Exception e)
+                        {
+                            // A window that can no longer take the data (closed, or hidden without a handle) is
+                            // passed over; the others still get the round.
+                            DebugText(NotificationDetails.Level.ERROR, "DataLogger: newDataEvent: " + e.Message);
+                        }
 
                 Wait(roundStart);
             }

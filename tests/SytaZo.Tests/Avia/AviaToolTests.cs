@@ -135,6 +135,18 @@ namespace SytaZo.Tests.Avia
 		}
 
 		[Fact]
+		public void AGraphOpenedAfterPowerCalibrationStillGetsTheRounds()
+		{
+			Open();
+			using (new Dialogs().On<PowerCalibrationForm>(f => AviaWindow.Click(Dialogs.Control<Button>(f, "cancelButton"))))
+				Click("powerCalibrationButton");
+			Click("diode1GraphButton");
+			TimeGraphControl.Series diode = Application.OpenForms.OfType<TimeGraphForm>().Last().timeGraphControl[0].seriesList[0];
+			laser.Set("D1T", "31.5");
+			BaseGuiFormTests.Pump(() => diode.y.Count > 0 && diode.y.Last() == 31.5, 10);
+		}
+
+		[Fact]
 		public void SerialNumberIsChangedOnlineOnly()
 		{
 			Open();

@@ -113,6 +113,16 @@ namespace SytaZo.Tests.Highlight
 		}
 
 		[Fact]
+		public void TheWholeToolButtonRowLiesInsideTheWindow()
+		{
+			form = new HighlightGuiForm();
+			form.Show();
+			foreach (string name in new[] { "graphButton", "commandPromptButton", "excelExportButton", "lockoutButton",
+				"scriptButton", "settingsButton", "tileFormsButton" })
+				Assert.True(form.ClientRectangle.Contains(Find<Button>(form, name).Bounds), name);
+		}
+
+		[Fact]
 		public void GraphOnTheStatusTabOpensTheParameterPicker()
 		{
 			Open();
