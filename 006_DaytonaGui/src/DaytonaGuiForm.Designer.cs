@@ -622,7 +622,7 @@ namespace DaytonaGui
             // 
             this.userEpromUpdatedLabel.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Left)));
             this.userEpromUpdatedLabel.AutoSize = true;
-            this.userEpromUpdatedLabel.Location = new System.Drawing.Point(3, 544);
+            this.userEpromUpdatedLabel.Location = new System.Drawing.Point(3, 402);
             this.userEpromUpdatedLabel.Name = "userEpromUpdatedLabel";
             this.userEpromUpdatedLabel.Size = new System.Drawing.Size(69, 13);
             this.userEpromUpdatedLabel.TabIndex = 2;
@@ -631,7 +631,7 @@ namespace DaytonaGui
             // editButton
             // 
             this.editButton.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            this.editButton.Location = new System.Drawing.Point(209, 539);
+            this.editButton.Location = new System.Drawing.Point(209, 397);
             this.editButton.Name = "editButton";
             this.editButton.Size = new System.Drawing.Size(75, 23);
             this.editButton.TabIndex = 1;
@@ -642,7 +642,7 @@ namespace DaytonaGui
             // userEpromRefreshButton
             // 
             this.userEpromRefreshButton.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
-            this.userEpromRefreshButton.Location = new System.Drawing.Point(290, 539);
+            this.userEpromRefreshButton.Location = new System.Drawing.Point(290, 397);
             this.userEpromRefreshButton.Name = "userEpromRefreshButton";
             this.userEpromRefreshButton.Size = new System.Drawing.Size(75, 23);
             this.userEpromRefreshButton.TabIndex = 1;
@@ -665,7 +665,7 @@ namespace DaytonaGui
             this.userEpromListView.Location = new System.Drawing.Point(4, 4);
             this.userEpromListView.MultiSelect = false;
             this.userEpromListView.Name = "userEpromListView";
-            this.userEpromListView.Size = new System.Drawing.Size(361, 416);
+            this.userEpromListView.Size = new System.Drawing.Size(361, 387);
             this.userEpromListView.TabIndex = 0;
             this.userEpromListView.UseCompatibleStateImageBehavior = false;
             this.userEpromListView.View = View.Details;

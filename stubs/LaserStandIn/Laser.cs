@@ -71,7 +71,7 @@ namespace LaserStandIn
       { "C", new[] { "SC", "CPT" } }, { "CHT", new[] { "CHST" } }, { "PW", new[] { "PWS" } },
       { "STRT", new[] { "STRST" } }, { "STR2T", new[] { "STR2ST" } }, { "CFBGT", new[] { "CFBGST" } },
       { "CPT", new[] { "SCPT" } }, { "D1T", new[] { "D1ST" } }, { "D2T", new[] { "D2ST" } }, { "D3T", new[] { "D3ST" } },
-      { "DST", new[] { "DSST" } }, { "FBG1T", new[] { "FBG1ST" } },
+      { "DST", new[] { "DSST" } }, { "FBG1T", new[] { "FBG1ST" } }, { "MPWA", new[] { "MPWSA" } },
     };
 
     static readonly CRC8 crc = new CRC8();

@@ -496,6 +496,9 @@ namespace SytaZo.Tests
 
 			ListView list = Find<ListView>("userEpromListView");
 			Assert.Equal(26, list.Items.Count);
+			// Edit..., Refresh and the time sit at the page's bottom, under the list.
+			foreach (Control control in new Control[] { Find<Button>("editButton"), Find<Button>("userEpromRefreshButton"), Find<Label>("userEpromUpdatedLabel") })
+				Assert.True(tabs.SelectedTab.ClientRectangle.Contains(control.Bounds) && control.Top >= list.Bottom, control.Name);
 			Assert.Equal(new[] { "Integer 3", "103" }, Texts(list.Items[2]));
 			Assert.Equal(new[] { "String 2", "name2" }, Texts(list.Items[10]));
 			Assert.Equal(new[] { "Float 1", "1.5" }, Texts(list.Items[18]));
@@ -518,6 +521,11 @@ namespace SytaZo.Tests
 				Click("editButton");
 			Assert.Equal("abcdefgh", laser.Get("WCL:2"));
 			Assert.Equal("abcdefgh", list.Items[10].SubItems[1].Text);
+
+			laser.Set("WLL:1", "7");
+			Click("userEpromRefreshButton");
+			Assert.Equal("7", list.Items[0].SubItems[1].Text);
+			Assert.StartsWith("Updated at ", Find<Label>("userEpromUpdatedLabel").Text);
 
 			int count = tabs.TabPages.Count;
 			Click("epromToolButton");

@@ -379,6 +379,7 @@ namespace SytaZo.Tests.Monaco
 			laser.Set("MPWAMIN", "10");
 			laser.Set("MPWAMAX", "20");
 			laser.Set("MPWA", "15");
+			laser.Set("MPWSA", "15");
 			laser.Set("PWMM", "0");
 			Open();
 			Assert.False(Find<Button>("gratingRotationToolButton").Visible);
@@ -395,6 +396,8 @@ namespace SytaZo.Tests.Monaco
 			Assert.Equal("16", laser.Get("MPWA"));
 			Assert.Equal("0.01", laser.Get("MPWADELTA"));
 			BaseGuiFormTests.Pump(() => actual.Text == "16.000");
+			// The same round reports the set angle, which stays at the move's 16.
+			Assert.Equal(16, angle.Value);
 		}
 
 		[Fact]
