@@ -173,9 +173,12 @@ namespace BaseGui
             }
         }
 
-        private static string Reason(string reply)
+        /// <summary>
+        /// The laser's reply as a step's reason; none, or only the 0 byte a closed link reads, is no reply.
+        /// </summary>
+        internal static string Reason(string reply)
         {
-            if (string.IsNullOrEmpty(reply))
+            if (string.IsNullOrEmpty(reply) || reply == "\0")
             {
                 return noReply;
             }

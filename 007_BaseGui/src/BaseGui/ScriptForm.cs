@@ -253,7 +253,7 @@ namespace BaseGui
                 string reply;
                 if (!iSerial.Transaction(step.command, out reply) || reply != "")
                 {
-                    return reply != "" ? reply : "No reply from the laser";
+                    return OptimizeServoScriptNode.Reason(reply);
                 }
                 OnScriptStatus("Sent " + step.command, index, "");
                 return "Done";
