@@ -152,8 +152,9 @@ namespace CommsLibrary
       try
       {
         // The timeout is in milliseconds (MutexTimeout, default 5000). An abandoned mutex closes
-        // the port and returns false.
-        gotMutex = mutex.WaitOne(_mutexTimeout);
+        // the port and returns false. A wait that times out after the holder set MutexTimeout to
+        // Infinite (as the bootloader does for an upload) waits on, as a wait begun then would.
+        gotMutex = mutex.WaitOne(_mutexTimeout) || (_mutexTimeout == Timeout.Infinite && mutex.WaitOne());
       }
       catch (AbandonedMutexException)
       {

@@ -688,6 +688,10 @@ namespace HyperNxGui
 
         private void externalModulationCheckBox_CheckedChanged(object sender, EventArgs e)
         {
+            // EM: the round shown sets the box from its own ?EM reply, which may have been read
+            // before the user's change; sending that back would undo the change.
+            if (onNewDataRunning)
+                return;
             string txValue;
             string txCommand;
             if (externalModulationCheckBox.Checked)
@@ -736,6 +740,9 @@ namespace HyperNxGui
         /// </summary>
         private void SetPulseMode()
         {
+            // The round shown ticks the trigger and burst boxes from its own ?PM reply (see EM).
+            if (onNewDataRunning)
+                return;
             int pulseMode = 0;
             if (externalTriggerCheckBox.Checked)
             {

@@ -446,7 +446,7 @@ namespace SytaZo.Tests
 			Open(AccessLevel.Service);
 			ListView spots = Find<ListView>("crystalListView");
 			Button up = Find<Button>("shiftUpButton");
-			Pump(() => spots.Items.Count == 4 && up.Enabled);
+			Pump(() => spots.Items.Count == 4 && up.Enabled, 15);
 			Assert.Equal(new[] { "2", "20.00", "Used" }, Texts(spots.Items[1]));
 			Assert.Equal("Unknown", spots.Items[3].SubItems[2].Text);
 

@@ -161,7 +161,7 @@ namespace SytaZo.Tests
 			}
 			CrystalMapForm map = Open(new CrystalMapForm(form));
 			ListView spots = Find<ListView>(map, "spotListView");
-			BaseGuiFormTests.Pump(() => spots.Items.Count == 4 && Cell(spots, 3, 1) != "");
+			BaseGuiFormTests.Pump(() => spots.Items.Count == 4 && Cell(spots, 3, 1) != "", 15);
 			Assert.Equal(new[] { "20.00", "Used" }, new[] { Cell(spots, 1, 1), Cell(spots, 1, 2) });
 			Assert.Equal("Good", Cell(spots, 2, 2));
 

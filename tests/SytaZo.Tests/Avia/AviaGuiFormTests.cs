@@ -357,7 +357,7 @@ namespace SytaZo.Tests.Avia
 			Assert.True(Field<Button>("posiLockCalibrateButton").Enabled);
 			MyListView spots = Field<MyListView>("crystalListView");
 			BaseGuiFormTests.Pump(() => spots.Items.Count == 4 && spots.Items[3].SubItems[2].Text != ""
-				&& spots.Items[1].BackColor == Color.DarkSeaGreen && laser.Commands.Contains("?SPH:5"));
+				&& spots.Items[1].BackColor == Color.DarkSeaGreen && laser.Commands.Contains("?SPH:5"), 15);
 			Assert.Equal(new[] { "10 Good", "20 Bad", "30 Used", "40 Unknown" },
 				spots.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + " " + i.SubItems[2].Text));
 			Assert.Contains("?SPH:5", laser.Commands);

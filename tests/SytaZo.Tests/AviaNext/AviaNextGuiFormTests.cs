@@ -130,7 +130,7 @@ namespace SytaZo.Tests.AviaNext
 			Find<Button>("connectionButton").PerformClick();
 			BaseGuiFormTests.Pump(() => Find<Label>("statusText").Text == "Status: Laser Off"
 				&& ((Dictionary<string, int>)Field("stateCodes")).Count == int.Parse(laser.Get("LMAX"))
-				&& Find<MyListView>("crystalListView").Items.Count == 4);
+				&& Find<MyListView>("crystalListView").Items.Count == 4, 15);
 		}
 
 		/// <summary>

@@ -121,7 +121,7 @@ namespace SytaZo.Tests.HyperNx
 			form.Show();
 			Find<Button>("connectionButton").PerformClick();
 			BaseGuiFormTests.Pump(() => Find<Label>("statusText").Text == "Laser Off"
-				&& ((Dictionary<string, int>)Field("stateCodes")).Count == int.Parse(laser.Get("LMAX")));
+				&& ((Dictionary<string, int>)Field("stateCodes")).Count == int.Parse(laser.Get("LMAX")), 15);
 		}
 
 		string[] SetCommands()

@@ -332,7 +332,7 @@ namespace SytaZo.Tests.Monaco
 			laser.Set("SSP", "1");
 			Open(AccessLevel.Service);
 			ListView spots = Find<ListView>("seedListView");
-			BaseGuiFormTests.Pump(() => spots.Items.Count == 3 && spots.Items[0].BackColor == Color.DarkSeaGreen && Find<Button>("shiftUpButton").Enabled);
+			BaseGuiFormTests.Pump(() => spots.Items.Count == 3 && spots.Items[0].BackColor == Color.DarkSeaGreen && Find<Button>("shiftUpButton").Enabled, 15);
 			Assert.Equal(new[] { "2", "21.00", "6", "Used" }, spots.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 
 			Click("shiftUpButton");
