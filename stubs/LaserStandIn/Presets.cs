@@ -122,7 +122,7 @@ namespace LaserStandIn
       new Preset("Monaco",     "Verve 1035-40",  /* Verve */     "C1812345", "PS:1.510.3,HD:1.510.3,FP:3.12",
                  "HD:AE.3",       "MONACO>",      "LMWAVE=1035|STR2TEN=0"),
       new Preset("HyperNx",    "HyperNx G4455",  /* G4455 */     "H2012345", "PS:2.05.1,HD:2.05.1,FP:1.22",
-                 "HD:AE.3",       "HYPERNX>"),
+                 "HD:AE.3",       "HYPERNX>",     "MRR=1000000"),
       new Preset("Highlight",  "Cosmos",         /* Cosmos */    "L2112345", "HD:1.4.2,CB:1.0.124,LH:1.0.124,RT:1.0.3,BL:1.1,IM:2.3,OS:4.1",
                  "HD:B.1",        "HIGHLIGHT>",
                  // HighlightGuiForm's rows (the Modbus register names), the control box switch
