@@ -91,7 +91,7 @@ namespace SytaZo.Tests.Avia
 			Registry.SetValue(DataLogger.regKey, "NoConfirmPulsing", 1);
 			Click("pulsingButton");
 			Assert.Equal("1", laser.Get("PC"));
-			Rounds(1);
+			Rounds(2);
 			Assert.Equal(Led.LedState.Green, Field<Led>("pulsingLed").State);
 			Click("pulsingButton");
 			Assert.Equal("0", laser.Get("PC"));

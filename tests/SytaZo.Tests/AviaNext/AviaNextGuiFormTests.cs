@@ -280,6 +280,9 @@ namespace SytaZo.Tests.AviaNext
 				Click("pulsingButton");
 			Assert.Equal("1", laser.Get("PC"));
 			Assert.Equal("Switch Off", Find<Button>("pulsingButton").Text);
+			// Each click takes its branch from the button's text, which a round read before the last change would
+			// set back when shown; so the rounds read before it are shown first.
+			NextRound();
 			Click("pulsingButton");
 			Assert.Equal("0", laser.Get("PC"));
 			Assert.Equal("Off", Find<Label>("pulsingText").Text);
@@ -289,6 +292,7 @@ namespace SytaZo.Tests.AviaNext
 			Assert.Equal(new[] { "DO=0", "HB=0" }, SetCommands());
 			Assert.True(ReadBackBetween("DO=0", "?DO", "HB=0"));
 			Assert.Equal("Switch On", Find<Button>("diodesButton").Text);
+			NextRound();
 
 			// A laser that does not read back the new state leaves the window as it was.
 			laser.Refuse("?DO", "0");
