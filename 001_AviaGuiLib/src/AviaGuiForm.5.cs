@@ -183,9 +183,8 @@ namespace AviaGuiLib
 		private void DitherThread()
 		{
 			UpdateStatus("Starting");
-			// Waits for the centre setpoint until it is read, the link drops or a stop is
-			// requested.
-			while (runThread && dataLogger.iSerial.connected && !dataLogger.iSerial.GetParam("?FHGST", out initialSetPoint))
+			// Waits for the centre setpoint until it is read or a stop is requested.
+			while (runThread && (!dataLogger.iSerial.connected || !dataLogger.iSerial.GetParam("?FHGST", out initialSetPoint)))
 				Thread.Sleep(1000);
 
 			while (runThread)
