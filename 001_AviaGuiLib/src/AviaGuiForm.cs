@@ -603,6 +603,8 @@ namespace AviaGuiLib
                         case (SqlCeWrapper.Products)11:       // Daytona_Laser_A2
                         case (SqlCeWrapper.Products)12:       // Daytona_Laser_V2
                             diode2Installed = true;
+                            diode3Installed = false;
+                            diode4Installed = false;
                             thermaTrackInstalled = true;
                             thgInstalled = true;
                             fhgInstalled = false;
@@ -627,7 +629,11 @@ namespace AviaGuiLib
                             }
                             break;
                         case (SqlCeWrapper.Products)16:       // Avia_Laser_FHG
+                            thermaTrackInstalled = false;
                             diode2Installed = false;
+                            diode3Installed = false;
+                            diode4Installed = false;
+                            laserRod2Installed = false;
                             thgInstalled = true;
                             fhgInstalled = false;
                             updateTabPages = true;
