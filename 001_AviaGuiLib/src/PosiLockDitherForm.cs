@@ -176,9 +176,14 @@ namespace AviaGuiLib
                 // the loop. The same holds for every bound below.
                 while (runThread && !dontRead && j < (int)periodUpDown.Value * 60 / 8)
                 {
-                    // Even when this returns true, the step below still runs once, and the loop
-                    // test ends the phase after it.
+                    // When this returns true, the bias goes back to hgBias and the phase ends
+                    // before the step below.
                     dontRead = WaitForUV();
+                    if (dontRead)
+                    {
+                        dataLogger.iSerial.SendCommand("BSP=" + hgBias.ToString());
+                        break;
+                    }
                     // modify hg coarse tuning bias
                     UpdateStatus("Moving up " + j.ToString() + " secs");
                     // The sine runs from 0 at j = 0 to 1 at j = period/8, so this phase moves the
@@ -226,6 +231,11 @@ namespace AviaGuiLib
                     while (runThread && !dontRead && j < (int)periodUpDown.Value*60/4)
                     {
                         dontRead = WaitForUV();
+                        if (dontRead)
+                        {
+                            dataLogger.iSerial.SendCommand("BSP=" + hgBias.ToString());
+                            break;
+                        }
                         // modify hg coarse tuning bias
                         UpdateStatus("Moving down " + j.ToString() + " secs");
                         // Over a quarter period the cosine goes from 1 to -1. This sweeps the bias
@@ -290,6 +300,11 @@ namespace AviaGuiLib
                     while (runThread && !dontRead && j < (int)periodUpDown.Value * 60 / 4)
                     {
                         dontRead = WaitForUV();
+                        if (dontRead)
+                        {
+                            dataLogger.iSerial.SendCommand("BSP=" + hgBias.ToString());
+                            break;
+                        }
                         // modify hg coarse tuning bias
                         UpdateStatus("Moving Up " + j.ToString() + " secs");
                         // This mirrors the down sweep, going from hgBias - amplitude/2 back up to
