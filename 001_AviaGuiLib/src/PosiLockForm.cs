@@ -619,6 +619,10 @@ namespace AviaGuiLib
                                     threadState = ThreadState.THG;
                                 }
                             }
+                            else
+                            {
+                                threadState = ThreadState.THG;
+                            }
                         }
                         else
                         {
@@ -644,6 +648,10 @@ namespace AviaGuiLib
                                         threadState = ThreadState.PosiLock;
                                     }
                                 }
+                                else
+                                {
+                                    threadState = ThreadState.PosiLock;
+                                }
                             }
                             else if (aviaGuiForm.dataLogger.iSerial.GetParam("?FHGST", out temperatureCenter))
                             {
@@ -657,6 +665,10 @@ namespace AviaGuiLib
                                 {
                                     threadState = ThreadState.PosiLock;
                                 }
+                            }
+                            else
+                            {
+                                threadState = ThreadState.PosiLock;
                             }
                         }
                         else
@@ -870,7 +882,8 @@ namespace AviaGuiLib
             float HThg = 0.1f;
             float ThStep = 0.05f;
             int lastOptimizeEnable;
-            float power, thgTemperature, originalThgTemperature, originalPosiLock, newThgTemperature, originalWindowWidth;
+            float power, thgTemperature, originalThgTemperature, originalPosiLock, newThgTemperature, originalWindowWidth = 0;
+            bool windowWidthRaised = false;
             if (aviaGuiForm.dataLogger.iSerial.GetParam("?UP", out power) && 
                 aviaGuiForm.dataLogger.iSerial.GetParam("?" + thgParam + "T", out thgTemperature) &&
                 aviaGuiForm.dataLogger.iSerial.GetParam("?" + thgParam + "ST", out originalThgTemperature) &&
@@ -906,6 +919,7 @@ namespace AviaGuiLib
                     if (aviaGuiForm.dataLogger.iSerial.GetParam("?" + thgParam + "D", out originalWindowWidth))
                     {
                         aviaGuiForm.dataLogger.SetParam(thgParam + "D", originalWindowWidth + 1000f);
+                        windowWidthRaised = true;
                     }
                 }
                 else
@@ -992,6 +1006,7 @@ namespace AviaGuiLib
                             if (aviaGuiForm.dataLogger.iSerial.GetParam("?" + thgParam + "D", out originalWindowWidth))
                             {
                                 aviaGuiForm.dataLogger.SetParam(thgParam + "D", originalWindowWidth - 1000f);
+                                windowWidthRaised = false;
                             }
                             aviaGuiForm.dataLogger.SetParam("BSP", (float)window, "F2");
                             aviaGuiForm.dataLogger.SetParam(thgParam + "CO", 1);
@@ -1032,10 +1047,14 @@ namespace AviaGuiLib
                         AddSetPoints("Optimized PosiLock");
                     }
                 }
-                // Any failure or Stop in this method puts back the set point, BSP value and CO
-                // setting read at the start.
+                // Any failure or Stop in this method puts back the set point, BSP value, CO
+                // setting and window width read at the start.
                 if (!runThread)
                 {
+                    if (windowWidthRaised)
+                    {
+                        aviaGuiForm.dataLogger.SetParam(thgParam + "D", originalWindowWidth);
+                    }
                     aviaGuiForm.dataLogger.SetParam(thgParam + "T", thgParam + "ST", originalThgTemperature, "F2");
                     aviaGuiForm.dataLogger.SetParam("BSP", originalPosiLock, "F2");
                     aviaGuiForm.dataLogger.SetParam(thgParam + "CO", lastOptimizeEnable);
