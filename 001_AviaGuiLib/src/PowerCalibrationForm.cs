@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Globalization;
 
 using BaseGui;
 using DaytonaGui;
@@ -143,18 +144,21 @@ namespace AviaGuiLib
             dataLogger.forceReadEprom = true;
             // Waits at most ten one-second steps for the logger to clear the flag, then goes on
             // either way.
+            calibrateButton.Enabled = false;
             for(int i = 0; dataLogger.forceReadEprom && i < 10; i++)
             {
               Thread.Sleep(1000); // wait until the new data arrives
+              Application.DoEvents(); // let marshalled data updates run
             }
+            calibrateButton.Enabled = true;
             newSlope = oldSlope;
             // One-point calibration keeps the slope and shifts the offset by the gap between
             // measured and internal power. Example: entered 12.00 W, internal 11.50 W, old offset
             // 0.30 gives a new offset of 0.80.
-            newOffset = newPower - oldPower + oldOffset;
+            newOffset = newPower - oldPower + (undoButton.Enabled ? newOffset : oldOffset);
             newSlopeTextBox.Text = newSlope.ToString("F2");
             newOffsetTextBox.Text = newOffset.ToString("F2");
-            string command = "EELOC:" + offsetEpromLocation.ToString() + "=" + newOffset.ToString("F4");
+            string command = "EELOC:" + offsetEpromLocation.ToString() + "=" + newOffset.ToString("F4", CultureInfo.InvariantCulture);
             dataLogger.iSerial.SendCommand(command);
             // Asks for a fresh EEPROM read so the logged values show the written offset.
             dataLogger.forceReadEprom = true;
@@ -196,8 +200,8 @@ namespace AviaGuiLib
     private void undoButton_Click(object sender, EventArgs e)
     {
       // Restores the offset read when the dialog loaded; oldOffset is not updated after a write,
-      // so repeated calibrations are computed from, and undone to, that same value.
-      string command = "EELOC:" + offsetEpromLocation.ToString() + "=" + oldOffset.ToString("F4");
+      // so repeated calibrations are undone to that same value.
+      string command = "EELOC:" + offsetEpromLocation.ToString() + "=" + oldOffset.ToString("F4", CultureInfo.InvariantCulture);
       dataLogger.iSerial.SendCommand(command);
       undoButton.Enabled = false;
       newOffsetTextBox.Text = "";
@@ -215,6 +219,10 @@ namespace AviaGuiLib
       if(disposing && (components != null))
       {
         components.Dispose();
+      }
+      if(disposing && (dataLogger != null))
+      {
+        dataLogger.newDataEvent -= new DataLogger.NewDataDelegate(OnNewData);
       }
 
       base.Dispose(disposing);
