@@ -217,6 +217,14 @@ namespace AviaGuiLib
 				return;
 			}
 
+			if (!dataLogger.iSerial.GetMutex())
+			{
+				MessageBox.Show(this, "Failed to get access to laser",
+					"Setup Crystal", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				changeSideButton.Enabled = true;
+				return;
+			}
+
 			crystalMatrixLabel.Visible = false;
 
 			if (side == SIDE_A)
@@ -259,6 +267,7 @@ namespace AviaGuiLib
 				dataLogger.iSerial.SendCommand("CDASS=1");			Thread.Sleep(500);
 				dataLogger.iSerial.SendCommand("EELOC:" + EE_Y_OFFSET_F[model] + "=" + offset);			Thread.Sleep(500);
 				dataLogger.iSerial.SendCommand("EELOC:" + EE_Y_OFFSET + "=600");		Thread.Sleep(2000);
+				dataLogger.iSerial.SendCommand("CDASS=0");			Thread.Sleep(500);
 
 				this.statusText("Waiting for acknowledgement...");
 
@@ -280,6 +289,7 @@ namespace AviaGuiLib
 			}
 
 			setupStatus();
+			dataLogger.iSerial.ReleaseMutex();
 		}
 
         /// <summary>
