@@ -436,7 +436,7 @@ namespace AviaNextGui
                 string headerLine = sr.ReadLine();
                 string line;
                 // These three lines match the first three written by ToString.
-                if (!productLine.StartsWith("Product\t") || !systemLine.StartsWith("System\t") || !headerLine.StartsWith("C\t"))
+                if (productLine == null || systemLine == null || headerLine == null || !productLine.StartsWith("Product\t") || !systemLine.StartsWith("System\t") || !headerLine.StartsWith("C\t"))
                 {
                     MessageBox.Show(this, "The header in this file is not valid","Import File", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     playing = false;
@@ -467,6 +467,10 @@ namespace AviaNextGui
             catch (EndOfStreamException)
             {
                 ;
+            }
+            catch (IOException ex)
+            {
+                MessageBox.Show(this, "Could not read the file. System returned this error message:\r\n\r\n" + ex.Message, "Import File", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             if (sr != null)
@@ -506,6 +510,10 @@ namespace AviaNextGui
                     if(version >= 2)
                     {
                         row.spotNumber = br.ReadInt16();
+                    }
+                    else
+                    {
+                        row.spotNumber = -1; // ALL
                     }
                     row.thermaTrack = br.ReadInt32();
                     // Version 1 stores both temperatures. Later versions store one: SHG for
@@ -944,19 +952,27 @@ namespace AviaNextGui
                             // The column header text is used as the parameter name. Example:
                             // "LOOKUP:80:50000:-1:SHG=35.70".
                             send = send + ":" + lookupTableListView.Columns[subItemIndex].Text;
-                            send = send + "=" + item.SubItems[subItemIndex].Text;
-                            dataLogger.iSerial.Transaction(send, out receive);
+                            string value = item.SubItems[subItemIndex].Text;
+                            send = send + "=" + value;
+                            bool sent = dataLogger.iSerial.Transaction(send, out receive);
                             // Checked again after the transaction, so a cancel during the call
                             // neither recolours the cell nor shows a prompt.
                             if (runApplyThread)
                             {
-                                if (receive == "")
+                                if (sent && receive == "")
                                 {
                                     // Copying the first cell's colours makes the sent cell look
-                                    // unedited again.
-                                    item.SubItems[subItemIndex].ForeColor = item.SubItems[0].ForeColor;
-                                    item.SubItems[subItemIndex].BackColor = item.SubItems[0].BackColor;
-                                    redItems--;
+                                    // unedited again. This runs on the UI thread, and only if the
+                                    // cell still holds the value that was sent.
+                                    Invoke(new MethodInvoker(delegate
+                                    {
+                                        if (item.SubItems[subItemIndex].Text == value)
+                                        {
+                                            item.SubItems[subItemIndex].ForeColor = item.SubItems[0].ForeColor;
+                                            item.SubItems[subItemIndex].BackColor = item.SubItems[0].BackColor;
+                                            redItems--;
+                                        }
+                                    }));
                                 }
                                 else if (MessageBox.Show("When setting " + lookupTableListView.Columns[subItemIndex].Text +
                                     " to " + item.SubItems[subItemIndex].Text + ",\r\nthe laser replied with:\r\n\"" + receive + "\"", "Lookup Table",
