@@ -216,9 +216,15 @@ namespace AviaNextGui
                                 case "MDMAX":
                                     mdMax = dataLog.data;
                                     mdPercent = (int)(100.0 * md / mdMax);
-                                    trackBar.Value = mdPercent;
+                                    if ((decimal)trackBar.Minimum <= (decimal)mdPercent && (decimal)trackBar.Maximum >= (decimal)mdPercent)
+                                    {
+                                        trackBar.Value = mdPercent;
+                                    }
                                     mdUpDown.Maximum = (decimal)mdMax;
-                                    percentUpDown.Value = (decimal)mdPercent;
+                                    if (percentUpDown.Minimum <= (decimal)mdPercent && percentUpDown.Maximum >= (decimal)mdPercent)
+                                    {
+                                        percentUpDown.Value = (decimal)mdPercent;
+                                    }
                                     break;
                                 case "DOP":
                                     optimizing = (int)dataLog.data;
