@@ -30,9 +30,16 @@ namespace DraveLia
           int.TryParse(parts[5], out second))
       {
         // Out-of-range fields, such as month 13, make this constructor throw
-        // ArgumentOutOfRangeException instead of returning false.
-        result = new DateTime(year, month, day, hour, minute, second, kind);
-        success = true;
+        // ArgumentOutOfRangeException, which is reported as false.
+        try
+        {
+          result = new DateTime(year, month, day, hour, minute, second, kind);
+          success = true;
+        }
+        catch (ArgumentOutOfRangeException)
+        {
+          success = false;
+        }
       }
 
       return success;
