@@ -161,6 +161,7 @@ namespace CommsLibrary
         // This will always happen when Debugging since stopping debug 
         //  doesn't trigger the OnClosed event, so don't worry about it.
         Close();
+        mutex.ReleaseMutex();
       }
       return gotMutex;
     }
