@@ -279,7 +279,7 @@ namespace CommsLibrary
             {
                 // carrier detect changed
 
-                if (CDHolding && state==State.Answering)
+                if (state==State.Answering && CDHolding)
                 {
                     state = State.Connected;
                     ((SerialPort)this).WriteLine("Welcome to the Lumenfield Datalogger Modem Server");
@@ -290,7 +290,7 @@ namespace CommsLibrary
                         OnConnection(true);
                     }
                 }
-                else if (CDHolding && state == State.Dialing)
+                else if (state == State.Dialing && CDHolding)
                 {
                     state = State.Connected;
                     if (OnConnection != null)
@@ -301,7 +301,10 @@ namespace CommsLibrary
                 else
                 {
                     state = State.Idle;
-                    ReadExisting();
+                    if (IsOpen)
+                    {
+                        ReadExisting();
+                    }
                     if (OnConnection != null)
                     {
                         OnConnection(false);
