@@ -1041,11 +1041,9 @@ namespace CommsLibrary
                                         else
                                             notificationDetail.sent = new DateTime(ms * 10000000, DateTimeKind.Utc);
 
-                                        // Assumes a CRLF follows the timestamp. If the whole text
-                                        // was a parsable timestamp with no newline, Substring goes
-                                        // past the end and throws ArgumentOutOfRangeException. The
-                                        // caller's retry loop catches that.
-                                        notificationDetail.text = notificationDetail.text.Substring(timeMilliseconds.Length + 2);
+                                        // The text keeps what follows the CRLF after the timestamp.
+                                        // If the whole text was the timestamp, nothing is left.
+                                        notificationDetail.text = newLineIndex >= 0 ? notificationDetail.text.Substring(timeMilliseconds.Length + 2) : "";
                                     }
                                 }
                                 int seqIndex = reply.IndexOf("SEQ=");
