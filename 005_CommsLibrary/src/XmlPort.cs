@@ -5,6 +5,7 @@ using System.IO;
 using System.Net.Sockets;
 using System.Net;
 using System.Threading;
+using System.Globalization;
 
 namespace CommsLibrary
 {
@@ -169,7 +170,7 @@ namespace CommsLibrary
                 {
                     // An empty reply counts as a failure rather than a parse error.
                     if (reply != "")
-                        success = float.TryParse(reply, out param);
+                        success = float.TryParse(reply, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out param);
                     else success = false;
                 }
                 catch (OverflowException)
@@ -198,7 +199,7 @@ namespace CommsLibrary
         //sending manual commands when displaying the results of the command in a textbox
         public bool SetParam(string cmd, float param, string format, out string reply)
         {
-            return Transaction(cmd + "=" + param.ToString(format), out reply);
+            return Transaction(cmd + "=" + param.ToString(format, CultureInfo.InvariantCulture), out reply);
         }
 
         //Sends a query to the NORRELIX device and parses result into param1 and param2.
