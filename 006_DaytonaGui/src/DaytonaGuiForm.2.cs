@@ -415,9 +415,8 @@ namespace DaytonaGui
 				quadcellW2UpDown.Increment = new decimal(1, 0, 0, false, 0);
 			}
 
-			// This tab is removed only at exactly Customer level, unlike the other tabs, which use
-			// <= Customer.
-			if (newAccessLevel == AccessLevel.Customer)
+			// This tab is removed at Customer level and below, like the other restricted tabs.
+			if (newAccessLevel <= AccessLevel.Customer)
 			{
 				tabControl.TabPages.Remove(photodiodeTabPage);
 			}
