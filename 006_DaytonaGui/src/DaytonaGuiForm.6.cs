@@ -339,9 +339,9 @@ namespace DaytonaGui
 		internal void internalTriggerUpDown_MouseUp(object sender, MouseEventArgs e)
 		{
 			internalTriggerUpDownMouseDown = false;
-			// On release, TR is always sent with the control value, even on a mini FPGA board. The
-			// divider snapping done in ValueChanged is skipped here.
-			dataLogger.SetParam("TR", internalTriggerUpDown.Value, "F2");
+			// On release, the value is sent through ValueChanged, so the divider snapping and the
+			// choice between TR and R2 are the same as for a typed value.
+			internalTriggerUpDown_ValueChanged(sender, EventArgs.Empty);
 		}
 
 
