@@ -770,6 +770,10 @@ namespace DaytonaGui
                 {
                     MessageBox.Show(ex.Message, "Open Pulse", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                catch (ArgumentOutOfRangeException ex)
+                {
+                    MessageBox.Show(ex.Message, "Open Pulse", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
         /// <summary>
