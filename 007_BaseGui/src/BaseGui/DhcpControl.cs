@@ -12,6 +12,7 @@ namespace BaseGui
     public partial class DhcpControl : UserControl
     {
         bool dhcpEdited;
+        bool autoIpAvailable;
 
         public ISerial iSerial;
 
@@ -25,6 +26,7 @@ namespace BaseGui
         public DhcpControl()
         {
             InitializeComponent();
+            autoIpAvailable = autoIpCheckBox.Visible;
         }
 
         private void dhcpCheckBox_CheckedChanged(object sender, EventArgs e)
@@ -134,9 +136,10 @@ namespace BaseGui
                 macAddressTextBox.Text = param;
             int autoIpEnable;
             // A successful AUTOIP query shows the auto IP controls. Apply only sends IPMIN, IPMAX
-            // and AUTOIP while they are visible.
+            // and AUTOIP when that query succeeded.
             if (iSerial.GetParam("?AUTOIP", out autoIpEnable))
             {
+                autoIpAvailable = true;
                 autoIpCheckBox.Checked = autoIpEnable == 1;
                 autoIpGroupBox.Visible = true;
                 autoIpCheckBox.Visible = true;
@@ -147,6 +150,7 @@ namespace BaseGui
             }
             else
             {
+                autoIpAvailable = false;
                 autoIpGroupBox.Visible = false;
                 autoIpCheckBox.Visible = false;
             }
@@ -323,7 +327,7 @@ namespace BaseGui
                 valid = ValidateDhcp();
                 if (valid)
                 {
-                    if (autoIpCheckBox.Visible)
+                    if (autoIpAvailable)
                     {
                         iSerial.SendCommand("IPMIN=" + ipMinTextBox.Text);
                         iSerial.SendCommand("IPMAX=" + ipMaxTextBox.Text);
