@@ -165,6 +165,7 @@ namespace BaseGui
                                     // A failing interface throws SocketException, which is ignored
                                     // so the remaining interfaces still get their broadcast.
                                     Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                                    socket.EnableBroadcast = true;
                                     uint uintIP = BitConverter.ToUInt32(addressInfo.Address.GetAddressBytes(), 0);
                                     uint uintMask = BitConverter.ToUInt32(maskBytes, 0);
                                     IPAddress broadcast = new IPAddress((long)(uintIP & uintMask | ~uintMask));
@@ -223,9 +224,9 @@ namespace BaseGui
                     //
                     if (localAddressCount != localAddresses.GetUpperBound(0) + 1)
                     {
-                        localAddressCount = localAddresses.GetUpperBound(0) + 1;
                         if (udpListener != null) udpListener.Close();
                         udpListener = new UdpClient(replyPort);
+                        localAddressCount = localAddresses.GetUpperBound(0) + 1;
                     }
 
                     // FormClosing closes udpListener to break out of this call. The resulting
@@ -425,12 +426,15 @@ namespace BaseGui
                     // Only add to search list after we've found the product name as this signifies it's a supported system
                     //
                     bool alreadyThere = false;
-                    foreach (IPAddress address in searchList)
+                    lock (searchList)
                     {
-                        if (address.Equals(ipItem.address))
+                        foreach (IPAddress address in searchList)
                         {
-                            alreadyThere = true;
-                            break;
+                            if (address.Equals(ipItem.address))
+                            {
+                                alreadyThere = true;
+                                break;
+                            }
                         }
                     }
                     // Appended to the next list in the shared round-robin, so a ping thread
