@@ -100,6 +100,10 @@ namespace BaseGui
         {
             // The first character alone picks the parser, so leading whitespace or any other start
             // is rejected.
+            if (string.IsNullOrEmpty(response.json))
+            {
+                return false;
+            }
             if (response.json[0] == '[')
             {
                 return ParseArray(response);
