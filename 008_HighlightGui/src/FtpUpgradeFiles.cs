@@ -177,6 +177,7 @@ namespace HighlightGui
 			}
 			catch (Exception e)
 			{
+				bSuccess = false;
 				Console.WriteLine(e.ToString());
 			}
 
@@ -190,10 +191,12 @@ namespace HighlightGui
 			request.Credentials = new NetworkCredential(_userName, _password);
 			FtpWebResponse response = (FtpWebResponse)request.GetResponse();
 			Stream responseStream = response.GetResponseStream();
-			StreamReader reader = new StreamReader(responseStream);
-			StreamWriter writer= new StreamWriter(filename);
-			writer.Write(reader.ReadToEnd());
-			reader.Close();
+			FileStream writer = new FileStream(filename, FileMode.Create);
+			byte[] buffer = new byte[2048];
+			int readCount;
+			while ((readCount = responseStream.Read(buffer, 0, buffer.Length)) > 0)
+				writer.Write(buffer, 0, readCount);
+			responseStream.Close();
 			writer.Close();
 			response.Close();
 
