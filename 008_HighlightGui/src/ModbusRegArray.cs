@@ -456,7 +456,7 @@ namespace HighlightGui
             registers.Add(new MODBUSRegister("caseTemperature", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0009, "%.1f", "", 0, 6553.5, 0, 65534, "°C", "Value of 1 rep 0.1°C", true, false));            // read-only
             // This one steps in 0.001 Bar, so raw 1013 displays as 1.013 Bar, and the display
             // maximum is 65.535.
-            registers.Add(new MODBUSRegister("ambientPressure", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x000A, "%.001f", "", 0, 65.535, 0, 65534, "Bar", "Value of 1 rep 0.001 Bar", true, false));     // read-only
+            registers.Add(new MODBUSRegister("ambientPressure", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x000A, "%.3f", "", 0, 65.535, 0, 65534, "Bar", "Value of 1 rep 0.001 Bar", true, false));     // read-only
             registers.Add(new MODBUSRegister("coolantInPressure", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x000C, "%.1f", "", 0, 6553.5, 0, 65534, "Bar", "Value of 1 rep 0.1 Bar", true, false));       // read-only
             registers.Add(new MODBUSRegister("coolantOutPressure", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x000D, "%.1f", "", 0, 6553.5, 0, 65534, "Bar", "Value of 1 rep 0.1 Bar", true, false));       // read-only
             registers.Add(new MODBUSRegister("coolantTemperature", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x000E, "%.1f", "", 0, 6553.5, 0, 65534, "°C", "Value of 1 rep 0.1°C", true, false));       // read-only
