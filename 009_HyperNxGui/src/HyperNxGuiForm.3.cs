@@ -715,7 +715,9 @@ namespace HyperNxGui
                         "The laser replied with:\r\n\r\n" + txValue,
                         "External Modulation", 
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    pulseModeComboBox.SelectedIndex = pulseMode;
+                    onNewDataRunning = true;
+                    externalModulationCheckBox.Checked = externalModulation;
+                    onNewDataRunning = false;
                 }
             }
             else
@@ -725,7 +727,9 @@ namespace HyperNxGui
                     "Could not change external modulation",
                     "External Modulation",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                pulseModeComboBox.SelectedIndex = pulseMode;
+                onNewDataRunning = true;
+                externalModulationCheckBox.Checked = externalModulation;
+                onNewDataRunning = false;
             }
         }
 
