@@ -65,6 +65,7 @@ namespace HyperNxGui
                                 {
                                     break;
                                 }
+                                continue;
                             }
                         }
                         // Operator precedence groups this as ((fresh or EXT) and not assumed) or
