@@ -285,11 +285,15 @@ namespace DraveLia
 
                 progressBar.Value = 0;
 
+                cancelled = false;
                 Thread t = new Thread(new ThreadStart(DownloadThread));
                 // Set before Start so that a Cancel click before the worker begins only marks
                 // cancelled instead of closing the dialog.
                 threadRunning = true;
                 t.Name = "FtpThread";
+                // The window handle exists before the worker starts, so its Close is always
+                // marshalled to this thread.
+                IntPtr handle = this.Handle;
                 t.Start();
 
                 if (hide)
@@ -416,6 +420,7 @@ namespace DraveLia
             }
 
             Stream readStream = null;
+            WebResponse webResponse = null;
             FileStream outStream = null;
             BinaryWriter writer = null;
             try
@@ -431,6 +436,7 @@ namespace DraveLia
 
                     FtpWebResponse response;
                     response = (FtpWebResponse)request.GetResponse();
+                    webResponse = response;
 
                     if (response.StatusDescription.Length > 4)
                     {
@@ -444,6 +450,7 @@ namespace DraveLia
                         request.Method = "RETR";
                         request.KeepAlive = false;
                         response = (FtpWebResponse)request.GetResponse();
+                        webResponse = response;
                         readStream = response.GetResponseStream();
                     }
                     else
@@ -459,6 +466,7 @@ namespace DraveLia
                     // The Content-Length header is parsed below. If it is missing, int.Parse
                     // throws and the catch reports the download as failed.
                     HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                    webResponse = response;
                     //File Size
                     fileSize = int.Parse(response.Headers["Content-Length"]);
 
@@ -521,6 +529,16 @@ namespace DraveLia
                 {
                     outStream.Close();
                     outStream.Dispose();
+                }
+            }
+            if (webResponse != null)
+            {
+                try
+                {
+                    webResponse.Close();
+                }
+                catch (Exception)
+                {
                 }
             }
             if (cancelled)
@@ -592,10 +610,11 @@ namespace DraveLia
                 Stream uploadStream = null;
                 FileStream inputStream = null;
                 BinaryWriter writer = null;
+                HttpWebRequest httpRequest = null;
                 try
                 {
                     FileInfo info = new FileInfo(localFolder + @"\" + uploadFilename);
-                    fileSize = (int)info.Length;
+                    fileSize = (int)Math.Min(info.Length, int.MaxValue);
 
                     if (mode == Mode.FTP)
                     {
@@ -612,9 +631,9 @@ namespace DraveLia
                     {
                         HttpWebRequest request = (HttpWebRequest)WebRequest.Create(CreateUrl());
                         request.Method = "PUT";
-                        HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                        httpRequest = request;
 
-                        uploadStream = response.GetResponseStream();
+                        uploadStream = request.GetRequestStream();
                     }
 
                     if (fileSize > 0)
@@ -630,7 +649,7 @@ namespace DraveLia
                         {
                             buffer = reader.ReadBytes(1024);
                             writer.Write(buffer);
-                            bytesRead += buffer.GetUpperBound(0) + 1;
+                            bytesRead = (int)Math.Min((long)bytesRead + buffer.Length, int.MaxValue);
                             TimeSpan ts = DateTime.Now - lastUpdate;
                             if (ts.TotalSeconds >= 1)
                             {
@@ -643,6 +662,11 @@ namespace DraveLia
                         writer.Close();
                         inputStream.Close();
                         inputStream.Dispose();
+                    }
+                    if (httpRequest != null)
+                    {
+                        uploadStream.Close();
+                        httpRequest.GetResponse().Close();
                     }
                     // Also reached for an empty local file, which counts as success without any
                     // data written. It is also reached after a cancel, but cancelled then makes
