@@ -337,8 +337,12 @@ namespace DraveLia
             Rectangle r = new Rectangle(0, 0, width, height);
             PaintEventArgs e = new PaintEventArgs(g, r);
 
-            // The handler never reads sender, so null is passed.
+            // A null sender makes the handler lay out for the bitmap's rectangle. The on-screen
+            // layout is put back afterwards so mouse handling still matches the control.
+            Rectangle oldGraphRect = graphRect, oldInsideAxes = insideAxes;
             GraphControl_Paint(null, e);
+            graphRect = oldGraphRect;
+            insideAxes = oldInsideAxes;
 
             return bitmap;
         } // method ToBitmap
@@ -664,7 +668,7 @@ namespace DraveLia
             tick = yMin;
             stringFormat.Alignment = StringAlignment.Far;
             if (yMax - yMin <= 0.2 && yMin < 100.0) labelFormat = "f2";
-            else if (yMax - yMin <= 1.0) labelFormat = "f1";
+            else if (yMax - yMin <= 1.0 || ySpacing < 1.0) labelFormat = "f1";
             else labelFormat = "f0";
             while (tick < yMax)
             {
@@ -685,7 +689,9 @@ namespace DraveLia
                 if (secondaryY)
                 {
                     graphics.DrawLine(pen, insideAxes.Right, point, (int)(insideAxes.Right + tickSize * ph), point);
-                    graphics.DrawString(tickLabel, axisFont, brush, (int)(insideAxes.Left - tickSize * 1.5 * ph), (int)(point - ph / 2.0), stringFormat);
+                    stringFormat.Alignment = StringAlignment.Near;
+                    graphics.DrawString(tickLabel, axisFont, brush, (int)(insideAxes.Right + tickSize * 1.5 * ph), (int)(point - ph / 2.0), stringFormat);
+                    stringFormat.Alignment = StringAlignment.Far;
 
 
                 }
@@ -714,7 +720,9 @@ namespace DraveLia
                 if (secondaryY)
                 {
                     graphics.DrawLine(pen, insideAxes.Right, point, (int)(insideAxes.Right + tickSize * ph), point);
-                    graphics.DrawString(tickLabel, axisFont, brush, (int)(insideAxes.Left - tickSize * 1.5 * ph), (int)(point - ph / 2.0), stringFormat);
+                    stringFormat.Alignment = StringAlignment.Near;
+                    graphics.DrawString(tickLabel, axisFont, brush, (int)(insideAxes.Right + tickSize * 1.5 * ph), (int)(point - ph / 2.0), stringFormat);
+                    stringFormat.Alignment = StringAlignment.Far;
                 }
             }
 
@@ -871,9 +879,9 @@ namespace DraveLia
         // redraw the axes and points each time the control is redrawn
         private void GraphControl_Paint(object sender, PaintEventArgs e)
         {
-            // Layout always follows the control's client area. This holds even when ToBitmap
-            // paints through this handler; the rectangle in its PaintEventArgs is not read here.
-            graphRect = ClientRectangle;
+            // Layout follows the control's client area, except when ToBitmap paints through this
+            // handler with a null sender; then the rectangle in its PaintEventArgs is used.
+            graphRect = (sender == null) ? e.ClipRectangle : ClientRectangle;
 
             if (blackBackground)
             {
@@ -1090,6 +1098,12 @@ namespace DraveLia
                 {
                     Bottom = startZoom.Y;
                     Top = endZoom.Y;
+                }
+
+                if (Left == Right || Top == Bottom)
+                {
+                    Invalidate();
+                    return;
                 }
 
                 double newXMin;
