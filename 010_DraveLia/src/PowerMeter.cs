@@ -190,7 +190,7 @@ namespace DraveLia
                     if (this.GetParam(powerQuery, out response))
                     {
                         string[] result = response.Split(new char[] { ',' });
-                        // Three fields hold power only. Five fields also carry X and Y, which are
+                        // Three fields hold power only. Four or more fields also carry X and Y, which are
                         // cached with a timestamp so a ReadPosition within 5 seconds can skip a
                         // second query.
                         if (result.GetUpperBound(0) == 2)
@@ -199,7 +199,7 @@ namespace DraveLia
                             // leaves the cached position and its time unchanged.
                             successful = MyFloat.TryParse(result[0], out power);
                         }
-                        else if (result.GetUpperBound(0) == 4)
+                        else if (result.GetUpperBound(0) >= 3)
                         {
                             successful = MyFloat.TryParse(result[0], out power);
                             if (MyFloat.TryParse(result[1], out positionX) &&
