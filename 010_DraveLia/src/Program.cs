@@ -131,6 +131,16 @@ namespace DraveLia
                 MessageBox.Show(parent, "Could not open file", "Bootloader", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 flag = false;
             }
+            catch (IndexOutOfRangeException)
+            {
+                MessageBox.Show(parent, "There is a problem on line " + (totalSrecords + 1).ToString() + " of the file: \r\n" + filename, "Bootloader", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                flag = false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                MessageBox.Show(parent, "There is a problem on line " + (totalSrecords + 1).ToString() + " of the file: \r\n" + filename, "Bootloader", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                flag = false;
+            }
 
             return flag;
         }  // end CountSrecords
@@ -484,7 +494,7 @@ namespace DraveLia
                     catch (TimeoutException) { }
                     elapsed = DateTime.Now - time;
                 } while (!results.Contains("SV") && elapsed.TotalSeconds < softwareStartTimeout);
-                if (results != "")
+                if (results.Contains("SV"))
                 {
                     statusEvent("Success!");
                 }
@@ -583,6 +593,7 @@ namespace DraveLia
                         }
                     }
                 }
+                rc &= gotDot;
             }
 
             return rc;
