@@ -105,8 +105,8 @@ namespace DraveLia
                 // to the serial port so that the history stays in chronological
                 // order.
                 previousCommandsRaw.AddLast(nextCommandRaw);
-                // The command goes into history even when the mutex cannot be taken; no reply is
-                // added then, so DrawDisplay shows only the pairs that have both.
+                // The command goes into history even when the mutex cannot be taken; an empty reply
+                // is added then, so each command stays paired with its own reply.
                 previousCommandsFiltered.AddLast(nextCommandFiltered);
                 
                 // Try to get the semaphore.
@@ -206,6 +206,11 @@ namespace DraveLia
                     // The mutex is released only after the timeouts are restored, so other users
                     // of the port see the original values.
                     iSerial.ReleaseMutex();
+                }
+                else
+                {
+                    // The port could not be taken; an empty reply keeps commands and replies paired.
+                    replies.AddLast("\r");
                 }
                 // A command is cleared whether or not it was sent, and any history browsing ends.
                 nextCommandRaw     = "";
