@@ -725,7 +725,7 @@ namespace DraveLia
             {
                 Series newSeries = new Series(color, lineWidth);
                 newSeries.color = color;
-                newSeries.pen = new Pen(color);
+                newSeries.pen.Color = color;
                 newSeries.description = description;
                 newSeries.lineStyle = lineStyle;
                 // The caller's lists are stored by reference, not copied. Later changes to them
@@ -823,8 +823,12 @@ namespace DraveLia
             Graphics g = Graphics.FromImage(bitmap);
             Rectangle r = new Rectangle(0, 0, width, height);
             PaintEventArgs p = new PaintEventArgs(g, r);
-            // The handler does not read sender, so passing null is fine.
+            // A null sender makes the handler lay out for the bitmap's rectangle. The on-screen
+            // layout is put back afterwards so mouse handling still matches the control.
+            Rectangle oldGraphRect = graphRect, oldInsideAxes = insideAxes;
             TimeGraphControl_Paint(null, p);
+            graphRect = oldGraphRect;
+            insideAxes = oldInsideAxes;
             return bitmap;
         }
 
@@ -1065,8 +1069,12 @@ namespace DraveLia
                 return;
             }
             // The data reaches the sheet through the clipboard, so whatever the clipboard held
-            // before is replaced.
-            CopyDataToClipboard();
+            // before is replaced. Only the title, blank and header lines plus nRows data rows are
+            // copied.
+            string[] lines = ToString().Split(new char[] { '\n' });
+            int keep = Math.Min(lines.Length, title.Split(new char[] { '\n' }).GetUpperBound(0) + 3 + nRows);
+            Clipboard.Clear();
+            Clipboard.SetText(String.Join("\n", lines, 0, keep));
 
             worksheet.Paste(worksheet.Cells[1, 1], false);
             worksheet.Columns.AutoFit();
@@ -1105,8 +1113,8 @@ namespace DraveLia
                     }
                     // ToString gives each series three columns: x, y and a blank separator. Series
                     // i therefore has its x values in column 1+3i and its y values in column 2+3i.
-                    series.XValues = worksheet.get_Range(worksheet.Cells[firstRow, 1+3*i], worksheet.Cells[firstRow + seriesList[i].x.Count - 1, 1+3*i]);
-                    series.Values = worksheet.get_Range(worksheet.Cells[firstRow, 2+3*i], worksheet.Cells[firstRow + seriesList[i].y.Count - 1, 2+3*i]);
+                    series.XValues = worksheet.get_Range(worksheet.Cells[firstRow, 1+3*i], worksheet.Cells[firstRow + Math.Min(seriesList[i].x.Count, nRows) - 1, 1+3*i]);
+                    series.Values = worksheet.get_Range(worksheet.Cells[firstRow, 2+3*i], worksheet.Cells[firstRow + Math.Min(seriesList[i].y.Count, nRows) - 1, 2+3*i]);
                     series.Name = seriesList[i].description;
                     series.MarkerStyle = Excel.XlMarkerStyle.xlMarkerStyleNone;
                     if (seriesList[i].axis == Axis.Primary)
@@ -1897,9 +1905,9 @@ namespace DraveLia
         {
             lock (mutex)
             {
-                // Layout is always taken from the control's ClientRectangle. This holds when
-                // ToBitmap calls this handler too.
-                graphRect = ClientRectangle;
+                // Layout is taken from the control's ClientRectangle. When ToBitmap calls this
+                // handler, with no sender, the requested bitmap area is used instead.
+                graphRect = (sender == null) ? e.ClipRectangle : ClientRectangle;
                 if (blackBackground)
                 {
                     e.Graphics.FillRectangle(blackBrush, graphRect);
