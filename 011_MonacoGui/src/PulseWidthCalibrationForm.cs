@@ -204,11 +204,11 @@ namespace MonacoGui
                 xlWorkSheet.Paste(xlWorkSheet.Cells[1, 1], false);
                 for (int row = 5; row < 25; ++row)
                 {
-                    if ((double)((Range)xlWorkSheet.Cells[row, 2]).Value2 == 0)
+                    if (object.Equals(((Range)xlWorkSheet.Cells[row, 2]).Value2, 0.0))
                         ((Range)xlWorkSheet.Cells[row, 2]).Value2 = "";
-                    if ((double)((Range)xlWorkSheet.Cells[row, 3]).Value2 == 0)
+                    if (object.Equals(((Range)xlWorkSheet.Cells[row, 3]).Value2, 0.0))
                         ((Range)xlWorkSheet.Cells[row, 3]).Value2 = "";
-                    if ((double)((Range)xlWorkSheet.Cells[row, 4]).Value2 == 0)
+                    if (object.Equals(((Range)xlWorkSheet.Cells[row, 4]).Value2, 0.0))
                         ((Range)xlWorkSheet.Cells[row, 4]).Value2 = "";
                 }
                 xlWorkSheet.Columns.AutoFit();
@@ -349,6 +349,14 @@ namespace MonacoGui
             {
                 sw = new StreamWriter(fileName);
             }
+            catch (UnauthorizedAccessException ex)
+            {
+                MessageBox.Show(this, "Could not write to file. System returned this error message:"
+                    + "\r\n\r\n" + ex.Message,
+                    "Save data to file",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             catch (IOException ex)
             {
                 MessageBox.Show(this, "Could not write to file. System returned this error message:"
@@ -466,6 +474,8 @@ namespace MonacoGui
             if (excelApp != null)
             {
                 excelApp.Visible = false;
+                try
+                {
                 Worksheet worksheet = (Worksheet)excelApp.Workbooks.Open(
                     filename,
                     System.Type.Missing,
@@ -493,7 +503,7 @@ namespace MonacoGui
                     if (((string)((Range)worksheet.Cells[firstRow, 1]).Text == "Row"
                         && (string)((Range)worksheet.Cells[firstRow, 2]).Text == "Motor"))
                     {
-                        for (int row = 0; row < rows; ++row)
+                        for (int row = 0; row < rows && row < listView.Items.Count; ++row)
                         {
                             for (int column = 1; column < columns; ++column)
                             {
@@ -507,7 +517,7 @@ namespace MonacoGui
                                 // Empty sheet cells are skipped. The cell's displayed text, not
                                 // its raw value, is copied, so the table shows what Excel shows.
                                 if (((Range)worksheet.Cells[firstRow + 1 + row,
-                                1 + column]).Value2 != null)
+                                1 + column]).Value2 is double)
                                 {
                                     double imported = (double)((Range)worksheet.Cells[firstRow + 1 + row,
                                     1 + column]).Value2;
@@ -551,7 +561,18 @@ namespace MonacoGui
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
                 }
-                excelApp.Quit();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, "Could not open file. System returned this error message:"
+                        + "\r\n\r\n" + ex.Message,
+                        "Import Look-up Table",
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                finally
+                {
+                    excelApp.Quit();
+                }
             }
             spinnerControl.Visible = false;
         }
@@ -699,9 +720,12 @@ namespace MonacoGui
                             // row's normal colours back and is no longer counted.
                             if (reply == "")
                             {
-                                item.SubItems[column].ForeColor = item.SubItems[0].ForeColor;
-                                item.SubItems[column].BackColor = item.SubItems[0].BackColor;
-                                --redItems;
+                                Invoke((MethodInvoker)delegate
+                                {
+                                    item.SubItems[column].ForeColor = item.SubItems[0].ForeColor;
+                                    item.SubItems[column].BackColor = item.SubItems[0].BackColor;
+                                    --redItems;
+                                });
                             }
                             else
                             {
@@ -751,6 +775,8 @@ namespace MonacoGui
 
         private void listView_SubItemClicked(object sender, SubItemEventArgs e)
         {
+            if (applyThreadRunning)
+                return;
             switch (e.SubItem)
             {
                 // Only the Motor, Pulse Width and PD4V cells are editable. Column 0 holds the row
