@@ -1196,6 +1196,10 @@ namespace DaytonaGui
                 {
                     MessageBox.Show(ex.Message, "Open Pulse", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                catch (ArgumentOutOfRangeException ex)
+                {
+                    MessageBox.Show(ex.Message, "Open Pulse", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
