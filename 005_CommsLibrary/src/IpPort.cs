@@ -494,7 +494,7 @@ namespace CommsLibrary
 
       // Binary mode sends the float's bytes as hex after 'x', in BitConverter order. Zero bytes
       // are skipped only until the first nonzero byte. On little-endian, 1.0f is 00 00 80 3F and
-      // is sent as "x803F". Other modes use param.ToString(format) in the current culture.
+      // is sent as "x803F". Other modes use param.ToString(format) with a dot decimal.
       if (UseChecksums >= CheckSum.Binary)
       {
         byte[] result = BitConverter.GetBytes(param);
@@ -509,7 +509,7 @@ namespace CommsLibrary
       }
       else
       {
-        response.Append(param.ToString(format));
+        response.Append(param.ToString(format, CultureInfo.InvariantCulture));
       }
 
       // Success also requires the device to answer with an empty reply.
@@ -531,12 +531,12 @@ namespace CommsLibrary
           if (response != "")
           {
             string[] words = response.Split(',');
-            // Needs at least two comma-separated fields, and extra fields are ignored. float.Parse
-            // uses the current culture.
+            // Needs at least two comma-separated fields, and extra fields are ignored. Both are read
+            // with a dot decimal whatever the current culture.
             if (words.GetUpperBound(0) >= 1)
             {
-              param1 = float.Parse(words[0]);
-              param2 = float.Parse(words[1]);
+              param1 = float.Parse(words[0], CultureInfo.InvariantCulture);
+              param2 = float.Parse(words[1], CultureInfo.InvariantCulture);
             }
             else
             {

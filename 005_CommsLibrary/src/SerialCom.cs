@@ -440,7 +440,7 @@ namespace CommsLibrary
             }
             else
             {
-                sb.Append(param.ToString(format));
+                sb.Append(param.ToString(format, CultureInfo.InvariantCulture));
             }
             // A set counts as successful only when the reply is empty once the echo is removed.
             return Transaction(sb.ToString(), out reply) && reply == "";
@@ -469,8 +469,8 @@ namespace CommsLibrary
                         // the second are ignored.
                         if (parameters.GetUpperBound(0) >= 1)
                         {
-                            param1 = float.Parse(parameters[0]);
-                            param2 = float.Parse(parameters[1]);
+                            param1 = float.Parse(parameters[0], CultureInfo.InvariantCulture);
+                            param2 = float.Parse(parameters[1], CultureInfo.InvariantCulture);
                         }
                         else
                             retValue = false;
