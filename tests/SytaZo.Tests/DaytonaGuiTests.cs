@@ -318,6 +318,19 @@ namespace SytaZo.Tests
 		}
 
 		[Fact]
+		public void OnAMiniBoardTheInternalTriggerGoesOutAsItsDividerOnMouseUp()
+		{
+			laser.Set("MINI", "1");
+			laser.Set("R2", "250");
+			Open(AccessLevel.Service);
+			Pump(() => Find<NumericUpDown>("internalTriggerUpDown").Value == 1000m);
+			laser.ClearCommands();
+			Spin("internalTriggerUpDown", 500m);
+			Assert.Equal("500", laser.Get("R2"));
+			Assert.DoesNotContain(laser.Commands, c => c.StartsWith("TR="));
+		}
+
+		[Fact]
 		public void ShutterFollowsTheLaser()
 		{
 			laser.Set("S", "1");

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CommsLibrary;
 using DraveLia;
@@ -41,6 +42,20 @@ namespace SytaZo.Tests
 					terminal.Type(";");
 					Assert.Contains("ACCESS secret", laser.Commands);
 					Assert.DoesNotContain("secret", terminal.Text);
+
+					// A command sent while another thread holds the link gets an empty reply, so the
+					// next command is still shown beside its own reply.
+					ipPort.MutexTimeout = 200;
+					ManualResetEvent taken = new ManualResetEvent(false), release = new ManualResetEvent(false);
+					Thread holder = new Thread(() => { ipPort.GetMutex(); taken.Set(); release.WaitOne(); ipPort.ReleaseMutex(); });
+					holder.Start();
+					taken.WaitOne();
+					terminal.Type("?sv\r");
+					release.Set();
+					holder.Join();
+					terminal.Type("?hsn\r");
+					Assert.DoesNotContain("?sv " + laser.Get("HSN"), terminal.Text);
+					Assert.Equal(2, terminal.Text.Split('\n').Count(line => line.StartsWith("DAYTONA> ?hsn " + laser.Get("HSN"))));
 				}
 			}
 			finally

@@ -126,12 +126,18 @@ namespace SytaZo.Tests.Avia
 				oldOffset = Dialogs.Control<TextBox>(f, "oldOffsetTextBox").Text;
 				Dialogs.Control<TextBox>(f, "newPowerTextBox").Text = "12";
 				AviaWindow.Click(Dialogs.Control<Button>(f, "calibrateButton"));
+				// The laser's power now reads 12 with the new offset; a second measurement of 12.5
+				// moves the offset on from 0.8, not from the one read when the dialog opened.
+				laser.Set("UP", "12");
+				BaseGuiFormTests.Pump(() => Dialogs.Control<TextBox>(f, "internalPowerTextBox").Text == "12.00", 10);
+				Dialogs.Control<TextBox>(f, "newPowerTextBox").Text = "12.5";
+				AviaWindow.Click(Dialogs.Control<Button>(f, "calibrateButton"));
 				f.Close();
 			}))
 				Click("powerCalibrationButton");
 			Assert.Equal("0.30", oldOffset);
 			Assert.Contains("EELOC:17=0.8000", laser.Commands);
-			Assert.Equal("0.8000", laser.Get("EE:17"));
+			Assert.Equal("1.3000", laser.Get("EE:17"));
 		}
 
 		[Fact]

@@ -290,6 +290,16 @@ namespace SytaZo.Tests.HyperNx
 			NextRound();
 			Assert.True(Find<CheckBox>("externalModulationCheckBox").Checked);
 			Assert.Equal("Power = N/A", Find<Label>("internalPowerText").Text);
+
+			// A refused change puts the box back to the laser's state, with one message.
+			laser.Refuse("EM=");
+			using (DialogCloser closer = new DialogCloser())
+			{
+				Find<CheckBox>("externalModulationCheckBox").Checked = false;
+				Assert.Single(closer.Seen);
+			}
+			Assert.True(Find<CheckBox>("externalModulationCheckBox").Checked);
+			Assert.Equal("1", laser.Get("EM"));
 		}
 
 		[Fact]
