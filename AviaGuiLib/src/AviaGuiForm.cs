@@ -595,13 +595,13 @@ namespace AviaGuiLib
                     shutterInstalled = true;
                     switch (dataLogger.productID)
                     {
-                        // The numeric casts are product IDs; the trailing names only label them.
+                        // IDs with no name in Products are cast from their numbers; the trailing names label them.
                         // Each case has to set every installed flag it depends on, because these
                         // flags persist across connections on the same form.
-                        case (SqlCeWrapper.Products)4:       // Avia_Laser_A
-                        case (SqlCeWrapper.Products)10:       // Avia_Laser_V
-                        case (SqlCeWrapper.Products)11:       // Daytona_Laser_A2
-                        case (SqlCeWrapper.Products)12:       // Daytona_Laser_V2
+                        case SqlCeWrapper.Products.PulsedDiode:       // Avia_Laser_A
+                        case SqlCeWrapper.Products.Avia_V:       // Avia_Laser_V
+                        case SqlCeWrapper.Products.Daytona_A:       // Daytona_Laser_A2
+                        case SqlCeWrapper.Products.Daytona_VIR:       // Daytona_Laser_V2
                             diode2Installed = true;
                             diode3Installed = false;
                             diode4Installed = false;
@@ -628,7 +628,7 @@ namespace AviaGuiLib
                                     tabControl.TabPages.Insert(6, userEpromTabPage);
                             }
                             break;
-                        case (SqlCeWrapper.Products)16:       // Avia_Laser_FHG
+                        case SqlCeWrapper.Products.Avia_FHG:       // Avia_Laser_FHG
                             thermaTrackInstalled = false;
                             diode2Installed = false;
                             diode3Installed = false;
@@ -644,7 +644,7 @@ namespace AviaGuiLib
                                 tabControl.TabPages.Insert(4, crystalTabPage);
                             tabControl.TabPages.Remove(userEpromTabPage);
                             break;
-                        case (SqlCeWrapper.Products)5:       // QB_Laser_E
+                        case SqlCeWrapper.Products.QB_E:       // QB_Laser_E
                             thermaTrackInstalled = true;
                             diode2Installed = true;
                             diode3Installed = true;
@@ -657,7 +657,7 @@ namespace AviaGuiLib
                                 tabControl.TabPages.Insert(4, crystalTabPage);
                             tabControl.TabPages.Remove(userEpromTabPage);
                             break;
-                        case (SqlCeWrapper.Products)6:       // QB_Laser_Q
+                        case SqlCeWrapper.Products.QB:       // QB_Laser_Q
                             thermaTrackInstalled = true;
                             diode2Installed = true;
                             diode3Installed = true;
@@ -669,7 +669,7 @@ namespace AviaGuiLib
                             tabControl.TabPages.Remove(crystalTabPage);
                             tabControl.TabPages.Remove(userEpromTabPage);
                             break;
-                        case (SqlCeWrapper.Products)15:       // QB_Laser_E FHG
+                        case SqlCeWrapper.Products.QB_E_FHG:       // QB_Laser_E FHG
                             thermaTrackInstalled = true;
                             diode2Installed = true;
                             fhgInstalled = true;
@@ -694,7 +694,7 @@ namespace AviaGuiLib
                             tabControl.TabPages.Remove(crystalTabPage);
                             tabControl.TabPages.Remove(userEpromTabPage);
                             break;
-                        case (SqlCeWrapper.Products)3:       // Daytona
+                        case SqlCeWrapper.Products.Daytona:       // Daytona
                             thermaTrackInstalled = true;
                             diode2Installed = true;
                             thgInstalled = false;
