@@ -984,7 +984,7 @@ namespace CommsLibrary
                 // A leading space before "!K" is removed so that the trailer and checksum checks
                 // see the same text the device checksummed.
                 if (reply.StartsWith(" !K"))
-                    /* KIS189 In some cases we have seen ' !K' instead of '!K' at the end of the reply. */
+                    /* In some cases we have seen ' !K' instead of '!K' at the end of the reply. */
                     reply = reply.Substring(1);
                 if (HasEpLineEnding(reply))
                 {
