@@ -193,11 +193,11 @@ namespace AviaNextGui
                                     {
                                         mdUpDown.Value = (decimal)md;
                                     }
-                                    if (percentUpDown.Minimum <= (decimal)mdPercent && percentUpDown.Maximum >= (decimal)mdPercent)
+                                    if (percentUpDown.Minimum <= mdPercent && percentUpDown.Maximum >= mdPercent)
                                     {
-                                        percentUpDown.Value = (decimal)mdPercent;
+                                        percentUpDown.Value = mdPercent;
                                     }
-                                    if ((decimal)trackBar.Minimum <= (decimal)mdPercent && (decimal)trackBar.Maximum >= (decimal)mdPercent)
+                                    if (trackBar.Minimum <= mdPercent && trackBar.Maximum >= mdPercent)
                                     {
                                         trackBar.Value = mdPercent;
                                     }
@@ -216,14 +216,14 @@ namespace AviaNextGui
                                 case "MDMAX":
                                     mdMax = dataLog.data;
                                     mdPercent = (int)(100.0 * md / mdMax);
-                                    if ((decimal)trackBar.Minimum <= (decimal)mdPercent && (decimal)trackBar.Maximum >= (decimal)mdPercent)
+                                    if (trackBar.Minimum <= mdPercent && trackBar.Maximum >= mdPercent)
                                     {
                                         trackBar.Value = mdPercent;
                                     }
                                     mdUpDown.Maximum = (decimal)mdMax;
-                                    if (percentUpDown.Minimum <= (decimal)mdPercent && percentUpDown.Maximum >= (decimal)mdPercent)
+                                    if (percentUpDown.Minimum <= mdPercent && percentUpDown.Maximum >= mdPercent)
                                     {
-                                        percentUpDown.Value = (decimal)mdPercent;
+                                        percentUpDown.Value = mdPercent;
                                     }
                                     break;
                                 case "DOP":

@@ -423,7 +423,7 @@ namespace CommsLibrary
             var sb = new StringBuilder();
             sb.Append(cmd);
             sb.Append('=');
-            if ((int)_useChecksums >= (int)CheckSum.Binary)
+            if (_useChecksums >= CheckSum.Binary)
             {
                 // In Binary mode the float goes out as "x" plus its BitConverter bytes in hex,
                 // lowest byte first, with leading zero bytes left out. The last byte is always
