@@ -37,11 +37,11 @@ namespace SytaZo
             // Written on every start so the updater run on exit knows which executable to
             // relaunch.
             Registry.SetValue(DataLogger.regKey, "ExePath", executingFilePath);
-            // Command line "Ethernet <ip>" pre-selects a network connection; mode 7 and the
+            // Command line "Ethernet <ip>" pre-selects a network connection; Ethernet mode and the
             // address are stored for the data logger to read, and any other arguments are ignored.
             if ((args.Length == 2) && (args[0] == "Ethernet"))
             {
-                Registry.SetValue(DataLogger.regKey, "ConnectionMode", 7);
+                Registry.SetValue(DataLogger.regKey, "ConnectionMode", (int)DataLogger.ConnectionModes.Ethernet);
                 Registry.SetValue(DataLogger.regKey, "LastLaserIP", args[1]);
             }
             // Loop until it's time to exit:
