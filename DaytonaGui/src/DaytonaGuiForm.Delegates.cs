@@ -12,6 +12,6 @@ namespace DaytonaGui {
 		/// </summary>
 		private delegate void DisplaySpotStatusDelegate(int site, double hours, int siteGood);
 		private delegate void SetSpotNumberDelegate(int newSpotNumber);
-		private delegate void ShowStartFailureMessageDeletgate();
+		private delegate void ShowStartFailureMessageDelegate();
 	}
 }

@@ -1073,7 +1073,7 @@ namespace DaytonaGui
                                         if (!startupFaultShown)
                                         {
                                             startupFaultShown = true;
-                                            ShowStartFailureMessageDeletgate del = new ShowStartFailureMessageDeletgate(ShowStartFailureMessage);
+                                            ShowStartFailureMessageDelegate del = new ShowStartFailureMessageDelegate(ShowStartFailureMessage);
                                             // BeginInvoke queues the message rather than showing
                                             // it now. The modal dialog then cannot block the rest
                                             // of this batch or the logger thread waiting in

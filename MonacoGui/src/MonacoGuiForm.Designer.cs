@@ -3683,7 +3683,7 @@ namespace MonacoGui
             this.d3lldbUpDown.TabIndex = 10;
             this.d3lldbUpDown.ValueChanged += new System.EventHandler(this.diode3ServoD3lldbUpDown_ValueChanged);
             this.d3lldbUpDown.MouseDown += new System.Windows.Forms.MouseEventHandler(this.diode3ServoD3lldbUpDown_MouseDown);
-            this.d3lldbUpDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.diode3ServoD3lldbUpDownUpDown_MouseUp);
+            this.d3lldbUpDown.MouseUp += new System.Windows.Forms.MouseEventHandler(this.diode3ServoD3lldbUpDown_MouseUp);
             // 
             // label75
             // 

@@ -166,7 +166,7 @@ namespace MonacoGui
 			diode3ServoD3lldbUpDownMouseDown = true;
 		}
 
-		private void diode3ServoD3lldbUpDownUpDown_MouseUp(object sender, MouseEventArgs e)
+		private void diode3ServoD3lldbUpDown_MouseUp(object sender, MouseEventArgs e)
 		{
 			diode3ServoD3lldbUpDownMouseDown = false;
 			diode3ServoD3lldbUpDown_ValueChanged(sender, e);
