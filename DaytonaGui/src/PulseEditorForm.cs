@@ -766,11 +766,7 @@ namespace DaytonaGui
                 {
                     MessageBox.Show(ex.Message, "Open Pulse", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                catch (FormatException ex)
-                {
-                    MessageBox.Show(ex.Message, "Open Pulse", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-                catch (ArgumentOutOfRangeException ex)
+                catch (Exception ex) when (ex is FormatException || ex is ArgumentOutOfRangeException)
                 {
                     MessageBox.Show(ex.Message, "Open Pulse", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }

@@ -131,12 +131,7 @@ namespace DraveLia
                 MessageBox.Show(parent, "Could not open file", "Bootloader", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 flag = false;
             }
-            catch (IndexOutOfRangeException)
-            {
-                MessageBox.Show(parent, "There is a problem on line " + (totalSrecords + 1).ToString() + " of the file: \r\n" + filename, "Bootloader", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                flag = false;
-            }
-            catch (ArgumentOutOfRangeException)
+            catch (Exception ex) when (ex is IndexOutOfRangeException || ex is ArgumentOutOfRangeException)
             {
                 MessageBox.Show(parent, "There is a problem on line " + (totalSrecords + 1).ToString() + " of the file: \r\n" + filename, "Bootloader", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 flag = false;

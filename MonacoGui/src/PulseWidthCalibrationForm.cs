@@ -343,21 +343,13 @@ namespace MonacoGui
         void SaveDataToTextFile(string fileName)
         {
             // Open, write and close are tried separately so that a failed write still closes the
-            // file. Only IOException is reported.
+            // file. Only IOException (and, on opening, UnauthorizedAccessException) is reported.
             StreamWriter sw = null;
             try
             {
                 sw = new StreamWriter(fileName);
             }
-            catch (UnauthorizedAccessException ex)
-            {
-                MessageBox.Show(this, "Could not write to file. System returned this error message:"
-                    + "\r\n\r\n" + ex.Message,
-                    "Save data to file",
-                    MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-            catch (IOException ex)
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
                 MessageBox.Show(this, "Could not write to file. System returned this error message:"
                     + "\r\n\r\n" + ex.Message,
