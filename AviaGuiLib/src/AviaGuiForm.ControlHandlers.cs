@@ -664,7 +664,8 @@ namespace AviaGuiLib {
         }
 
         private void userEpromEditButton_Click(object sender, EventArgs e) {
-            if (userEpromListView.SelectedIndices.Count > 0) {
+            // A blank row between the groups has no value column and is no cell.
+            if (userEpromListView.SelectedIndices.Count > 0 && userEpromListView.Items[userEpromListView.SelectedIndices[0]].SubItems.Count > 1) {
                 int index = userEpromListView.SelectedIndices[0];
                 int cellNumber;
                 // The selected row is turned into a cell type and a 1 based cell number. For

@@ -709,7 +709,8 @@ namespace DaytonaGui
 
         private void userEpromEditButton_Click(object sender, EventArgs e)
         {
-            if (userEpromListView.SelectedIndices.Count > 0)
+            // A blank row between the groups has no value column and is no cell.
+            if (userEpromListView.SelectedIndices.Count > 0 && userEpromListView.Items[userEpromListView.SelectedIndices[0]].SubItems.Count > 1)
             {
                 int iType;
                 int iValue = userEpromListView.SelectedIndices[0];

@@ -111,6 +111,14 @@ namespace SytaZo.Tests.Avia
 				AviaWindow.Call(cells, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
 			Assert.Equal("42", laser.Get("WLL:2"));
 			Assert.Equal("42", cells.Items[1].SubItems[1].Text);
+			// The blank row between the strings and the floats is no cell.
+			cells.Items[17].Selected = true;
+			using (DialogCloser closer = new DialogCloser())
+			{
+				AviaWindow.Call(cells, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+				Assert.Single(closer.Seen);
+				Assert.Contains("Please select an item to edit", closer.All);
+			}
 		}
 
 		[Fact]
