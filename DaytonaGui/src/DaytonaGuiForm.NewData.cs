@@ -543,10 +543,10 @@ namespace DaytonaGui
                                     case "SHGO":
                                         shgOptimizing = (int)node.Value.data;
                                         shgOptimizeButton.Text = shgOptimizing == 1 ? "Cancel" : "Optimize";
-                                        // The optimize button needs logger minor version 39 or
+                                        // The optimize button needs logger version 1.39 or
                                         // later and a non-network connection. Its caption flips to
                                         // "Cancel" while optimizing reports 1.
-                                        shgOptimizeButton.Enabled = (dataLoggerMajor >= 0 && dataLoggerMinor >= 39) && (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote);
+                                        shgOptimizeButton.Enabled = (dataLoggerMajor > 1 || dataLoggerMinor >= 39) && (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote);
                                         break;
 
                                     // THG and FHG share one set of fields and controls. A batch
@@ -577,7 +577,7 @@ namespace DaytonaGui
                                     case "FHGO":
                                         thgFhgOptimizing = (int)node.Value.data;
                                         thgFhgOptimizeButton.Text = thgFhgOptimizing == 1 ? "Cancel" : "Optimize";
-                                        thgFhgOptimizeButton.Enabled = (dataLoggerMajor >= 0 && dataLoggerMinor >= 39) && (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote);
+                                        thgFhgOptimizeButton.Enabled = (dataLoggerMajor > 1 || dataLoggerMinor >= 39) && (dataLogger.connectionMode != DataLogger.ConnectionModes.XmlRemote);
                                         break;
 
                                     case "DST":
