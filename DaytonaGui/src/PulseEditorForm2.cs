@@ -1091,7 +1091,7 @@ namespace DaytonaGui
                             }
                             if (success)
                             {
-                                success &= dataLogger.iSerial.Transaction("PW=" + pulseWidth.ToString("F1") + ",NOCFG", out reply);
+                                success &= dataLogger.iSerial.Transaction("PW=" + pulseWidth.ToString("F1", CultureInfo.InvariantCulture) + ",NOCFG", out reply);
                                 if (!success)
                                 {
                                     MessageBox.Show(this, "Failed to send the PW command", "Pulse Editor", MessageBoxButtons.OK, MessageBoxIcon.Error);
