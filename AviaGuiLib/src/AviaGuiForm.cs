@@ -718,8 +718,10 @@ namespace AviaGuiLib
                             laserRod2Installed = true;
                             updateTabPages = false;
                             tabControl.TabPages.Remove(crystalTabPage);
-                            // This case leaves thermaTrackInstalled and the user EEPROM tab as
-                            // they were, so they keep whatever a previously connected model set.
+                            // ThermaTrack and the user EEPROM tab as on a form that connects to
+                            // this model first.
+                            thermaTrackInstalled = false;
+                            tabControl.TabPages.Remove(userEpromTabPage);
                             break;
                         default:
                             thermaTrackInstalled = false;

@@ -47,6 +47,11 @@ namespace SytaZo.Tests.Avia
 			Assert.StartsWith("Temperature = ", Field<Label>("diode2Text1").Text);
 			Assert.Equal("Not installed", Field<Label>("laserRod2Text1").Text);
 
+			// A QB Laser Q-switch (1) after it: no user EPROM tab and no ThermaTrack, as when it is the first.
+			As((Products)1);
+			Assert.DoesNotContain(Field<TabPage>("userEpromTabPage"), tabs.TabPages.Cast<TabPage>());
+			Assert.False(Field<bool>("thermaTrackInstalled"));
+
 			// A QB has no crystal; it has a second laser rod.
 			As(Products.QB);
 			Assert.Equal(7, tabs.TabPages.Count);
