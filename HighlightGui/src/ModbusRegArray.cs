@@ -450,39 +450,39 @@ namespace HighlightGui
 
             // Raw 235 displays as 23.5 V. The top raw value of 65535 matches the 6553.5 display
             // maximum.
-            registers.Add(new MODBUSRegister("supplyVoltage", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0006, "%.1f", "", 0, 6553.5, 0, 65534, "V", "Value of 1 rep 0.1V", true, false));   // read-only
-            registers.Add(new MODBUSRegister("ambientTemperature", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0007, "%.1f", "", 0, 6553.5, 0, 65534, "°C", "Value of 1 rep 0.1°C", true, false));           // read-only
-            registers.Add(new MODBUSRegister("ambientHumidity", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0008, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1%", true, false));               // read-only
-            registers.Add(new MODBUSRegister("caseTemperature", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0009, "%.1f", "", 0, 6553.5, 0, 65534, "°C", "Value of 1 rep 0.1°C", true, false));            // read-only
+            registers.Add(new MODBUSRegister("supplyVoltage", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0006, "%.1f", "", 0, 6553.5, 0, 65534, "V", "Value of 1 rep 0.1V", true, false));   // read-only
+            registers.Add(new MODBUSRegister("ambientTemperature", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0007, "%.1f", "", 0, 6553.5, 0, 65534, "°C", "Value of 1 rep 0.1°C", true, false));           // read-only
+            registers.Add(new MODBUSRegister("ambientHumidity", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0008, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1%", true, false));               // read-only
+            registers.Add(new MODBUSRegister("caseTemperature", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0009, "%.1f", "", 0, 6553.5, 0, 65534, "°C", "Value of 1 rep 0.1°C", true, false));            // read-only
             // This one steps in 0.001 Bar, so raw 1013 displays as 1.013 Bar, and the display
             // maximum is 65.535.
-            registers.Add(new MODBUSRegister("ambientPressure", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x000A, "%.3f", "", 0, 65.535, 0, 65534, "Bar", "Value of 1 rep 0.001 Bar", true, false));     // read-only
-            registers.Add(new MODBUSRegister("coolantInPressure", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x000C, "%.1f", "", 0, 6553.5, 0, 65534, "Bar", "Value of 1 rep 0.1 Bar", true, false));       // read-only
-            registers.Add(new MODBUSRegister("coolantOutPressure", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x000D, "%.1f", "", 0, 6553.5, 0, 65534, "Bar", "Value of 1 rep 0.1 Bar", true, false));       // read-only
-            registers.Add(new MODBUSRegister("coolantTemperature", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x000E, "%.1f", "", 0, 6553.5, 0, 65534, "°C", "Value of 1 rep 0.1°C", true, false));       // read-only
-            registers.Add(new MODBUSRegister("coolantFlow", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x000F, "%.1f", "", 0, 6553.5, 0, 65534, "l/min", "Value of 1 rep 0.1 l/min", true, false));      // read-only
+            registers.Add(new MODBUSRegister("ambientPressure", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x000A, "%.3f", "", 0, 65.535, 0, 65534, "Bar", "Value of 1 rep 0.001 Bar", true, false));     // read-only
+            registers.Add(new MODBUSRegister("coolantInPressure", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x000C, "%.1f", "", 0, 6553.5, 0, 65534, "Bar", "Value of 1 rep 0.1 Bar", true, false));       // read-only
+            registers.Add(new MODBUSRegister("coolantOutPressure", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x000D, "%.1f", "", 0, 6553.5, 0, 65534, "Bar", "Value of 1 rep 0.1 Bar", true, false));       // read-only
+            registers.Add(new MODBUSRegister("coolantTemperature", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x000E, "%.1f", "", 0, 6553.5, 0, 65534, "°C", "Value of 1 rep 0.1°C", true, false));       // read-only
+            registers.Add(new MODBUSRegister("coolantFlow", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x000F, "%.1f", "", 0, 6553.5, 0, 65534, "l/min", "Value of 1 rep 0.1 l/min", true, false));      // read-only
 
-            registers.Add(new MODBUSRegister("stackVoltage0", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0014, "%.1f", "", 0, 6553.5, 0, 65534, "V", "Value of 1 rep 0.1 V", true, false));       // read-only
-            registers.Add(new MODBUSRegister("stackVoltage1", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0015, "%.1f", "", 0, 6553.5, 0, 65534, "V", "Value of 1 rep 0.1 V", true, false));       // read-only
+            registers.Add(new MODBUSRegister("stackVoltage0", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0014, "%.1f", "", 0, 6553.5, 0, 65534, "V", "Value of 1 rep 0.1 V", true, false));       // read-only
+            registers.Add(new MODBUSRegister("stackVoltage1", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0015, "%.1f", "", 0, 6553.5, 0, 65534, "V", "Value of 1 rep 0.1 V", true, false));       // read-only
 
-            registers.Add(new MODBUSRegister("stackCurrent0", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0018, "%.1f", "", 0, 6553.5, 0, 65534, "A", "Value of 1 rep 0.1 A", true, false));       // read-only
-            registers.Add(new MODBUSRegister("stackCurrent1", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0019, "%.1f", "", 0, 6553.5, 0, 65534, "A", "Value of 1 rep 0.1 A", true, false));       // read-only
+            registers.Add(new MODBUSRegister("stackCurrent0", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0018, "%.1f", "", 0, 6553.5, 0, 65534, "A", "Value of 1 rep 0.1 A", true, false));       // read-only
+            registers.Add(new MODBUSRegister("stackCurrent1", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0019, "%.1f", "", 0, 6553.5, 0, 65534, "A", "Value of 1 rep 0.1 A", true, false));       // read-only
 
-            registers.Add(new MODBUSRegister("backReflection0", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0020, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection1", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0021, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection2", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0022, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection3", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0023, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection4", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0024, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection5", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0025, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection6", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0026, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection7", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0027, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection8", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0028, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection9", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x0029, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection10", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x002A, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection11", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x002B, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection12", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x002C, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection13", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x002D, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
-            registers.Add(new MODBUSRegister("backReflection14", MODBUSRegister.MODBUS_TYPE.TYPE_HOLDING_REGISTER, 0x002E, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection0", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0020, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection1", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0021, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection2", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0022, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection3", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0023, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection4", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0024, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection5", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0025, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection6", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0026, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection7", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0027, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection8", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0028, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection9", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x0029, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection10", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x002A, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection11", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x002B, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection12", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x002C, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection13", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x002D, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
+            registers.Add(new MODBUSRegister("backReflection14", MODBUSRegister.MODBUS_TYPE.TYPE_INPUT_REGISTER, 0x002E, "%.1f", "", 0, 6553.5, 0, 65534, "%", "Value of 1 rep 0.1 %", true, false));       // read-only
 
             // Same pairing as the timestamp: s = Top × 65536 + Bottom. For example, Top = 1 and
             // Bottom = 10 gives 65546 s.
