@@ -200,6 +200,15 @@ namespace SytaZo.Tests
 			Pump(() => faults.Text != "SYSTEM OK");
 			Assert.Equal("12 \t Seed diode fault", faults.Text);
 			Assert.Equal(Led.LedState.Red, Find<Led>("faultsLed").State);
+
+			// A logger of a later major version, 2.00, has the optimizations that came with 1.39.
+			Button optimize = Find<Button>("shgOptimizeButton");
+			form.dataLogger.Disconnect();
+			Pump(() => !optimize.Enabled);
+			laser.Set("SV", "PS:3.01.12,HD:3.01.12,FP:4.39,DL:2.00");
+			laser.Set("SHGO", "0");
+			Connect();
+			Pump(() => optimize.Enabled);
 		}
 
 		[Fact]
@@ -520,6 +529,10 @@ namespace SytaZo.Tests
 			{
 				Click("editButton");
 				Assert.Contains("Please select an item to edit", closer.All);
+				// The blank row between the integers and the strings is no cell.
+				list.Items[8].Selected = true;
+				Click("editButton");
+				Assert.Equal(2, closer.Seen.Count);
 			}
 
 			list.Items[2].Selected = true;
@@ -623,7 +636,17 @@ namespace SytaZo.Tests
 			Assert.Equal(1.2m, Find<NumericUpDown>(editor, "sdparvUpDown").Value);
 			Find<NumericUpDown>(editor, "pulsesUpDown").Value = 2;
 			laser.ClearCommands();
-			Find<Button>(editor, "applyButton").PerformClick();
+			// On a system whose decimal separator is a comma.
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				Find<Button>(editor, "applyButton").PerformClick();
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
 			Assert.Equal(new[] { "WVCLR", "WV:0,FC00007E", "WVLD,NOCFG", "RR=1000,NOCFG", "PW=10.0,NOCFG", "PLVL=1,NOCFG",
 					"SDPARV=1.200", "?SDPARVS", "SDPWRV=2.200", "?SDPWRVS", "CFG" },
 				laser.Commands.SkipWhile(c => c != "WVCLR").Take(11));
